@@ -1,0 +1,665 @@
+using WebOpeningsManager.Models;
+using System;
+
+namespace WebOpeningsManager.Services
+{
+    /// <summary>
+    /// Capacity and limit checks for a non-composite beam with a reinforced web opening. Every
+    /// value is recomputed from the model on each call, so the model can change between calls.
+    /// </summary>
+    public class NonCompositeBeamReinforced
+    {
+        private readonly WebOpeningsModel _webOpeningsModel;
+
+        public NonCompositeBeamReinforced(WebOpeningsModel webOpeningsModel)
+        {
+            // Initialize fields
+            _webOpeningsModel = webOpeningsModel;
+        }
+
+        /// <summary>
+        /// Area of one reinforcing plate, width times thickness. For example, 4 by 0.5 gives 2.0.
+        /// </summary>
+        public double GetAr()
+        {
+            return _webOpeningsModel.Geometry.PlateWidth*_webOpeningsModel.Geometry.PlateThickness;
+        }
+
+        /// <summary>
+        /// Picks one of two moment expressions by comparing Tw*|e| with Ar. Both are capped at Mp,
+        /// so a negative reduction term can never raise capacity above the plastic moment.
+        /// </summary>
+        public double GetMaximumFlexureCapacity()
+        {
+            // Get local variables
+            double Ar = GetAr();
+            // Mp already has the unit scaling applied, so phiMn comes out in the same units as Mp.
+            double Mp = GetMp();
+            // With plates, dAs is the web area removed less the area of two plates. It can be
+            // negative when the plates carry more area than the opening removes.
+            double dAs = GetDeltaAs();
+            // The two conditions below cover every case, so this zero is only returned when a NaN
+            // input makes both comparisons false.
+            double phiMn = 0.0;
+
+            // CHECK FOR TResM
+            if(_webOpeningsModel.Properties.Tw*Math.Abs(_webOpeningsModel.Geometry.Eccentricity) < Ar) phiMn = Math.Min(Mp*(1 - (_webOpeningsModel.Properties.Tw*(Math.Pow(_webOpeningsModel.Geometry.OpeningHeight,2)/4 + _webOpeningsModel.Geometry.OpeningHeight*Math.Abs(_webOpeningsModel.Geometry.Eccentricity) - Math.Pow(Math.Abs(_webOpeningsModel.Geometry.Eccentricity),2)) - Ar*_webOpeningsModel.Geometry.OpeningHeight)/_webOpeningsModel.Properties.Zx),Mp);
+            // CHECK FOR TResL
+            if(_webOpeningsModel.Properties.Tw*Math.Abs(_webOpeningsModel.Geometry.Eccentricity) >= Ar) phiMn = Math.Min(Mp*(1 - dAs*(_webOpeningsModel.Geometry.OpeningHeight/4 + Math.Abs(_webOpeningsModel.Geometry.Eccentricity)-Ar/2*_webOpeningsModel.Properties.Tw)/_webOpeningsModel.Properties.Zx),Mp);
+
+            // Return
+            return phiMn;
+        }
+        public double GetPhi()
+        {
+            // Return per AISC
+            return 0.90;
+        }
+
+        public double GetOmega()
+        {
+            // Return per AISC
+            return 1.67;
+        }
+
+        /// <summary>
+        /// Net area lost at the opening. For example, ho=10, Tw=0.3 and Ar=1 give 10*0.3 - 2*1 =
+        /// 1.0.
+        /// </summary>
+        public double GetDeltaAs()
+        {
+            // Return
+            return _webOpeningsModel.Geometry.OpeningHeight*_webOpeningsModel.Properties.Tw - 2*GetAr();
+        }
+
+        /// <summary>
+        /// The unit string picks the divisor applied to BeamFy: "us" none, "si" 10, and anything
+        /// else, including null, 1000.
+        /// </summary>
+        public double GetMp()
+        {
+            // Get local variables
+            double Mp;
+            // CHECK FOR CORRECT MODE
+            if (_webOpeningsModel.UnitsVariables.Units == "us")
+            {
+                Mp = _webOpeningsModel.Materials.BeamFy*_webOpeningsModel.Properties.Zx;
+            }
+            else if (_webOpeningsModel.UnitsVariables.Units == "si")
+            {
+                Mp = (_webOpeningsModel.Materials.BeamFy/10)*_webOpeningsModel.Properties.Zx;
+            } else
+            {
+                Mp = (_webOpeningsModel.Materials.BeamFy/1000)*_webOpeningsModel.Properties.Zx;
+            }
+
+            // Return
+            return Mp;
+        }
+        /// <summary>
+        /// Force in a plate, taken as the lesser of plate yield and web shear over half the opening
+        /// width. It uses the same unit divisors as GetMp, so Pr, Mp and Vp stay consistent.
+        /// </summary>
+        public double GetPr()
+        {
+            // Declare local variables
+            double Pro;
+
+            if (_webOpeningsModel.UnitsVariables.Units == "us")
+            {
+                Pro = Math.Min(_webOpeningsModel.Materials.BeamFy * GetAr(),
+                    _webOpeningsModel.Materials.BeamFy * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Geometry.OpeningWidth / 2/Math.Sqrt(3) );
+            }
+            else if (_webOpeningsModel.UnitsVariables.Units == "si")
+            {
+                Pro = Math.Min((_webOpeningsModel.Materials.BeamFy/10) * GetAr(),
+                    (_webOpeningsModel.Materials.BeamFy/10) * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Geometry.OpeningWidth / 2 / Math.Sqrt(3));
+            }
+            else
+            {
+                Pro = Math.Min((_webOpeningsModel.Materials.BeamFy/1000) * GetAr(),
+                    (_webOpeningsModel.Materials.BeamFy/1000) * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Geometry.OpeningWidth / 2 / Math.Sqrt(3));
+            }
+
+            // Return
+            return Pro;
+        }
+        /// <summary>
+        /// Distance to the plate centre in the bottom tee, which is the tee depth less half the
+        /// plate thickness.
+        /// </summary>
+        public double GetDrb()
+        {
+            // Declare local variables
+            double drb;
+
+            // Solve for drb
+            drb = _webOpeningsModel.Geometry.Sb - _webOpeningsModel.Geometry.PlateThickness/2;
+
+            // Return
+            return drb;
+        }
+        public double GetDrt()
+        {
+            // Declare local variables
+            double drt;
+
+            // Solve for drt
+            drt = _webOpeningsModel.Geometry.St - _webOpeningsModel.Geometry.PlateThickness/2;
+
+            // Return
+            return drt;
+        }
+        /// <summary>
+        /// Net section area, which also takes the plate area into account through dAs.
+        /// </summary>
+        public double GetAsn()
+        {
+            return _webOpeningsModel.Properties.Area-GetDeltaAs();
+        }
+        /// <summary>
+        /// The top tee gets half the net area, shifted by the eccentricity times Tw. A positive e
+        /// makes it smaller.
+        /// </summary>
+        public double GetAst()
+        {
+            return GetAsn()/2 - _webOpeningsModel.Geometry.Eccentricity*_webOpeningsModel.Properties.Tw;
+        }
+        public double GetMaximumShearCapacityBottomTee()
+        {
+            // Get local variables
+            double phiVnb;
+
+            // Get yield stress of T
+            double Vpb= GetVpB();
+            // Avb is a dimensionless factor of at most 1, so the tee shear never exceeds Vpb.
+            double Avb = GetAvb();
+
+            // Solve phiVnb
+            phiVnb = Vpb*Avb;
+
+            // Return
+            return phiVnb;
+        }
+
+        /// <summary>
+        /// The reduced depth Sbo takes plate area off over the flange width Bf. Bf of zero gives
+        /// infinite Sbo, which makes r zero.
+        /// </summary>
+        public double GetAvb()
+        {
+            double Ar = GetAr();
+            double Vpb = GetVpB();
+
+            double ub = GetUb();
+            double Sbo = _webOpeningsModel.Geometry.Sb - Ar / 2 / _webOpeningsModel.Properties.Bf;
+            double r = _webOpeningsModel.Geometry.OpeningWidth / Sbo;
+
+            // With r=0 and ub=0, (2.449+0)/(0+1.732) = 1.41, so the cap of 1 applies.
+            return Math.Min((Math.Sqrt(6) + ub) / (r + Math.Sqrt(3)), 1);
+        }
+        /// <summary>
+        /// The plate force term normalised by tee shear. Sb or Tw of zero makes this a division by
+        /// zero.
+        /// </summary>
+        public double GetUb()
+        {
+            double Pro = GetPr();
+            double drb = GetDrb();
+            double Vpb = GetVpB();
+
+            return (2 * Pro * drb) / (Vpb * _webOpeningsModel.Geometry.Sb);
+        }
+        /// <summary>
+        /// Plastic shear of the bottom tee web, Fy*Tw*Sb/sqrt(3), using the same unit divisors as
+        /// GetMp.
+        /// </summary>
+        public double GetVpB()
+        {
+            // Get local variables
+            double Vpb;
+            // CHECK FOR CORRECT MODE
+            if (_webOpeningsModel.UnitsVariables.Units == "us")
+            {
+                Vpb = _webOpeningsModel.Materials.BeamFy * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Geometry.Sb / Math.Sqrt(3);
+            }
+            else if (_webOpeningsModel.UnitsVariables.Units == "si")
+            {
+                Vpb = (_webOpeningsModel.Materials.BeamFy/10 )* _webOpeningsModel.Properties.Tw * _webOpeningsModel.Geometry.Sb / Math.Sqrt(3);
+            } else
+            {
+                Vpb = (_webOpeningsModel.Materials.BeamFy/1000) * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Geometry.Sb / Math.Sqrt(3);
+            }
+
+            // Return
+            return Vpb;
+        }
+        public double GetMaximumShearCapacityTopTee()
+        {
+            // Get local variables
+            double phiVnt;
+
+            // Get yield stress of T
+            var Vpt= GetVpt();
+            var Avt = GetAvt();
+
+            // Solve phiVnt
+            phiVnt = Vpt*Avt;
+
+            // Return
+            return phiVnt;
+        }
+        /// <summary>
+        /// Top-tee counterpart of GetAvb, built from St and ut.
+        /// </summary>
+        public double GetAvt()
+        {
+            double Ar = GetAr();
+            double Vpt = GetVpt();
+            double ut = GetUt();
+            double Sto = _webOpeningsModel.Geometry.St - Ar / 2 / _webOpeningsModel.Properties.Bf;
+            double r = _webOpeningsModel.Geometry.OpeningWidth / Sto;
+
+            return Math.Min((Math.Sqrt(6) + ut) / (r + Math.Sqrt(3)), 1);
+        }
+
+        public double GetUt()
+        {
+            double Pro = GetPr();
+            double drt = GetDrt();
+            double Vpt = GetVpt();
+
+            return (2 * Pro * drt) / (Vpt * _webOpeningsModel.Geometry.St);
+        }
+        public double GetVpt()
+        {
+            // Get local variables
+            double Vpt;
+            // CHECK FOR CORRECT MODE
+            if (_webOpeningsModel.UnitsVariables.Units == "us")
+            {
+                Vpt = _webOpeningsModel.Materials.BeamFy * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Geometry.St / Math.Sqrt(3);
+            }
+            else if (_webOpeningsModel.UnitsVariables.Units == "si")
+            {
+                Vpt = (_webOpeningsModel.Materials.BeamFy /10) * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Geometry.St / Math.Sqrt(3);
+            } else
+            {
+                Vpt = (_webOpeningsModel.Materials.BeamFy/1000) * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Geometry.St / Math.Sqrt(3);
+            }
+
+            // Return
+            return Vpt;
+        }
+        /// <summary>
+        /// Plain sum of both tee capacities, with no design-method factor applied.
+        /// </summary>
+        public double GetVm()
+        {
+            // Get local variables
+            double Vm;
+            // Get shear capacity of both tee
+            var phiVnb = GetMaximumShearCapacityBottomTee(); 
+            var phiVnt = GetMaximumShearCapacityTopTee();
+
+            // Get sum of tee shears
+            Vm = phiVnb + phiVnt;
+
+            // Return
+            return Vm;
+        }
+        /// <summary>
+        /// The factor is overwritten with 1.0, so ASD and LRFD both return the plain sum of the
+        /// tees.
+        /// </summary>
+        public double GetMaximumShearCapacity()
+        {
+            // Get local varibales
+            double Vm;
+            // Get shear capacity of both tee
+            var phiVnb = GetMaximumShearCapacityBottomTee();
+            var phiVnt = GetMaximumShearCapacityTopTee();
+
+            // Get Vm based on design method
+
+            if (_webOpeningsModel.Loads.DesignMethod == "ASD")
+            {
+                var omega = GetOmega();
+                omega = 1.0;
+                Vm = (phiVnb + phiVnt)/omega;
+            }
+            else
+            {
+                var phi = GetPhi();
+                phi = 1.0;
+                Vm = phi*(phiVnb + phiVnt);
+            }
+
+            // Return
+            return Vm;
+        }
+        /// <summary>
+        /// Cube-root interaction of shear and moment demand over capacity. Both branches are
+        /// identical. A zero capacity gives infinity, and a negative load ratio gives NaN from
+        /// Math.Pow.
+        /// </summary>
+        public double GetMomentShearInteraction()
+        {
+            // Get local variables
+            double total;
+            // Check for design method
+            if (_webOpeningsModel.Loads.DesignMethod == "ASD")
+            {
+                total = Math.Pow(_webOpeningsModel.Loads.Shear_Dead/GetMaximumShearCapacity(), 1.0 / 3.0) +
+                        Math.Pow(_webOpeningsModel.Loads.Moment_Dead / GetMaximumFlexureCapacity(),
+                            1.0/3.0);
+            }
+            else
+            {
+                total = Math.Pow(_webOpeningsModel.Loads.Shear_Dead/GetMaximumShearCapacity(), 1.0 / 3.0) +
+                        Math.Pow(_webOpeningsModel.Loads.Moment_Dead / GetMaximumFlexureCapacity(),
+                            1.0 / 3.0);
+            }
+
+            // Return
+            return total;
+        }
+        /// <summary>
+        /// Flange b/2t limit. The constant changes with the unit string so that the limit scales
+        /// with the units of Fy.
+        /// </summary>
+        public bool GetWidthToThicknessRatioOfCompressionFlange()
+        {
+            // Initialize return
+            bool ctw;
+            // Store variables
+            var bOverT = _webOpeningsModel.Properties.Bf/(2*_webOpeningsModel.Properties.Tf);
+            var xx = 0.0;
+
+            // Grab slennderness limits
+            if (_webOpeningsModel.UnitsVariables.Units == "us")
+            {
+                xx = 65/Math.Sqrt(_webOpeningsModel.Materials.BeamFy);
+            } else if (_webOpeningsModel.UnitsVariables.Units == "si")
+            {
+                xx = 170/Math.Sqrt(_webOpeningsModel.Materials.BeamFy);
+            }
+            else
+            {
+                xx = 542/Math.Sqrt(_webOpeningsModel.Materials.BeamFy);
+            }
+
+            // Determine check result
+            if (bOverT <= xx)
+            {
+                ctw = true;
+            }
+            else
+            {
+                ctw = false;
+            }
+
+            // Return
+            return ctw;
+        }
+        /// <summary>
+        /// The web h/tw limit falls into two bands. Above 520/sqrt(Fy) the check fails at once. Up
+        /// to 420/sqrt(Fy) it allows ao/ho up to 3 and tee shear under 2/3 of the full web shear.
+        /// Between the two bounds it allows 2.2 and 0.45. These constants have no unit scaling.
+        /// </summary>
+        public bool GetWidthToThicknessRatioOfBeamWeb()
+        {
+            // Initialize return
+            bool R8;
+
+            // Declare local variables
+            double hOverTw = (_webOpeningsModel.Properties.Depth - 2 * _webOpeningsModel.Properties.Tf) / _webOpeningsModel.Properties.Tw;
+            double phiVTotal = GetMaximumShearCapacityTopTee() + GetMaximumShearCapacityBottomTee();
+            // Full-web plastic shear, computed without the unit divisor that the tee shears use.
+            double phiVn = _webOpeningsModel.Materials.BeamFy * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Properties.Depth / Math.Sqrt(3);
+            double foo = Math.Sqrt(_webOpeningsModel.Materials.BeamFy);
+            double mod1 = 520 / foo;
+            double mod2 = 420 / foo;
+
+            // Check for required R8 conditions
+            R8 = hOverTw <= mod1;
+
+
+            if (!R8)
+            {
+                return R8;
+            }
+            if (hOverTw <= mod2 && hOverTw <= mod1)
+            {
+                R8 = (_webOpeningsModel.Geometry.OpeningWidth / _webOpeningsModel.Geometry.OpeningHeight <= 3) && (phiVTotal < 2.0/3.0 * phiVn);
+            }
+            if (hOverTw > mod2 && hOverTw <= mod1)
+            {
+                R8 = _webOpeningsModel.Geometry.OpeningWidth / _webOpeningsModel.Geometry.OpeningHeight <= 2.2 && phiVTotal < 0.45 * phiVn;
+            }
+
+            // Return
+            return R8;
+        }
+        /// <summary>
+        /// Each check returns at its first failure. The opening must be shallower than 0.7 of the
+        /// depth, and the combined aspect and depth term must stay under 5.6.
+        /// </summary>
+        public bool GetOpeningDimensions()
+        {
+            // Initialize return
+            bool ctw;
+
+            // Check Cho/Ddepth
+            ctw = _webOpeningsModel.Geometry.OpeningHeight/_webOpeningsModel.Properties.Depth < 0.7;
+
+            if (!ctw)
+            {
+                return ctw;
+            }
+
+            // Check Wo/ho + 6*(ho/d) < 5.6
+
+            ctw = _webOpeningsModel.Geometry.OpeningWidth / _webOpeningsModel.Geometry.OpeningHeight +
+                  6 * (_webOpeningsModel.Geometry.OpeningHeight / _webOpeningsModel.Properties.Depth) < 5.6;
+
+            // Return
+            return ctw;
+        }
+        /// <summary>
+        /// Tee depths must be at least 0.15 of the beam depth, and tee aspect Vt and Vb must be at
+        /// most 12. The first failing limit ends the check.
+        /// </summary>
+        public bool GetTeeDimensions()
+        {
+            // Initialize return
+            bool ctw;
+
+            // Check St >= 0.15D
+            ctw = _webOpeningsModel.Geometry.St >= 0.15 * _webOpeningsModel.Properties.Depth;
+
+            if (!ctw)
+            {
+                return ctw;
+            }
+
+            // Check Sb >= 0.15D
+            ctw = _webOpeningsModel.Geometry.Sb >= 0.15 * _webOpeningsModel.Properties.Depth;
+
+            if (!ctw)
+            {
+                return ctw;
+            }
+
+            // Check Vt <=12
+            ctw = _webOpeningsModel.Geometry.Vt <= 12;
+
+            if (!ctw)
+            {
+                return ctw;
+            }
+
+            // Check Vb <= 12
+            ctw = _webOpeningsModel.Geometry.Vb <= 12;
+
+            // Return
+            return ctw;
+        }
+        /// <summary>
+        /// Always reports true for the reinforced case.
+        /// </summary>
+        public bool GetStabilityConsideration()
+        {
+            // Initialize return
+            bool ctw = true;
+
+            // Return
+            return ctw;
+        }
+        /// <summary>
+        /// Minimum corner radius, which is the larger of twice Tw and 5/8.
+        /// </summary>
+        public double GetCornerRadiiOfOpening()
+        {
+            // Store local variables
+            var foo1 = 2*_webOpeningsModel.Properties.Tw;
+            double foo2 = 5.0/8.0;
+
+            // Return
+            return Math.Max(foo1, foo2);
+        }
+        public bool GetConcentratedLoads()
+        {
+            // Assume none
+            return false;
+        }
+        /// <summary>
+        /// Plate width to thickness ratio against 65/sqrt(Fy). This has no unit scaling.
+        /// </summary>
+        public bool GetWidthToThicknessRatioOfWebReinforcement()
+        {
+            // Initialize return
+            bool ctw;
+
+            // Store variables
+            var ratio = _webOpeningsModel.Geometry.PlateWidth/_webOpeningsModel.Geometry.PlateThickness;
+            var moo = 65/Math.Sqrt(_webOpeningsModel.Materials.BeamFy);
+
+            // Check for ratio
+            ctw = ratio <= moo;
+
+            // Return
+            return ctw;
+        }
+        /// <summary>
+        /// Limits for plates on one side of the web, returning at the first failure. Plate area
+        /// must be at most a third of the flange area, ao/ho at most 2.5, thinner tee over Tw
+        /// within 140/sqrt(Fy), M/(V*d) at most 20, and plate slenderness within limit. A zero
+        /// shear makes the M/(V*d) ratio infinite.
+        /// </summary>
+        public bool GetReinforcementOnOneSideOfWeb()
+        {
+            // Initialize return
+            bool ctw;
+
+            // Store local variables
+            var ArC = GetAr();
+            var AC = _webOpeningsModel.Properties.Bf * _webOpeningsModel.Properties.Tf;
+
+            // Check R9
+            ctw = ArC <= AC / 3;
+
+            if (!ctw)
+            {
+                return ctw;
+            }
+
+            // Check R10
+            ctw = _webOpeningsModel.Geometry.OpeningWidth / _webOpeningsModel.Geometry.OpeningHeight <= 2.5;
+
+            if (!ctw)
+            {
+                return ctw;
+            }
+
+            // Check R11
+            ctw = Math.Min(_webOpeningsModel.Geometry.Sb, _webOpeningsModel.Geometry.St)/_webOpeningsModel.Properties.Tw <= 
+            140/Math.Sqrt(_webOpeningsModel.Materials.BeamFy);
+
+            if (!ctw)
+            {
+                return ctw;
+            }
+
+            // Check R12
+            ctw = _webOpeningsModel.Loads.Moment_Dead/(_webOpeningsModel.Loads.Shear_Dead*_webOpeningsModel.Properties.Depth) <= 
+            20;
+
+            if (!ctw)
+            {
+                return ctw;
+            }
+
+            // Check R14
+            ctw = _webOpeningsModel.Geometry.PlateWidth/_webOpeningsModel.Geometry.PlateThickness <=
+                65/Math.Sqrt(_webOpeningsModel.Materials.BeamFy);
+            // Return
+
+            return ctw;
+        }
+        /// <summary>
+        /// Extension length of the plate past the opening, taken as the larger of a quarter of the
+        /// opening width and the length needed to develop Ar in web shear.
+        /// </summary>
+        public double GetL1()
+        {
+            // Calculate and return l1
+            return Math.Max(_webOpeningsModel.Geometry.OpeningWidth / 4, Math.Sqrt(3) * GetAr() / (2 * _webOpeningsModel.Properties.Tw));
+        }
+        /// <summary>
+        /// Weld demand is the larger of 2*Pr and 0.75*Fy*Ar. Capacity per sixteenth of fillet size
+        /// runs along the opening width. The result is the demand over capacity, divided by 16
+        /// again. The side count does not change the result.
+        /// </summary>
+        public double GetRequiredWeldSize()
+        {
+            // Get local variables
+            var Ar = GetAr();
+            var Pro = GetPr();
+            var Rr = Math.Max(2*Pro, 0.75 * _webOpeningsModel.Materials.BeamFy * Ar);
+            var Rn = 0.6 * 0.75 * _webOpeningsModel.Materials.ElectrodeStrength * _webOpeningsModel.Geometry.OpeningWidth * 0.707 * 1 / 16.0;
+            var result = Rr/Rn/16;
+            var reinfSides = _webOpeningsModel.Geometry.ReinfSides == "One_Side" ? 1 : 2;
+
+            // Calculate fillet weld size
+            result = Rr / Rn / 16;
+
+            // Return 
+            return result;
+        }
+        /// <summary>
+        /// Base-metal rupture strength, 0.75*0.6*Fu over the plate thickness times l1. It uses 4
+        /// times that area with one side and 8 times with two.
+        /// </summary>
+        public double GetShearRuptureStrengthOfBaseMetal()
+        {
+            // Calculate phi*Rn (terms in kips)
+            var FyV = 0.6 * _webOpeningsModel.Materials.BeamFu;
+            var ReinfSides = _webOpeningsModel.Geometry.ReinfSides == "One_Side" ? 1 : 2;
+            var l1 = GetL1();
+            double basemetalArea;
+
+            // Check for number of plates for area
+            if (ReinfSides == 1)
+            {
+                basemetalArea = _webOpeningsModel.Geometry.PlateThickness * l1 * 4;
+            }
+            else
+            {
+                basemetalArea = _webOpeningsModel.Geometry.PlateThickness * l1 * 8;
+            }
+            // Return
+            return 0.75 * FyV * basemetalArea;
+        }
+    }
+}
