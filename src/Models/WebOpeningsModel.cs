@@ -1,5 +1,3 @@
-using AnchorRod;
-
 namespace WebOpeningsManager.Models
 {
 	/// <summary>

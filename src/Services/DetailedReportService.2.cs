@@ -3,10 +3,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using WebOpeningsManager.Helpers;
-using WebOpeningsManager.Interfaces;
 using WebOpeningsManager.Models;
-using WpfMath.Parsers;
 using WpfMath;
 
 namespace WebOpeningsManager.Services

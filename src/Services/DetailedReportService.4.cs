@@ -12,7 +12,7 @@ namespace WebOpeningsManager.Services
 /// Prints the detailed report page by page. Each page method draws onto the printer graphics and
 /// tells the caller which page comes next.
 /// </summary>
-public class DetailedReportService: ReportService
+public partial class DetailedReportService: ReportService
 {
     /// <summary>
     /// Draws the design-checks and design-notes page. It sets endCoord to the right edge used for

@@ -10,7 +10,7 @@ namespace WebOpeningsManager.Services
     /// Prints the detailed-report pages for a web-opening design. Drawing helpers such as Footer
     /// come from the ReportService base class.
     /// </summary>
-    public class DetailedReportService : ReportService
+    public partial class DetailedReportService : ReportService
     {
 
         //===========================================

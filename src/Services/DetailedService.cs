@@ -1,5 +1,4 @@
 using System.Drawing;
-using AnchorRod;
 using System.IO;
 using WpfMath;
 
@@ -8,8 +7,6 @@ namespace WebOpeningsManager.Services
     public partial class DetailedService
     {
         private Image image;
-
-        private string fileName;
 
         /// <summary>
         /// Scale sets the rendered size, and the caller's image is replaced through ref.
