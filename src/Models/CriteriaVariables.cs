@@ -1,3 +1,5 @@
+using System.ComponentModel;
+
 namespace WebOpeningsManager.Models
 {
 	/// <summary>
@@ -109,6 +111,7 @@ namespace WebOpeningsManager.Models
 		/// <summary>
 		/// Load combination code governing the designs
 		/// </summary>
+		[TypeConverter(typeof(ChoiceConverter))]
 		public string CombinationsCode { get; set; } = "ASCE 7-10/16";
 	}
 }

@@ -1,3 +1,5 @@
+using System.ComponentModel;
+
 namespace WebOpeningsManager.Models
 {
 	/// <summary>
@@ -15,6 +17,7 @@ namespace WebOpeningsManager.Models
 		/// <remarks>
 		/// The UI does not include this option
 		/// </remarks>
+		[TypeConverter(typeof(ChoiceConverter))]
 		public string BeamType { get; set; } = "Non-composite";
 
 		/// <summary>
@@ -49,6 +52,7 @@ namespace WebOpeningsManager.Models
 		/// <value>
 		/// "Parallel", "Transverse" (but only cell reference indirectly looks for "Transverse")
 		/// </value>
+		[TypeConverter(typeof(ChoiceConverter))]
 		public string DeckOrientation { get; set; } = "Transverse";
 
 		/// <summary>
@@ -78,6 +82,7 @@ namespace WebOpeningsManager.Models
 		/// <value>
 		/// "One_Side" or "Both_Sides"
 		/// </value>
+		[TypeConverter(typeof(ChoiceConverter))]
 		public string ReinfSides { get; set; } = "One_Side"; // the string must be this way, not "One Side" since it's used programmatically
 
 		/// <summary>

@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System.Drawing;
 
 namespace WebOpeningsManager.Models
@@ -62,11 +63,13 @@ namespace WebOpeningsManager.Models
 		/// <summary>
 		/// Company license key
 		/// </summary>
+		[ReadOnly(true)]
 		public string Key { get; set; }
 
 		/// <summary>
 		/// App version (demo or pro)
 		/// </summary>
+		[ReadOnly(true)]
 		public string Demo { get; set; }
 
 		/// <summary>
@@ -103,6 +106,7 @@ namespace WebOpeningsManager.Models
 		/// <summary>
 		/// Watermark for non-pro versions of software
 		/// </summary>
+		[ReadOnly(true)]
 		public Image Watermark { get; set; }
 
 		/// <summary>

@@ -1,3 +1,5 @@
+using System.ComponentModel;
+
 namespace WebOpeningsManager.Models
 {
 	/// <summary>
@@ -12,6 +14,7 @@ namespace WebOpeningsManager.Models
 		/// <value>
 		/// "y"
 		/// </value>
+		[TypeConverter(typeof(ChoiceConverter))]
 		public string PreCombined { get; set; } = "y";
 
 		/// <summary>
@@ -20,6 +23,7 @@ namespace WebOpeningsManager.Models
 		/// <value>
 		/// "ASD" or "LRFD"
 		/// </value>
+		[TypeConverter(typeof(ChoiceConverter))]
 		public string DesignMethod { get; set; } = "ASD";
 
 		/// <summary>

@@ -1,3 +1,5 @@
+using System.ComponentModel;
+
 namespace WebOpeningsManager.Models
 {
 	/// <summary>
@@ -8,6 +10,7 @@ namespace WebOpeningsManager.Models
 		/// <summary>
 		/// Units ("us" vs "si") - For backward compatibility
 		/// </summary>
+		[TypeConverter(typeof(ChoiceConverter))]
 		public string Units { get; set; } = "us";
 		/// <summary>
 		/// Unit label text for length. It stays null until assigned, and its content depends on
