@@ -464,9 +464,9 @@ namespace WebOpeningsManager.Services
                 e.Graphics.DrawString("AISC DG #2 Eq. 3-16", fArial, Brushes.DarkRed, endCoord, 260, formatright);
 
                 double dl;
-                // The deck direction decides the lever arm. Longitudinal deck uses a reduced width
+                // The deck direction decides the lever arm. Parallel deck uses a reduced width
                 // of 0.45*be. Any other value adds DeckHeight to a full-width block depth.
-                if (_webOpeningsModel.Geometry.DeckOrientation == "Longitudinal")
+                if (_webOpeningsModel.Geometry.DeckOrientation == "Parallel")
                 {
                     if (_webOpeningsModel.UnitsVariables.Units == "us")
                     {

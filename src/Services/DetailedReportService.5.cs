@@ -565,11 +565,9 @@ namespace WebOpeningsManager.Services
                 // Undoes the initial 80 x shift before the footer. The y offset is not fully
                 // undone, so the footer position depends on the rows drawn.
                 e.Graphics.TranslateTransform(-80, 140);
-                // Requests another page; together with page = 5 the next call continues the
-                // report.
+                // Requests another page; together with page = 5, set after the footer, the next
+                // call continues the report.
                 e.HasMorePages = true;
-
-                page = 5;
             } // if reinforcing with plates
             else
             {
@@ -599,8 +597,9 @@ namespace WebOpeningsManager.Services
 
             } // else
 
-            // The footer runs in both branches, after page may have been changed above.
+            // The footer runs in both branches, before page moves on to 5.
             Footer(e, _webOpeningsModel, ref page);
+            page = 5;
 
             // Nothing may draw on e.Graphics after this in the call, including the footer, which
             // must stay above.
