@@ -83,39 +83,28 @@ namespace WebOpeningsManager
 		/// </summary>
 		private void ShowStep()
 		{
-			bool nonComposite = _webOpeningsModel.Geometry.BeamType == "Non-composite";
-			switch (_steps.SelectedItem)
+			object[] parts =
 			{
-				case "Type":
-					_input.SelectedObject = _webOpeningsModel.Geometry;
+				_webOpeningsModel.Geometry, _webOpeningsModel.Geometry, _webOpeningsModel.Materials, _webOpeningsModel.Loads,
+				_webOpeningsModel.Properties, _webOpeningsModel.CriteriaVariables, _webOpeningsModel.UnitsVariables, _webOpeningsModel.GlobalVariables
+			};
+			_input.SelectedObject = parts[_steps.SelectedIndex];
+			bool nonComposite = _webOpeningsModel.Geometry.BeamType == "Non-composite";
+			switch (_steps.SelectedIndex)
+			{
+				case 0:
 					_sketch.Image = nonComposite ? _graphServices.NonComposite_Type() : _graphServices.Composite_Type();
 					break;
-				case "Geometry":
-					_input.SelectedObject = _webOpeningsModel.Geometry;
+				case 1:
 					_sketch.Image = nonComposite ? _graphServices.NonComposite_Geometry() : _graphServices.Composite_Geometry();
 					break;
-				case "Materials":
-					_input.SelectedObject = _webOpeningsModel.Materials;
+				case 2:
 					_sketch.Image = nonComposite ? _graphServices.NonComposite_Materials() : _graphServices.Composite_Materials();
 					break;
-				case "Loads":
-					_input.SelectedObject = _webOpeningsModel.Loads;
+				case 3:
 					_sketch.Image = nonComposite ? _graphServices.NonComposite_Loads() : _graphServices.Composite_Loads();
 					break;
-				case "Properties":
-					_input.SelectedObject = _webOpeningsModel.Properties;
-					_sketch.Image = null;
-					break;
-				case "Criteria":
-					_input.SelectedObject = _webOpeningsModel.CriteriaVariables;
-					_sketch.Image = null;
-					break;
-				case "Units":
-					_input.SelectedObject = _webOpeningsModel.UnitsVariables;
-					_sketch.Image = null;
-					break;
 				default:
-					_input.SelectedObject = _webOpeningsModel.GlobalVariables;
 					_sketch.Image = null;
 					break;
 			}

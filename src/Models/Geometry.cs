@@ -80,7 +80,7 @@ namespace WebOpeningsManager.Models
 		/// Specifies whether plate reinforcing is applied to one or both sides of the web opening
 		/// </summary>
 		/// <value>
-		/// "One_Side" or "Both_Sides"
+		/// "One_Side" or "Two_Sides"
 		/// </value>
 		[TypeConverter(typeof(ChoiceConverter))]
 		public string ReinfSides { get; set; } = "One_Side"; // the string must be this way, not "One Side" since it's used programmatically
