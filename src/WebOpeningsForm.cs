@@ -25,7 +25,7 @@ namespace WebOpeningsManager
 		private readonly ListBox _steps = new ListBox { Dock = DockStyle.Top, Height = 110 };
 		private readonly PictureBox _sketch = new PictureBox { Dock = DockStyle.Top, Height = 110, SizeMode = PictureBoxSizeMode.CenterImage };
 		private readonly PropertyGrid _input = new PropertyGrid { Dock = DockStyle.Fill, ToolbarVisible = false };
-		internal readonly Panel _results = new Panel { Dock = DockStyle.Fill, AutoScroll = true, AutoScrollMinSize = new Size(640, 1000) };
+		private readonly Panel _results = new Panel { Dock = DockStyle.Fill, AutoScroll = true, AutoScrollMinSize = new Size(640, 1000) };
 		internal readonly PictureBox _elevation = new PictureBox { Size = new Size(320, 300) };
 		internal readonly PictureBox _interaction = new PictureBox { Size = new Size(320, 300) };
 		private readonly PictureBox _beam = new PictureBox { Size = new Size(320, 300) };
@@ -93,19 +93,19 @@ namespace WebOpeningsManager
 			switch (_steps.SelectedIndex)
 			{
 				case 0:
-					_sketch.Image = nonComposite ? _graphServices.NonComposite_Type() : _graphServices.Composite_Type();
+					ShowImage(_sketch, nonComposite ? _graphServices.NonComposite_Type() : _graphServices.Composite_Type());
 					break;
 				case 1:
-					_sketch.Image = nonComposite ? _graphServices.NonComposite_Geometry() : _graphServices.Composite_Geometry();
+					ShowImage(_sketch, nonComposite ? _graphServices.NonComposite_Geometry() : _graphServices.Composite_Geometry());
 					break;
 				case 2:
-					_sketch.Image = nonComposite ? _graphServices.NonComposite_Materials() : _graphServices.Composite_Materials();
+					ShowImage(_sketch, nonComposite ? _graphServices.NonComposite_Materials() : _graphServices.Composite_Materials());
 					break;
 				case 3:
-					_sketch.Image = nonComposite ? _graphServices.NonComposite_Loads() : _graphServices.Composite_Loads();
+					ShowImage(_sketch, nonComposite ? _graphServices.NonComposite_Loads() : _graphServices.Composite_Loads());
 					break;
 				default:
-					_sketch.Image = null;
+					ShowImage(_sketch, null);
 					break;
 			}
 		}
@@ -129,17 +129,28 @@ namespace WebOpeningsManager
 
 			_calculationsService.LoadCombinations(_webOpeningsModel);
 			_calculationsService.Calcs(_webOpeningsModel);
+			_webOpeningsModel.GraphImages.GraphImage2?.Dispose();
 			_webOpeningsModel.GraphImages.GraphImage1 = _graphServices.BeamElevation_Graph(_webOpeningsModel);
 			_webOpeningsModel.GraphImages.GraphImage2 = _graphServices.Interaction_Graph(_webOpeningsModel, _dpi);
-			_elevation.Image = _webOpeningsModel.GraphImages.GraphImage1;
+			ShowImage(_elevation, _webOpeningsModel.GraphImages.GraphImage1);
 			// A copy, since Mono's PictureBox leaves this one bitmap unpainted
-			_interaction.Image = new Bitmap(_webOpeningsModel.GraphImages.GraphImage2);
-			_beam.Image = _graphServices.NonComposite_Graph(_webOpeningsModel);
+			ShowImage(_interaction, new Bitmap(_webOpeningsModel.GraphImages.GraphImage2));
+			ShowImage(_beam, _graphServices.NonComposite_Graph(_webOpeningsModel));
 			_results.Invalidate();
 			if (_steps.SelectedIndex >= 0)
 			{
 				ShowStep();
 			}
+		}
+
+		/// <summary>
+		/// Shows a new image in the box and disposes the one it replaces, which the box owned
+		/// </summary>
+		private static void ShowImage(PictureBox box, Image image)
+		{
+			Image replaced = box.Image;
+			box.Image = image;
+			replaced?.Dispose();
 		}
 
 		private void Preview(PrintDocument document)
