@@ -141,6 +141,7 @@ namespace WebOpeningsManager
 			{
 				ShowStep();
 			}
+			_input.Refresh();
 		}
 
 		/// <summary>
@@ -155,6 +156,8 @@ namespace WebOpeningsManager
 
 		private void Preview(PrintDocument document)
 		{
+			// A fresh controller, since Mono's preview keeps the one left from the last preview, which gives no pages
+			document.PrintController = new StandardPrintController();
 			using (var preview = new PrintPreviewDialog { Document = document, Width = 900, Height = 800 })
 			{
 				preview.ShowDialog(this);

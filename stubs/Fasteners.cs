@@ -18,12 +18,17 @@ namespace Fasteners
 
         public void WeldTable(string weldSizeString)
         {
-            string[] parts = weldSizeString.Replace("\"", "").Replace("mm", "").Trim().Split('/');
-            double size = double.Parse(parts[0], CultureInfo.InvariantCulture);
-            if (parts.Length == 2)
+            string[] parts = (weldSizeString ?? "").Replace("\"", "").Replace("mm", "").Trim().Split('/');
+            double size;
+            double divisor = 1.0;
+            if (parts.Length > 2 || !double.TryParse(parts[0], NumberStyles.Float, CultureInfo.InvariantCulture, out size)
+                || (parts.Length == 2 && !double.TryParse(parts[1], NumberStyles.Float, CultureInfo.InvariantCulture, out divisor)) || divisor == 0.0)
             {
-                size /= double.Parse(parts[1], CultureInfo.InvariantCulture);
+                // A size that the table can't read gives no leg size
+                WeldLegSize = 0.0;
+                return;
             }
+            size /= divisor;
             WeldLegSize = _units == "us" ? size : size / 10.0;
         }
     }
