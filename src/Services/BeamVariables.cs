@@ -198,9 +198,9 @@ namespace WebOpeningsManager.Services
                 }
                 else if (alpha > pFlange)
                 {
-                    double pw = (area * _webOpeningsModel.Materials.BeamFy - cMax - 2 * pFlange) / 3;
+                    double pw = (area * _webOpeningsModel.Materials.BeamFy - cMax - 2 * pFlange) / 2;
                     double d2 = pw / (_webOpeningsModel.Properties.Tw * _webOpeningsModel.Materials.BeamFy);
-                    result = cMax * (_webOpeningsModel.Properties.Depth / 2 + HCG) + 2 * pFlange * (_webOpeningsModel.Properties.Depth / 2 - _webOpeningsModel.Properties.Tf / 2) + 2 * pw * (_webOpeningsModel.Properties.Depth / 2 - _webOpeningsModel.Properties.Tf - d2);
+                    result = cMax * (_webOpeningsModel.Properties.Depth / 2 + HCG) + 2 * pFlange * (_webOpeningsModel.Properties.Depth / 2 - _webOpeningsModel.Properties.Tf / 2) + 2 * pw * (_webOpeningsModel.Properties.Depth / 2 - _webOpeningsModel.Properties.Tf - d2 / 2);
                 }
             }
 
@@ -684,17 +684,16 @@ namespace WebOpeningsManager.Services
         }
 
         /// <summary>
-        /// Cube roots of the shear and moment ratios are summed. A zero capacity gives infinity. A
-        /// negative load gives NaN, because Math.Pow does not take fractional roots of negatives.
+        /// Cubes of the shear and moment ratios are summed. A zero capacity gives infinity.
         /// </summary>
         public double GetMomentShearInteraction()
         {
             if (_webOpeningsModel.Loads.DesignMethod == "ASD")
             {
-                return Math.Pow(_webOpeningsModel.Loads.Shear_Dead / GetMaximumShearCapacity(), 1.0 / 3.0) + Math.Pow(_webOpeningsModel.Loads.Moment_Dead / GetMaximumFlexureCapacity(), 1.0 / 3.0);
+                return Math.Pow(_webOpeningsModel.Loads.Shear_Dead / GetMaximumShearCapacity(), 3) + Math.Pow(_webOpeningsModel.Loads.Moment_Dead / GetMaximumFlexureCapacity(), 3);
             }
 
-            return Math.Pow(_webOpeningsModel.Loads.Shear_Dead / GetMaximumShearCapacity(), 1.0 / 3.0) + Math.Pow(_webOpeningsModel.Loads.Moment_Dead / GetMaximumFlexureCapacity(), 1.0 / 3.0);
+            return Math.Pow(_webOpeningsModel.Loads.Shear_Dead / GetMaximumShearCapacity(), 3) + Math.Pow(_webOpeningsModel.Loads.Moment_Dead / GetMaximumFlexureCapacity(), 3);
         }
 
         /// <summary>

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using Fasteners;
 using WebOpeningsManager.Models;
 
@@ -56,9 +56,9 @@ namespace WebOpeningsManager.Services
 
             // The running maxima start at zero, so only a combination with positive shear or
             // moment can become governing. If all combined values are zero or negative, V_Max and
-            // M_Max stay 0 and their indices keep the default of 1. The step fields are not reset
-            // here and then keep whatever value they already held on the model.
+            // M_Max stay 0, their indices keep the default of 1 and their steps the default of 0.
             _webOpeningsModel.Calculations.V_Max = _webOpeningsModel.Calculations.M_Max = 0.0;
+            _webOpeningsModel.Calculations.V_Step = _webOpeningsModel.Calculations.M_Step = 0;
             // The default index 1 points at the first real combination. Index 0 is kept for
             // pre-combined loads.
             _webOpeningsModel.Calculations.V_MaxIndex = _webOpeningsModel.Calculations.M_MaxIndex = 1;
@@ -209,9 +209,10 @@ namespace WebOpeningsManager.Services
                 // arrays must hold at least 12 entries.
                 for (int step = 0; step < 12; step++)
                 {
-                    // The ratio loop covers combinations 1 through 12 for both design methods. Row
-                    // 0 is left to the pre-combined branch.
-                    for (int LoadComb = 1; LoadComb < 13; LoadComb++)
+                    // The ratio loop covers the rows filled above: combinations 1 through 12 for
+                    // LRFD and 1 through 13 for the service table. Row 0 is left to the
+                    // pre-combined branch.
+                    for (int LoadComb = 1; LoadComb < (_webOpeningsModel.Loads.DesignMethod == "LRFD" ? 13 : 14); LoadComb++)
                     {
                         if (_webOpeningsModel.Loads.DesignMethod == "LRFD")
                         {

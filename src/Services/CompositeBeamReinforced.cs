@@ -120,11 +120,11 @@ namespace WebOpeningsManager.Services
                         Mpc = CMax * (_webOpeningsModel.Properties.Depth / 2 + Ytemp) + 2 * (yhTemp) * (_webOpeningsModel.Properties.Depth / 2 - temp1 / 2);
                     }else if(yhTemp > TMaxTemp)
                     {
-                        var a = (area * _webOpeningsModel.Materials.BeamFy - CMax - 2 * TMaxTemp) / 3;
+                        var a = (area * _webOpeningsModel.Materials.BeamFy - CMax - 2 * TMaxTemp) / 2;
                         var dummy = a / (_webOpeningsModel.Properties.Tw * _webOpeningsModel.Materials.BeamFy);
 
                         Mpc = CMax * (_webOpeningsModel.Properties.Depth / 2 + Ytemp) + 2 * TMaxTemp * (_webOpeningsModel.Properties.Depth / 2 - _webOpeningsModel.Properties.Tf / 2) +
-                            2 * a * (_webOpeningsModel.Properties.Depth / 2 - _webOpeningsModel.Properties.Tf - dummy);
+                            2 * a * (_webOpeningsModel.Properties.Depth / 2 - _webOpeningsModel.Properties.Tf - dummy / 2);
                     }
                 }else if(_webOpeningsModel.UnitsVariables.Units == "si")
                 {
@@ -140,11 +140,11 @@ namespace WebOpeningsManager.Services
                     }
                     else if (yhTemp > TMaxTemp)
                     {
-                        var a = (area * _webOpeningsModel.Materials.BeamFy / 10 - CMax - 2 * TMaxTemp) / 3;
+                        var a = (area * _webOpeningsModel.Materials.BeamFy / 10 - CMax - 2 * TMaxTemp) / 2;
                         var dummy = a / (_webOpeningsModel.Properties.Tw * _webOpeningsModel.Materials.BeamFy / 10);
 
                         Mpc = CMax * (_webOpeningsModel.Properties.Depth / 2 + Ytemp) + 2 * TMaxTemp * (_webOpeningsModel.Properties.Depth / 2 - _webOpeningsModel.Properties.Tf / 2) +
-                            2 * a * (_webOpeningsModel.Properties.Depth / 2 - _webOpeningsModel.Properties.Tf - dummy);
+                            2 * a * (_webOpeningsModel.Properties.Depth / 2 - _webOpeningsModel.Properties.Tf - dummy / 2);
                     }
                 }
                 else
@@ -161,11 +161,11 @@ namespace WebOpeningsManager.Services
                     }
                     else if (yhTemp > TMaxTemp)
                     {
-                        var a = (area * _webOpeningsModel.Materials.BeamFy / 1000 - CMax - 2 * TMaxTemp) / 3;
+                        var a = (area * _webOpeningsModel.Materials.BeamFy / 1000 - CMax - 2 * TMaxTemp) / 2;
                         var dummy = a / (_webOpeningsModel.Properties.Tw * _webOpeningsModel.Materials.BeamFy / 1000);
 
                         Mpc = CMax * (_webOpeningsModel.Properties.Depth / 2 + Ytemp) + 2 * TMaxTemp * (_webOpeningsModel.Properties.Depth / 2 - _webOpeningsModel.Properties.Tf / 2) +
-                            2 * a * (_webOpeningsModel.Properties.Depth / 2 - _webOpeningsModel.Properties.Tf - dummy);
+                            2 * a * (_webOpeningsModel.Properties.Depth / 2 - _webOpeningsModel.Properties.Tf - dummy / 2);
                     }
                 }
             }
@@ -894,20 +894,19 @@ namespace WebOpeningsManager.Services
         }
 
         /// <summary>
-        /// Moment-shear interaction as a sum of cube roots of the demand-to-capacity ratios. A
-        /// negative load ratio gives NaN from Math.Pow with exponent 1/3.
+        /// Moment-shear interaction as a sum of cubes of the demand-to-capacity ratios.
         /// </summary>
         public double GetMomentShearInteraction()
         {
             if(_webOpeningsModel.Loads.DesignMethod == "ASD")
             {
-                return Math.Pow(_webOpeningsModel.Loads.Shear_Dead / GetMaximumShearCapacity(), 1.0 / 3.0) +
-                    Math.Pow(_webOpeningsModel.Loads.Moment_Dead /GetMaximumFlexureCapacity(), 1.0 / 3.0);
+                return Math.Pow(_webOpeningsModel.Loads.Shear_Dead / GetMaximumShearCapacity(), 3) +
+                    Math.Pow(_webOpeningsModel.Loads.Moment_Dead /GetMaximumFlexureCapacity(), 3);
             }
             else
             {
-                return Math.Pow(_webOpeningsModel.Loads.Shear_Dead / GetMaximumShearCapacity(),1.0/3.0) + 
-                    Math.Pow(_webOpeningsModel.Loads.Moment_Dead /GetMaximumFlexureCapacity(),1.0/3.0);
+                return Math.Pow(_webOpeningsModel.Loads.Shear_Dead / GetMaximumShearCapacity(),3) + 
+                    Math.Pow(_webOpeningsModel.Loads.Moment_Dead /GetMaximumFlexureCapacity(),3);
             }
         }
 
@@ -948,8 +947,9 @@ namespace WebOpeningsManager.Services
             var value = false;
             var temp1 = (_webOpeningsModel.Properties.Depth - 2 * _webOpeningsModel.Properties.Tf) / _webOpeningsModel.Properties.Tw;
             var Vm = GetVm();
-            // temp2 is the plastic shear of the full unperforated web.
-            var temp2 = _webOpeningsModel.Materials.BeamFy * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Properties.Depth / Math.Sqrt(3);
+            // temp2 is the plastic shear of the full unperforated web, with the unit divisor of the tee shears.
+            var temp2 = _webOpeningsModel.Materials.BeamFy * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Properties.Depth / Math.Sqrt(3) /
+                (_webOpeningsModel.UnitsVariables.Units == "us" ? 1 : _webOpeningsModel.UnitsVariables.Units == "si" ? 10 : 1000);
             double Vpt, Phi, temp3;
 
             Vpt = GetVpt();

@@ -45,7 +45,7 @@ namespace WebOpeningsManager.Services
             // CHECK FOR TResM
             if(_webOpeningsModel.Properties.Tw*Math.Abs(_webOpeningsModel.Geometry.Eccentricity) < Ar) phiMn = Math.Min(Mp*(1 - (_webOpeningsModel.Properties.Tw*(Math.Pow(_webOpeningsModel.Geometry.OpeningHeight,2)/4 + _webOpeningsModel.Geometry.OpeningHeight*Math.Abs(_webOpeningsModel.Geometry.Eccentricity) - Math.Pow(Math.Abs(_webOpeningsModel.Geometry.Eccentricity),2)) - Ar*_webOpeningsModel.Geometry.OpeningHeight)/_webOpeningsModel.Properties.Zx),Mp);
             // CHECK FOR TResL
-            if(_webOpeningsModel.Properties.Tw*Math.Abs(_webOpeningsModel.Geometry.Eccentricity) >= Ar) phiMn = Math.Min(Mp*(1 - dAs*(_webOpeningsModel.Geometry.OpeningHeight/4 + Math.Abs(_webOpeningsModel.Geometry.Eccentricity)-Ar/2*_webOpeningsModel.Properties.Tw)/_webOpeningsModel.Properties.Zx),Mp);
+            if(_webOpeningsModel.Properties.Tw*Math.Abs(_webOpeningsModel.Geometry.Eccentricity) >= Ar) phiMn = Math.Min(Mp*(1 - dAs*(_webOpeningsModel.Geometry.OpeningHeight/4 + Math.Abs(_webOpeningsModel.Geometry.Eccentricity)-Ar/(2*_webOpeningsModel.Properties.Tw))/_webOpeningsModel.Properties.Zx),Mp);
 
             // Return
             return phiMn;
@@ -339,9 +339,8 @@ namespace WebOpeningsManager.Services
             return Vm;
         }
         /// <summary>
-        /// Cube-root interaction of shear and moment demand over capacity. Both branches are
-        /// identical. A zero capacity gives infinity, and a negative load ratio gives NaN from
-        /// Math.Pow.
+        /// Cubic interaction of shear and moment demand over capacity. Both branches are
+        /// identical. A zero capacity gives infinity.
         /// </summary>
         public double GetMomentShearInteraction()
         {
@@ -350,15 +349,15 @@ namespace WebOpeningsManager.Services
             // Check for design method
             if (_webOpeningsModel.Loads.DesignMethod == "ASD")
             {
-                total = Math.Pow(_webOpeningsModel.Loads.Shear_Dead/GetMaximumShearCapacity(), 1.0 / 3.0) +
+                total = Math.Pow(_webOpeningsModel.Loads.Shear_Dead/GetMaximumShearCapacity(), 3) +
                         Math.Pow(_webOpeningsModel.Loads.Moment_Dead / GetMaximumFlexureCapacity(),
-                            1.0/3.0);
+                            3);
             }
             else
             {
-                total = Math.Pow(_webOpeningsModel.Loads.Shear_Dead/GetMaximumShearCapacity(), 1.0 / 3.0) +
+                total = Math.Pow(_webOpeningsModel.Loads.Shear_Dead/GetMaximumShearCapacity(), 3) +
                         Math.Pow(_webOpeningsModel.Loads.Moment_Dead / GetMaximumFlexureCapacity(),
-                            1.0 / 3.0);
+                            3);
             }
 
             // Return
@@ -415,8 +414,9 @@ namespace WebOpeningsManager.Services
             // Declare local variables
             double hOverTw = (_webOpeningsModel.Properties.Depth - 2 * _webOpeningsModel.Properties.Tf) / _webOpeningsModel.Properties.Tw;
             double phiVTotal = GetMaximumShearCapacityTopTee() + GetMaximumShearCapacityBottomTee();
-            // Full-web plastic shear, computed without the unit divisor that the tee shears use.
-            double phiVn = _webOpeningsModel.Materials.BeamFy * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Properties.Depth / Math.Sqrt(3);
+            // Full-web plastic shear, with the unit divisor that the tee shears use.
+            double phiVn = _webOpeningsModel.Materials.BeamFy * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Properties.Depth / Math.Sqrt(3) /
+                (_webOpeningsModel.UnitsVariables.Units == "us" ? 1 : _webOpeningsModel.UnitsVariables.Units == "si" ? 10 : 1000);
             double foo = Math.Sqrt(_webOpeningsModel.Materials.BeamFy);
             double mod1 = 520 / foo;
             double mod2 = 420 / foo;

@@ -50,6 +50,16 @@ namespace WebOpeningsManager.Tests
             Assert.Equal("D+0.75L+0.75S+0.525E", model.CombinationsVariables.Combo[11]);
             Assert.Equal(20, model.Calculations.V_Max, 9);
             Assert.Equal(13, model.CombinationsVariables.NumberOfCombs);
+
+            // Uplift with seismic load: 0.6D+0.7E, the thirteenth service row, governs
+            model = Calculate(m =>
+            {
+                m.Loads.DesignMethod = "ASD"; m.Loads.PreCombined = "n";
+                m.Loads.Shear_Dead = -10; m.Loads.Moment_Dead = -42;
+                m.Loads.Shear_SeismicImport[0] = 100; m.Loads.Moment_SeismicImport[0] = 500;
+            });
+            Assert.Equal(13, model.Calculations.V_MaxIndex);
+            Assert.Equal(13, model.Calculations.Interaction_Index);
         }
 
         [Fact]
@@ -113,6 +123,24 @@ namespace WebOpeningsManager.Tests
             Assert.Equal(composite.Mpc, composite.Mp);
             Assert.Equal(0.85, composite.Phi);
             Assert.NotEqual(composite.uInitial, parallel.uInitial);
+            // T = 29.3 * 50 = 1465 > C = 765: flange force 307.5, web force (1465 - 765) / 2 - 307.5 = 42.5 over 42.5 / 18.5 of web
+            Assert.Equal(765 * (5.05 + 4.25) + 615 * (5.05 - 0.3075) + 85 * (5.05 - 0.615 - 42.5 / 37), composite.Mpc, 9);
+            // Interaction is the sum of the cubes of the ratios
+            var beam = new CompositeBeamReinforced(model);
+            Assert.Equal(Math.Pow(10 / composite.Vm, 3) + Math.Pow(42 / composite.Mm, 3), beam.GetMomentShearInteraction(), 9);
+        }
+
+        [Fact]
+        public void ReinforcedCapacitiesOfTheSteelSection()
+        {
+            // Plate 1 x 0.5 with tw |e| = 0.555 >= Ar: Mm = Mp (1 - dAs (ho / 4 + |e| - Ar / (2 tw)) / Zx)
+            WebOpeningsModel model = Calculate(m => { m.Geometry.OpeningHeight = 6; m.Geometry.Eccentricity = 1.5; m.Geometry.PlateThickness = 0.5; });
+            Assert.Equal(3330 * (1 - 1.22 * (1.5 + 1.5 - 0.5 / 0.74) / 66.6), new BeamVariables(model).Mm, 9);
+
+            // In "si" the full-web shear takes the same divisor as the tee shears, which here pass 0.45 of it
+            model = Calculate(m => { m.UnitsVariables.Units = "si"; m.Materials.BeamFy = 345; m.Geometry.OpeningHeight = 4; m.Geometry.OpeningWidth = 4; });
+            Assert.False(new NonCompositeBeamReinforced(model).GetWidthToThicknessRatioOfBeamWeb());
+            Assert.False(new CompositeBeamReinforced(model).GetWidthToThicknessRatioOfBeamWeb());
         }
     }
 }

@@ -20,7 +20,7 @@ namespace WebOpeningsManager.Tests
         }
 
         [Fact]
-        public void CompositePlasticMomentWhenSteelGoverns()
+        public void CompositePlasticMoment()
         {
             var model = new WebOpeningsModel();
             model.UnitsVariables.Units = "us";
@@ -32,6 +32,11 @@ namespace WebOpeningsManager.Tests
             Assert.Equal(765, beam.GetCMax(), 9);
             // Mpc = 500 (10.1 / 2 + 3 + 2.5 - a / 2)
             Assert.Equal(500 * (10.55 - 250.0 / 306.0), beam.GetMpc(), 9);
+
+            // Area 29.3: T = 1465 > C, so the neutral axis falls in the web under a 307.5 flange force
+            // and a (1465 - 765) / 2 - 307.5 = 42.5 web force, 42.5 / 18.5 deep
+            model.Properties.Area = 29.3;
+            Assert.Equal(765 * (5.05 + 4.25) + 615 * (5.05 - 0.3075) + 85 * (5.05 - 0.615 - 42.5 / 37), beam.GetMpc(), 9);
         }
     }
 }
