@@ -189,7 +189,7 @@ namespace WebOpeningsManager.Services
                 // Weld force at the opening is Phi * 2 * Pr. For example, Phi = 0.9 and Pr = 50
                 // give 90.0.
                 e.Graphics.DrawString((beamVariables.Phi * 2.0 * beamVariables.Pr).ToString("F1"), font8, Brushes.Black, 280f, 60f, stringFormat2);
-                e.Graphics.DrawString((beamVariables.Phi * _webOpeningsModel.Materials.BeamFy * beamVariables.Ar).ToString("F1"), font8, Brushes.Black, 280f, 80f, stringFormat2);
+                e.Graphics.DrawString((beamVariables.Phi * _webOpeningsModel.Materials.PlateFy / (_webOpeningsModel.UnitsVariables.Units == "us" ? 1.0 : _webOpeningsModel.UnitsVariables.Units == "si" ? 10.0 : 1000.0) * beamVariables.Ar).ToString("F1"), font8, Brushes.Black, 280f, 80f, stringFormat2);
                 e.Graphics.DrawString(beamVariables.L1.ToString("F1"), font8, Brushes.Black, 280f, 100f, stringFormat2);
                 // Total plate length is the opening width plus one extension L1 on each side. For
                 // example, ao = 20 and L1 = 5 give 30.0.
@@ -208,8 +208,7 @@ namespace WebOpeningsManager.Services
                     {
                         e.Graphics.DrawString("OK", font8, Brushes.Green, 310f, 140f);
                     }
-                    // The weld at the extension uses PlateFy, while the printed Rwe force above
-                    // uses BeamFy.
+                    // The weld at the extension uses PlateFy, as the printed Rwe force above does.
                     e.Graphics.DrawString((beamVariables.Phi * _webOpeningsModel.Materials.PlateFy * beamVariables.Ar / beamVariables.L1 / (0.8999999999999999 * _webOpeningsModel.Materials.ElectrodeStrength * 0.707)).ToString("F2"), font8, Brushes.Black, 280f, 160f, stringFormat2);
                     if (beamVariables.Phi * _webOpeningsModel.Materials.PlateFy * beamVariables.Ar / beamVariables.L1 / (0.8999999999999999 * _webOpeningsModel.Materials.ElectrodeStrength * 0.707) > 1.0)
                     {
@@ -627,10 +626,8 @@ namespace WebOpeningsManager.Services
             if (beamVariables.Ar > 0.0 && _webOpeningsModel.Geometry.ReinfSides == "One_Side")
             {
                 e.Graphics.DrawString("Reinforcement  Ar <= Af / 3   ..........", font8, Brushes.Black, 300f, 180f);
-                // The printed value is Ar / Af, while OK means Ar <= Af; the / 3 in the label is
-                // not applied.
-                e.Graphics.DrawString((beamVariables.Ar / (_webOpeningsModel.Properties.Bf * _webOpeningsModel.Properties.Tf)).ToString("F2"), font8, Brushes.Black, 560f, 180f, stringFormat2);
-                if (beamVariables.Ar <= _webOpeningsModel.Properties.Bf * _webOpeningsModel.Properties.Tf)
+                e.Graphics.DrawString((beamVariables.Ar / (_webOpeningsModel.Properties.Bf * _webOpeningsModel.Properties.Tf / 3.0)).ToString("F2"), font8, Brushes.Black, 560f, 180f, stringFormat2);
+                if (beamVariables.Ar <= _webOpeningsModel.Properties.Bf * _webOpeningsModel.Properties.Tf / 3.0)
                 {
                     e.Graphics.DrawString("OK", font8, Brushes.Green, 570f, 180f);
                 }
@@ -702,9 +699,7 @@ namespace WebOpeningsManager.Services
                 if (_webOpeningsModel.UnitsVariables.Units == "us")
                 {
                     e.Graphics.DrawString("Reinforcement  b/t <= 65 / √Fy  .....", font8, Brushes.Black, 300f, 260f);
-                    // The printed ratio uses BeamFy, while the OK/NG decision uses PlateFy, so the
-                    // two can disagree when the strengths differ.
-                    e.Graphics.DrawString((_webOpeningsModel.Geometry.PlateWidth / _webOpeningsModel.Geometry.PlateThickness / (65.0 / Math.Sqrt(_webOpeningsModel.Materials.BeamFy))).ToString("F2"), font8, Brushes.Black, 560f, 260f, stringFormat2);
+                    e.Graphics.DrawString((_webOpeningsModel.Geometry.PlateWidth / _webOpeningsModel.Geometry.PlateThickness / (65.0 / Math.Sqrt(_webOpeningsModel.Materials.PlateFy))).ToString("F2"), font8, Brushes.Black, 560f, 260f, stringFormat2);
                     if (_webOpeningsModel.Geometry.PlateWidth / _webOpeningsModel.Geometry.PlateThickness <= 65.0 / Math.Sqrt(_webOpeningsModel.Materials.PlateFy))
                     {
                         e.Graphics.DrawString("OK", font8, Brushes.Green, 570f, 260f);
@@ -717,7 +712,7 @@ namespace WebOpeningsManager.Services
                 else if (_webOpeningsModel.UnitsVariables.Units == "si")
                 {
                     e.Graphics.DrawString("Reinforcement  b/t <= 170 / √Fy  .....", font8, Brushes.Black, 300f, 260f);
-                    e.Graphics.DrawString((_webOpeningsModel.Geometry.PlateWidth / _webOpeningsModel.Geometry.PlateThickness / (170.0 / Math.Sqrt(_webOpeningsModel.Materials.BeamFy))).ToString("F2"), font8, Brushes.Black, 560f, 260f, stringFormat2);
+                    e.Graphics.DrawString((_webOpeningsModel.Geometry.PlateWidth / _webOpeningsModel.Geometry.PlateThickness / (170.0 / Math.Sqrt(_webOpeningsModel.Materials.PlateFy))).ToString("F2"), font8, Brushes.Black, 560f, 260f, stringFormat2);
                     if (_webOpeningsModel.Geometry.PlateWidth / _webOpeningsModel.Geometry.PlateThickness <= 170.0 / Math.Sqrt(_webOpeningsModel.Materials.PlateFy))
                     {
                         e.Graphics.DrawString("OK", font8, Brushes.Green, 570f, 260f);
@@ -730,7 +725,7 @@ namespace WebOpeningsManager.Services
                 else
                 {
                     e.Graphics.DrawString("Reinforcement  b/t <= 542 / √Fy  .....", font8, Brushes.Black, 300f, 260f);
-                    e.Graphics.DrawString((_webOpeningsModel.Geometry.PlateWidth / _webOpeningsModel.Geometry.PlateThickness / (542.0 / Math.Sqrt(_webOpeningsModel.Materials.BeamFy))).ToString("F2"), font8, Brushes.Black, 560f, 260f, stringFormat2);
+                    e.Graphics.DrawString((_webOpeningsModel.Geometry.PlateWidth / _webOpeningsModel.Geometry.PlateThickness / (542.0 / Math.Sqrt(_webOpeningsModel.Materials.PlateFy))).ToString("F2"), font8, Brushes.Black, 560f, 260f, stringFormat2);
                     if (_webOpeningsModel.Geometry.PlateWidth / _webOpeningsModel.Geometry.PlateThickness <= 542.0 / Math.Sqrt(_webOpeningsModel.Materials.PlateFy))
                     {
                         e.Graphics.DrawString("OK", font8, Brushes.Green, 570f, 260f);
@@ -746,6 +741,8 @@ namespace WebOpeningsManager.Services
             Footer(e, _webOpeningsModel, ref page);
             e.HasMorePages = true;
             page = 2;
+            // The fonts, formats, pen and brush made for this page are released with it.
+            stringFormat1.Dispose(); stringFormat2.Dispose(); font8.Dispose(); font8b.Dispose(); font8i.Dispose(); font8_w.Dispose(); font8u.Dispose(); font16_seguiemj.Dispose(); font7.Dispose(); pen.Dispose(); solidBrush.Dispose();
             // The Graphics object belongs to the print event and is disposed here at the end of
             // the page.
             e.Graphics.Dispose();
@@ -782,6 +779,8 @@ namespace WebOpeningsManager.Services
             height = (int)Math.Max((double)_webOpeningsModel.GraphImages.GraphImage2.Height * 1.0, 1.0);
             e.Graphics.DrawImage(_webOpeningsModel.GraphImages.GraphImage2, new Rectangle(280, 540, width, height), new Rectangle(0, 0, _webOpeningsModel.GraphImages.GraphImage2.Width, _webOpeningsModel.GraphImages.GraphImage2.Height), GraphicsUnit.Pixel);
             Footer(e, _webOpeningsModel, ref page);
+            // The fonts, formats, pen and brush made for this page are released with it.
+            stringFormat1.Dispose(); stringFormat2.Dispose(); font8.Dispose(); font8b.Dispose(); font10bu.Dispose(); font8_w.Dispose(); font8u.Dispose(); font16_seguiemj.Dispose(); font7.Dispose(); pen.Dispose(); solidBrush.Dispose();
             // Page 2 is the last page.
             e.HasMorePages = false;
             e.Graphics.Dispose();

@@ -225,9 +225,9 @@ namespace WebOpeningsManager.Services
                 detail.DrawString("Use Weld Size for E" + _webOpeningsModel.Materials.ElectrodeStrength.ToString("F0") + "XX  ..............", fnRegular, Brushes.Black, 20, 180);
 
                 // Weld force at the opening is Phi * 2 * Pr. Weld force at the extension is Phi *
-                // BeamFy * Ar.
+                // PlateFy * Ar, PlateFy with the unit divisor of the weld checks below.
                 detail.DrawString((DesignVariables.Phi * 2.0 * DesignVariables.Pr).ToString("F1"), fnRegular, Brushes.Black, 240, 60, right_alignment);
-                detail.DrawString((DesignVariables.Phi * _webOpeningsModel.Materials.BeamFy * DesignVariables.Ar).ToString("F1"), fnRegular, Brushes.Black, 240, 80, right_alignment);
+                detail.DrawString((DesignVariables.Phi * _webOpeningsModel.Materials.PlateFy / (_webOpeningsModel.UnitsVariables.Units == "us" ? 1.0 : _webOpeningsModel.UnitsVariables.Units == "si" ? 10.0 : 1000.0) * DesignVariables.Ar).ToString("F1"), fnRegular, Brushes.Black, 240, 80, right_alignment);
                 detail.DrawString(DesignVariables.L1.ToString("F1"), fnRegular, Brushes.Black, 240, 100, right_alignment);
                 // The total plate length is the opening width plus one extension L1 at each end.
                 // For example, ao = 20 and L1 = 5 gives 30.0.
@@ -742,8 +742,8 @@ namespace WebOpeningsManager.Services
             if (DesignVariables.Ar > 0 && _webOpeningsModel.Geometry.ReinfSides == "One_Side")
             {
                 detail.DrawString("Reinforcement  Ar <= Af / 3   ..........", fnRegular, Brushes.Black, 300, 180);
-                detail.DrawString((DesignVariables.Ar / (_webOpeningsModel.Properties.Bf * _webOpeningsModel.Properties.Tf)).ToString("F2"), fnRegular, Brushes.Black, 520, 180, right_alignment);
-                if (DesignVariables.Ar <= _webOpeningsModel.Properties.Bf * _webOpeningsModel.Properties.Tf)
+                detail.DrawString((DesignVariables.Ar / (_webOpeningsModel.Properties.Bf * _webOpeningsModel.Properties.Tf / 3)).ToString("F2"), fnRegular, Brushes.Black, 520, 180, right_alignment);
+                if (DesignVariables.Ar <= _webOpeningsModel.Properties.Bf * _webOpeningsModel.Properties.Tf / 3)
                 {
                     detail.DrawString("OK", fnRegular, Brushes.Green, 530, 180);
                 }
@@ -873,6 +873,8 @@ namespace WebOpeningsManager.Services
                     }
                 }
             }
+            // The fonts and formats made for this paint are released with it.
+            right_alignment.Dispose(); center_alignment.Dispose(); fnRegular.Dispose(); fnRegular_Bold.Dispose(); fnRegular_Italic.Dispose();
         }
     }
 }

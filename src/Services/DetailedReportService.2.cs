@@ -1180,7 +1180,7 @@ namespace WebOpeningsManager.Services
                                 + " - "
                                 + (
                                     _webOpeningsModel.Properties.Area
-                                        * _webOpeningsModel.Materials.BeamFy
+                                        * _webOpeningsModel.Materials.BeamFy / 10
                                         / (
                                             0.85
                                                 * _webOpeningsModel.Materials.SlabFc / 10
@@ -1310,7 +1310,7 @@ namespace WebOpeningsManager.Services
                                 + " - "
                                 + (
                                     _webOpeningsModel.Properties.Area
-                                        * _webOpeningsModel.Materials.BeamFy
+                                        * _webOpeningsModel.Materials.BeamFy / 1000
                                         / (
                                             0.85
                                                 * _webOpeningsModel.Materials.SlabFc / 1000
@@ -1649,13 +1649,13 @@ namespace WebOpeningsManager.Services
                             260
                         );
                     }
-                        // Y2 is measured from DeckHeight minus half the concrete above the deck.
-                        // For example, hr 3 and t 6 give 3 - 1.5 = 1.5.
-                        double Y2 = _webOpeningsModel.Geometry.DeckHeight - (_webOpeningsModel.Geometry.SlabThickness
+                        // Y2 is measured from DeckHeight plus half the concrete above the deck.
+                        // For example, hr 3 and t 6 give 3 + 1.5 = 4.5.
+                        double Y2 = _webOpeningsModel.Geometry.DeckHeight + (_webOpeningsModel.Geometry.SlabThickness
                                 - _webOpeningsModel.Geometry.DeckHeight) / 2;
                         e.Graphics.TranslateTransform(0, 20);
                         e.Graphics.DrawString(
-                            "Y2 = deck - te / 2 = ",
+                            "Y2 = deck + te / 2 = ",
                             font_ital,
                             Brushes.Black,
                             20,
@@ -1665,7 +1665,7 @@ namespace WebOpeningsManager.Services
                             _webOpeningsModel.Geometry.DeckHeight.ToString(
                                 "F1"
                             )
-                                + " - ("
+                                + " + ("
                                 + _webOpeningsModel.Geometry.SlabThickness.ToString(
                                     "F1"
                                 )
@@ -1829,14 +1829,14 @@ namespace WebOpeningsManager.Services
                                         * _webOpeningsModel.Materials.BeamFy
                                         - Cmax
                                         - 2 * Cf
-                                ) / 3;
+                                ) / 2;
                                 Y3 = Y1
                                     / (
                                         _webOpeningsModel.Properties.Tw
                                             * _webOpeningsModel.Materials.BeamFy
                                     );
                                 e.Graphics.TranslateTransform(0, 20);
-                                e.Graphics.DrawString("Cw = (Area * Fy - Cmax - 2 * Cf) / 3 = ",
+                                e.Graphics.DrawString("Cw = (Area * Fy - Cmax - 2 * Cf) / 2 = ",
                                     font_ital, Brushes.Black, 20, 260);
                                 e.Graphics.DrawString(
                                     "("
@@ -1851,7 +1851,7 @@ namespace WebOpeningsManager.Services
                                         + Cmax.ToString("F1")
                                         + " - 2 * "
                                         + Cf.ToString("F1")
-                                        + ") / 3 = "
+                                        + ") / 2 = "
                                         + Y1.ToString("F1")
                                         + " "
                                         + _webOpeningsModel.UnitsVariables.Kip,
@@ -1890,14 +1890,14 @@ namespace WebOpeningsManager.Services
                                         * _webOpeningsModel.Materials.BeamFy / 10
                                         - Cmax
                                         - 2 * Cf
-                                ) / 3;
+                                ) / 2;
                                 Y3 = Y1
                                     / (
                                         _webOpeningsModel.Properties.Tw
                                             * _webOpeningsModel.Materials.BeamFy / 10
                                     );
                                 e.Graphics.TranslateTransform(0, 20);
-                                e.Graphics.DrawString("Cw = (Area * Fy / 10 - Cmax - 2 * Cf) / 3 = ",
+                                e.Graphics.DrawString("Cw = (Area * Fy / 10 - Cmax - 2 * Cf) / 2 = ",
                                     font_ital, Brushes.Black, 20, 260);
                                 e.Graphics.DrawString(
                                     "("
@@ -1912,7 +1912,7 @@ namespace WebOpeningsManager.Services
                                         + Cmax.ToString("F1")
                                         + " - 2 * "
                                         + Cf.ToString("F1")
-                                        + ") / 3 = "
+                                        + ") / 2 = "
                                         + Y1.ToString("F1")
                                         + " "
                                         + _webOpeningsModel.UnitsVariables.Kip,
@@ -1951,14 +1951,14 @@ namespace WebOpeningsManager.Services
                                         * _webOpeningsModel.Materials.BeamFy / 1000
                                         - Cmax
                                         - 2 * Cf
-                                ) / 3;
+                                ) / 2;
                                 Y3 = Y1
                                     / (
                                         _webOpeningsModel.Properties.Tw
                                             * _webOpeningsModel.Materials.BeamFy / 1000
                                     );
                                 e.Graphics.TranslateTransform(0, 20);
-                                e.Graphics.DrawString("Cw = (Area * Fy / 1000 - Cmax - 2 * Cf) / 3 = ",
+                                e.Graphics.DrawString("Cw = (Area * Fy / 1000 - Cmax - 2 * Cf) / 2 = ",
                                     font_ital, Brushes.Black, 20, 260);
                                 e.Graphics.DrawString(
                                     "("
@@ -1973,7 +1973,7 @@ namespace WebOpeningsManager.Services
                                         + Cmax.ToString("F1")
                                         + " - 2 * "
                                         + Cf.ToString("F1")
-                                        + ") / 3 = "
+                                        + ") / 2 = "
                                         + Y1.ToString("F1")
                                         + " "
                                         + _webOpeningsModel.UnitsVariables.Kip,
@@ -2009,7 +2009,7 @@ namespace WebOpeningsManager.Services
                             e.Graphics.TranslateTransform(0, 20);
                             e.Graphics.DrawString("Plastic moment of unperforated beam ", font, Brushes.Black, 20, 260);
                             e.Graphics.DrawString(
-                            "Mpc = Cmax * (d / 2 + Y2) + 2 * Cf * (d / 2 - tf / 2) + 2 * Cw * (d / 2 - tf - Y3) ",
+                            "Mpc = Cmax * (d / 2 + Y2) + 2 * Cf * (d / 2 - tf / 2) + 2 * Cw * (d / 2 - tf - Y3 / 2) ",
                             font_ital, Brushes.Black, 210, 260);
                             // This row prints only the K_ft value of Mpc. The other Mpc rows also
                             // show the K_in value.
@@ -2044,7 +2044,7 @@ namespace WebOpeningsManager.Services
                                     )
                                     + " - "
                                     + Y3.ToString("F1")
-                                    + ") = "
+                                    + " / 2) = "
                                     + (beamVariables.Mpc / (double)kipft).ToString("F1") + " "
                                     + _webOpeningsModel.UnitsVariables.K_ft,
                                 font,
@@ -2138,6 +2138,8 @@ namespace WebOpeningsManager.Services
             // The counter is set to 2, not incremented. Any later page must not assume this method
             // advanced it by one.
             page = 2;
+            // The fonts and formats made for this page are released with it.
+            format_cntr.Dispose(); format_right.Dispose(); font.Dispose(); font_bold.Dispose(); font_ital.Dispose();
             // The Graphics object comes from PrintPageEventArgs, and nothing may draw on it after
             // this call.
             e.Graphics.Dispose();

@@ -556,7 +556,7 @@ namespace WebOpeningsManager.Services
                 if (ut <= _webOpeningsModel.Geometry.Vt)
                 {
                     e.Graphics.DrawString("αvt =  Min ((√6 + μt) / (vt + √3), 1) = ", fArialBi, Brushes.Black, 20, 260);
-                    e.Graphics.DrawString("Min ((√6 + " + _beamVariables.Ut.ToString("F2") +
+                    e.Graphics.DrawString("Min ((√6 + " + ut.ToString("F2") +
                         ") / (" + _webOpeningsModel.Geometry.Vt.ToString("F1") + " + " + _beamVariables.Vpt.ToString("F1") + " * √3), 1) = " +
                         _beamVariables.Avt.ToString("F2"), fArial, Brushes.Black, 200, 260);
                     e.Graphics.DrawString("AISC DG #2 Eq. 3-13", fArial, Brushes.DarkRed, endCoord, 260, formatright);
@@ -724,6 +724,8 @@ namespace WebOpeningsManager.Services
             e.HasMorePages = true;
             page = 3;
 
+            // The fonts, formats, pen and brush made for this page are released with it.
+            format.Dispose(); formatright.Dispose(); fArial.Dispose(); fArialBold.Dispose(); fArialBi.Dispose(); fWingdings12.Dispose(); fArialUnderline.Dispose(); fEmoji.Dispose(); fArialHeader.Dispose(); pBlack.Dispose(); bWhite.Dispose();
             e.Graphics.Dispose();
         }
     }

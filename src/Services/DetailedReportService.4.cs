@@ -1122,6 +1122,8 @@ normalFont, Brushes.Black, 150, 260);
         // Requests another page. Page 4 is printed next.
         e.HasMorePages = true;
         page = 4;
+        // The fonts, formats, pen and brush made for this page are released with it.
+        alignSub.Dispose(); alignRight.Dispose(); normalFont.Dispose(); boldFont.Dispose(); subFont.Dispose(); wingdingFont.Dispose(); underlineFont.Dispose(); checkFont.Dispose(); footerFont.Dispose(); penBlack.Dispose(); brushWhite.Dispose();
         // Disposes this page's Graphics, so no drawing may follow in this method.
         e.Graphics.Dispose();
     }

@@ -363,7 +363,7 @@ namespace WebOpeningsManager.Services
                     // WeldLegSize prints NG. The bound comes from Calculations.WeldLegSize, while
                     // the printed label comes from Materials.WeldSizeString. The two must describe
                     // the same weld.
-                    if (_beamVariables.Phi * 2 * _beamVariables.Pr / _webOpeningsModel.Geometry.OpeningWidth / (0.75 * 0.6 * _webOpeningsModel.Materials.ElectrodeStrength * 0.7071) < _webOpeningsModel.Calculations.WeldLegSize)
+                    if (_beamVariables.Phi * 2 * _beamVariables.Pr / _webOpeningsModel.Geometry.OpeningWidth / (0.75 * 0.6 * _webOpeningsModel.Materials.ElectrodeStrength * 0.707) < _webOpeningsModel.Calculations.WeldLegSize)
                     {
                         // The x positions of the comparison and the verdict grow per units system
                         // (400/420/440) to clear the longer printed formula.
@@ -388,7 +388,7 @@ namespace WebOpeningsManager.Services
                         // The "si" branch divides Fexx by 10, and the third system divides it by
                         // 1000. This matches how Fy and Fu are scaled in the other checks, so
                         // force and strength are in the same units.
-                        if (_beamVariables.Phi * 2 * _beamVariables.Pr / _webOpeningsModel.Geometry.OpeningWidth / (0.75 * 0.6 * _webOpeningsModel.Materials.ElectrodeStrength / 10 * 0.7071) < _webOpeningsModel.Calculations.WeldLegSize)
+                        if (_beamVariables.Phi * 2 * _beamVariables.Pr / _webOpeningsModel.Geometry.OpeningWidth / (0.75 * 0.6 * _webOpeningsModel.Materials.ElectrodeStrength / 10 * 0.707) < _webOpeningsModel.Calculations.WeldLegSize)
                         {
                             e.Graphics.DrawString("  <=   " + _webOpeningsModel.Materials.WeldSizeString, fontText, Brushes.Blue, 420, 280);
                             e.Graphics.DrawString(" OK", fontText, Brushes.Green, 500, 280);
@@ -406,7 +406,7 @@ namespace WebOpeningsManager.Services
                             " / (0.75 * 0.6 * " + _webOpeningsModel.Materials.ElectrodeStrength.ToString("F1") + " / 1000 * 0.707) = " +
                             (_beamVariables.Phi * 2 * _beamVariables.Pr / _webOpeningsModel.Geometry.OpeningWidth / (0.75 * 0.6 * _webOpeningsModel.Materials.ElectrodeStrength / 1000 * 0.707)).ToString("F2") + " " +
                             _webOpeningsModel.UnitsVariables.Inches + " (at one side of bar)", fontText, Brushes.Black, 30, 280);
-                        if (_beamVariables.Phi * 2 * _beamVariables.Pr / _webOpeningsModel.Geometry.OpeningWidth / (0.75 * 0.6 * _webOpeningsModel.Materials.ElectrodeStrength / 1000 * 0.7071) < _webOpeningsModel.Calculations.WeldLegSize)
+                        if (_beamVariables.Phi * 2 * _beamVariables.Pr / _webOpeningsModel.Geometry.OpeningWidth / (0.75 * 0.6 * _webOpeningsModel.Materials.ElectrodeStrength / 1000 * 0.707) < _webOpeningsModel.Calculations.WeldLegSize)
                         {
                             e.Graphics.DrawString("  <=   " + _webOpeningsModel.Materials.WeldSizeString, fontText, Brushes.Blue, 440, 280);
                             e.Graphics.DrawString(" OK", fontText, Brushes.Green, 520, 280);
@@ -601,6 +601,8 @@ namespace WebOpeningsManager.Services
             Footer(e, _webOpeningsModel, ref page);
             page = 5;
 
+            // The fonts, formats, pen and brush made for this page are released with it.
+            FormatStringCenter.Dispose(); FormatStringRight.Dispose(); fontText.Dispose(); fontBold.Dispose(); fontItalic.Dispose(); fontMarker.Dispose(); fontUnderline.Dispose(); fontFaceBook.Dispose(); fontFaceBook2.Dispose(); fontHeader.Dispose(); pen0.Dispose(); whiteBrush.Dispose();
             // Nothing may draw on e.Graphics after this in the call, including the footer, which
             // must stay above.
             e.Graphics.Dispose();

@@ -63,6 +63,8 @@ namespace WebOpeningsManager.Services
                 GraphicsUnit.Pixel);
 
             Footer(e, _webOpeningsModel, ref page);
+            // The fonts, formats, pen and brush made for this page are released with it.
+            centerFormat.Dispose(); rightFormat.Dispose(); calibriFont8.Dispose(); calibriBoldFont8.Dispose(); calibriItalicFont8.Dispose(); calibriWingdings.Dispose(); calibriUnderlineFont8.Dispose(); calibriFontEmoji.Dispose(); calibriFont7.Dispose(); calibriFont10B_U.Dispose(); pen1.Dispose(); rectangleBrush.Dispose();
             // Setting HasMorePages to false stops the print job after this page.
             e.HasMorePages = false;
             e.Graphics.Dispose();
