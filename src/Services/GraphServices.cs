@@ -71,6 +71,8 @@ namespace WebOpeningsManager.Services
             graphics.DrawRectangle(blackThin, rectPlateLeft);
             graphics.DrawRectangle(blackThin, rectPlateRight);          
 
+            // The Graphics and drawing tools made here are released; the caller owns the image.
+            graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFont.Dispose(); LightBlue.Dispose(); PaleGreen.Dispose(); LightGreen.Dispose(); LightTurquoise.Dispose(); PaleTurquoise.Dispose(); LighterTurquoise.Dispose(); almostWhite.Dispose(); White.Dispose();
             return image;
         }
 
@@ -120,6 +122,8 @@ namespace WebOpeningsManager.Services
             graphics.DrawRectangle(blackThin, rectPlateLeft);
             graphics.DrawRectangle(blackThin, rectPlateRight);
 
+            // The Graphics and drawing tools made here are released; the caller owns the image.
+            graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFont.Dispose(); LightBlue.Dispose(); PaleGreen.Dispose(); LightGreen.Dispose(); LightTurquoise.Dispose(); PaleTurquoise.Dispose(); LighterTurquoise.Dispose(); almostWhite.Dispose(); White.Dispose();
             return image;
         }
 
@@ -223,6 +227,8 @@ namespace WebOpeningsManager.Services
             graphics.DrawPath(blackThin, myPath1);
             graphics.ResetTransform();
 
+            // The Graphics and drawing tools made here are released; the caller owns the image.
+            graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFont.Dispose(); LightBlue.Dispose(); YellowGreen.Dispose(); PaleGreen.Dispose(); LightGreen.Dispose(); LightTurquoise.Dispose(); PaleTurquoise.Dispose(); LighterTurquoise.Dispose(); almostWhite.Dispose(); White.Dispose(); myPath.Dispose(); myPath1.Dispose();
             return image;
         }
 
@@ -312,6 +318,8 @@ namespace WebOpeningsManager.Services
             graphics.DrawString("e", regularFont, Brushes.Black, rectHole.Right + 26, yMiddle - 13);           
         
         
+            // The Graphics and drawing tools made here are released; the caller owns the image.
+            graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFont.Dispose(); stringCenter.Dispose(); LightBlue.Dispose(); PaleGreen.Dispose(); LightGreen.Dispose(); LightTurquoise.Dispose(); PaleTurquoise.Dispose(); LighterTurquoise.Dispose(); almostWhite.Dispose(); White.Dispose();
             return image;
         }
 
@@ -439,6 +447,8 @@ namespace WebOpeningsManager.Services
             graphics.DrawLine(blackThin, rectHole.Right - 22 - 3, Convert.ToInt16(rectBeam.Top - 40 * magnifierSlab / 2) + 3, rectHole.Right - 22 + 3, Convert.ToInt16(rectBeam.Top - 40 * magnifierSlab / 2) - 3);
             graphics.DrawString("ts", regularFont, Brushes.Black, rectHole.Right - 18, Convert.ToInt16(rectBeam.Top - 40 * magnifierSlab / 2) - 14);
 
+            // The Graphics and drawing tools made here are released; the caller owns the image.
+            graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFont.Dispose(); stringCenter.Dispose(); LightBlue.Dispose(); YellowGreen.Dispose(); PaleGreen.Dispose(); LightGreen.Dispose(); LightTurquoise.Dispose(); PaleTurquoise.Dispose(); LighterTurquoise.Dispose(); almostWhite.Dispose(); White.Dispose(); myPath.Dispose(); myPath1.Dispose();
             return image;
         }
 
@@ -501,6 +511,8 @@ namespace WebOpeningsManager.Services
             graphics.DrawLine(blackThin, rectPlateRight.Right - 30, rectPlateRight.Bottom + 15, rectHole.Right - 40, rectPlateRight.Bottom);
 
             graphics.DrawString("Beam", regularFont, Brushes.Black, rectBeam.Left + 20, rectBeam.Bottom - 20);
+            // The Graphics and drawing tools made here are released; the caller owns the image.
+            graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFont.Dispose(); stringCenter.Dispose(); LightBlue.Dispose(); PaleGreen.Dispose(); LightGreen.Dispose(); LightTurquoise.Dispose(); PaleTurquoise.Dispose(); LighterTurquoise.Dispose(); almostWhite.Dispose(); White.Dispose();
             return image;
         }
 
@@ -598,6 +610,8 @@ namespace WebOpeningsManager.Services
 
             graphics.DrawString("Slab", regularFont, Brushes.Black, xMiddle, Convert.ToInt16(rectBeam.Top - 40 * magnifierSlab / 2) - 15, stringCenter);
 
+            // The Graphics and drawing tools made here are released; the caller owns the image.
+            graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFont.Dispose(); stringCenter.Dispose(); LightBlue.Dispose(); YellowGreen.Dispose(); PaleGreen.Dispose(); LightGreen.Dispose(); LightTurquoise.Dispose(); PaleTurquoise.Dispose(); LighterTurquoise.Dispose(); almostWhite.Dispose(); White.Dispose(); myPath.Dispose(); myPath1.Dispose();
             return image;
         }
 
@@ -655,6 +669,8 @@ namespace WebOpeningsManager.Services
             graphics.DrawLine(blackThin, rectBeam.Left, yMiddle, rectBeam.Right, yMiddle);
             graphics.DrawLine(blackThin, rectHole.Left - 10, yMiddle - 10, rectHole.Right + 10, yMiddle - 10);
             blackThin.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
+            // The Graphics and drawing tools made here are released; the caller owns the image.
+            graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFont.Dispose(); stringCenter.Dispose(); LightBlue.Dispose(); PaleGreen.Dispose(); LightGreen.Dispose(); LightTurquoise.Dispose(); PaleTurquoise.Dispose(); LighterTurquoise.Dispose(); almostWhite.Dispose(); White.Dispose();
             return image;
         }
 
@@ -749,6 +765,8 @@ namespace WebOpeningsManager.Services
             graphics.DrawPath(blackThin, myPath1);
             graphics.ResetTransform();
 
+            // The Graphics and drawing tools made here are released; the caller owns the image.
+            graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFont.Dispose(); stringCenter.Dispose(); LightBlue.Dispose(); YellowGreen.Dispose(); PaleGreen.Dispose(); LightGreen.Dispose(); LightTurquoise.Dispose(); PaleTurquoise.Dispose(); LighterTurquoise.Dispose(); almostWhite.Dispose(); White.Dispose(); myPath.Dispose(); myPath1.Dispose();
             return image;
         }
         /// <summary>
@@ -887,6 +905,8 @@ namespace WebOpeningsManager.Services
                 graphics.DrawString(_webOpeningsModel.Geometry.Eccentricity.ToString("F1") + " " + _webOpeningsModel.UnitsVariables.Inches, regularFontMedium, Brushes.Black, rectHole.Right + 26, yMid - 13);
             }
                         
+            // The Graphics and drawing tools made here are released; the caller owns the image.
+            graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFontSmall.Dispose(); regularFontMedium.Dispose(); stringCenter.Dispose(); LightBlue.Dispose(); PaleGreen.Dispose(); LightGreen.Dispose(); LightTurquoise.Dispose(); PaleTurquoise.Dispose(); LighterTurquoise.Dispose(); almostWhite.Dispose(); White.Dispose();
             return image;
         }
 
@@ -1115,6 +1135,8 @@ namespace WebOpeningsManager.Services
             // the web band.
             graphics.DrawString(_webOpeningsModel.Properties.BeamDesignation, regularFontSmall, Brushes.Black, rectBeam.Right - 10, rectTopFlange.Top + 3, stringFar);
 
+            // The Graphics and drawing tools made here are released; the caller owns the image.
+            graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFont.Dispose(); regularFontSmall.Dispose(); stringCenter.Dispose(); stringFar.Dispose(); LightBlue.Dispose(); YellowGreen.Dispose(); PaleGreen.Dispose(); LightGreen.Dispose(); LightTurquoise.Dispose(); PaleTurquoise.Dispose(); LighterTurquoise.Dispose(); almostWhite.Dispose(); White.Dispose(); myPathHS.Dispose(); myPathSD.Dispose();
             return image;
         }
 
@@ -1191,12 +1213,13 @@ namespace WebOpeningsManager.Services
             // and, after the 90° rotation, along the V axis.
             Point[] arrowPoints = new Point[] { new Point(0, 0), new Point(-4, 10),new Point(4, 10),new Point(0, 0)};
             byte[] arrowTypes = new byte[] { (byte)PathPointType.Start, (byte)PathPointType.Line, (byte)PathPointType.Line,  (byte)PathPointType.Line };
+            System.Drawing.Drawing2D.GraphicsPath arrowPath = new System.Drawing.Drawing2D.GraphicsPath(arrowPoints, arrowTypes);
             graphics.TranslateTransform(xLeft, yDown - Convert.ToInt32(115 * magnifier));
-            graphics.FillPath(Black, new System.Drawing.Drawing2D.GraphicsPath(arrowPoints, arrowTypes));
+            graphics.FillPath(Black, arrowPath);
             graphics.ResetTransform();
             graphics.TranslateTransform(xLeft + Convert.ToInt32(120 * magnifier), yDown);
             graphics.RotateTransform(90);
-            graphics.FillPath(Black, new System.Drawing.Drawing2D.GraphicsPath(arrowPoints, arrowTypes));
+            graphics.FillPath(Black, arrowPath);
             graphics.ResetTransform();
             graphics.DrawLine(gray, xLeft, yDown - Convert.ToInt32(20 * magnifier), xLeft + Convert.ToInt32(100 * magnifier), yDown - Convert.ToInt32(20 * magnifier));
             graphics.DrawLine(gray, xLeft, yDown - Convert.ToInt32(40 * magnifier), xLeft + Convert.ToInt32(100 * magnifier), yDown - Convert.ToInt32(40 * magnifier));
@@ -1315,8 +1338,10 @@ namespace WebOpeningsManager.Services
 
             // Each marker is a 4 x 4 square centred on its ratio point, hence the -2. A ratio of
             // 1.0 lands 220 px from the axis.
-            graphics.FillRectangle(Turquoise, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[0, 0] / (bp.Phi * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[0, 0] / (bp.Phi * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
-            graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[0, 0] / (bp.Phi * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[0, 0] / (bp.Phi * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+            // The ratios are those of R: ϕ times the capacity for LRFD, the capacity over Ω otherwise.
+            double factor = _webOpeningsModel.Loads.DesignMethod == "LRFD" ? bp.Phi : 1 / bp.Omega;
+            graphics.FillRectangle(Turquoise, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[0, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[0, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+            graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[0, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[0, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
             // The extra cases are plotted only when PreCombined is "n". Case i is drawn only when
             // NumberOfCombs > i, each case has its own fill colour, and cases past index 11 are
             // not plotted.
@@ -1324,96 +1349,96 @@ namespace WebOpeningsManager.Services
             {
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 1)
                 {
-                    graphics.FillRectangle(Red, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[1, 0] / (bp.Phi * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[1, 0] / (bp.Phi * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.FillRectangle(Red, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[1, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[1, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 1)
                 {
-                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[1, 0] / (bp.Phi * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[1, 0] / (bp.Phi * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[1, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[1, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 2)
                 {
-                    graphics.FillRectangle(Blue, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[2, 0] / (bp.Phi * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[2, 0] / (bp.Phi * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.FillRectangle(Blue, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[2, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[2, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 2)
                 {
-                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[2, 0] / (bp.Phi * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[2, 0] / (bp.Phi * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[2, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[2, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 3)
                 {
-                    graphics.FillRectangle(LighterRed, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[3, 0] / (bp.Phi * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[3, 0] / (bp.Phi * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.FillRectangle(LighterRed, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[3, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[3, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 3)
                 {
-                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[3, 0] / (bp.Phi * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[3, 0] / (bp.Phi * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[3, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[3, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 4)
                 {
-                    graphics.FillRectangle(LightTurquoise, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[4, 0] / (bp.Phi * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[4, 0] / (bp.Phi * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.FillRectangle(LightTurquoise, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[4, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[4, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 4)
                 {
-                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[4, 0] / (bp.Phi * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[4, 0] / (bp.Phi * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[4, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[4, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 5)
                 {
-                    graphics.FillRectangle(Yellow, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[5, 0] / (bp.Phi * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[5, 0] / (bp.Phi * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.FillRectangle(Yellow, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[5, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[5, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 5)
                 {
-                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[5, 0] / (bp.Phi * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[5, 0] / (bp.Phi * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[5, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[5, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 6)
                 {
-                    graphics.FillRectangle(Gray, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[6, 0] / (bp.Phi * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[6, 0] / (bp.Phi * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.FillRectangle(Gray, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[6, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[6, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 6)
                 {
-                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[6, 0] / (bp.Phi * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[6, 0] / (bp.Phi * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[6, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[6, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 7)
                 {
-                    graphics.FillRectangle(Green, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[7, 0] / (bp.Phi * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[7, 0] / (bp.Phi * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.FillRectangle(Green, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[7, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[7, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 7)
                 {
-                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[7, 0] / (bp.Phi * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[7, 0] / (bp.Phi * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[7, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[7, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 8)
                 {
-                    graphics.FillRectangle(Purple, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[8, 0] / (bp.Phi * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[8, 0] / (bp.Phi * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.FillRectangle(Purple, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[8, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[8, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 8)
                 {
-                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[8, 0] / (bp.Phi * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[8, 0] / (bp.Phi * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[8, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[8, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 9)
                 {
-                    graphics.FillRectangle(Orange, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[9, 0] / (bp.Phi * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[9, 0] / (bp.Phi * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.FillRectangle(Orange, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[9, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[9, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 9)
                 {
-                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[9, 0] / (bp.Phi * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[9, 0] / (bp.Phi * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[9, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[9, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 10)
                 {
-                    graphics.FillRectangle(Pink, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[10, 0] / (bp.Phi * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[10, 0] / (bp.Phi * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.FillRectangle(Pink, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[10, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[10, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 10)
                 {
-                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[10, 0] / (bp.Phi * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[10, 0] / (bp.Phi * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[10, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[10, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 11)
                 {
-                    graphics.FillRectangle(Peach, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[11, 0] / (bp.Phi * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[11, 0] / (bp.Phi * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.FillRectangle(Peach, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[11, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[11, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 11)
                 {
-                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[11, 0] / (bp.Phi * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[11, 0] / (bp.Phi * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[11, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[11, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
                 }
 
          }
-            // Only the Graphics and some of the pens and brushes are disposed here. The Image
-            // itself is returned to the caller, who owns it.
+            // The Graphics and the pens, fonts, brushes, formats and arrow path are disposed here.
+            // The Image itself is returned to the caller, who owns it.
             graphics.Dispose();
             blackThin.Dispose();
             blackThick.Dispose();
@@ -1424,6 +1449,7 @@ namespace WebOpeningsManager.Services
             Green.Dispose();
             Black.Dispose();
             Red.Dispose();
+            gray.Dispose(); greenDash.Dispose(); boldFont.Dispose(); LighterRed.Dispose(); Turquoise.Dispose(); Pink.Dispose(); Peach.Dispose(); Yellow.Dispose(); Gray.Dispose(); Purple.Dispose(); LightTurquoise.Dispose(); Orange.Dispose(); stringRight.Dispose(); stringCenter.Dispose(); arrowPath.Dispose();
 
             return image;
         }

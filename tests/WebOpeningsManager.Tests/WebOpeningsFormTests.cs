@@ -42,6 +42,23 @@ namespace WebOpeningsManager.Tests
         }
 
         [Fact]
+        public void InteractionDiagramPlotsTheRatedPoint()
+        {
+            using (var form = new WebOpeningsForm())
+            {
+                WebOpeningsModel model = form._webOpeningsModel;
+                model.Geometry.BeamType = "Composite";
+                form.Recalculate();
+                var g = new Services.BeamVariables(model);
+
+                // ASD: the marker centre lies 220 px per unit of V / (Vm / Ω) and M / (Mm / Ω) from the origin (40, 255)
+                int x = 40 + (int)System.Math.Round(10 / (g.Vm / g.Omega) * 220);
+                int y = 255 - (int)System.Math.Round(10 / (g.Mm / 12 / g.Omega) * 220);
+                Assert.Equal(Color.Cyan.ToArgb(), ((Bitmap)model.GraphImages.GraphImage2).GetPixel(x, y).ToArgb());
+            }
+        }
+
+        [Fact]
         public void CondensedReportHasTwoPagesEachTime()
         {
             using (var form = new WebOpeningsForm())
