@@ -609,10 +609,11 @@ namespace WebOpeningsManager.Services
             {
                 e.Graphics.DrawString("OK", font8, Brushes.Green, 530f, 140f);
             }
-            // Vm is compared with 2/3 of the plastic web shear, Fy * tw * d / √3. The float
-            // literal 0.6666667f is widened to double before it is used.
-            e.Graphics.DrawString((beamVariables.Vm / (0.6666667f * _webOpeningsModel.Materials.BeamFy * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Properties.Depth / Math.Sqrt(3.0))).ToString("F2"), font8, Brushes.Black, 520f, 160f, stringFormat2);
-            if (beamVariables.Vm / (0.6666667f * _webOpeningsModel.Materials.BeamFy * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Properties.Depth / Math.Sqrt(3.0)) > 1.0)
+            // Vm is compared with 2/3 of the plastic web shear, Fy * tw * d / √3, Fy with the unit
+            // divisor of the tee shears. The float literal 0.6666667f is widened to double before
+            // it is used.
+            e.Graphics.DrawString((beamVariables.Vm / (0.6666667f * _webOpeningsModel.Materials.BeamFy * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Properties.Depth / Math.Sqrt(3.0) / (_webOpeningsModel.UnitsVariables.Units == "us" ? 1.0 : _webOpeningsModel.UnitsVariables.Units == "si" ? 10.0 : 1000.0))).ToString("F2"), font8, Brushes.Black, 520f, 160f, stringFormat2);
+            if (beamVariables.Vm / (0.6666667f * _webOpeningsModel.Materials.BeamFy * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Properties.Depth / Math.Sqrt(3.0) / (_webOpeningsModel.UnitsVariables.Units == "us" ? 1.0 : _webOpeningsModel.UnitsVariables.Units == "si" ? 10.0 : 1000.0)) > 1.0)
             {
                 e.Graphics.DrawString("NG", font8, Brushes.Red, 530f, 160f);
             }

@@ -725,10 +725,11 @@ namespace WebOpeningsManager.Services
                 detail.DrawString("OK", fnRegular, Brushes.Green, 530, 140);
             }
 
-            // Vm is compared with 2/3 of the plastic web shear Fy*tw*d/√3. For example, Fy = 50,
-            // tw = 0.3 and d = 20 gives a limit of 115.5, so Vm = 80 prints 0.69.
-            detail.DrawString((DesignVariables.Vm / (2f / 3f * _webOpeningsModel.Materials.BeamFy * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Properties.Depth / Math.Sqrt(3.0))).ToString("F2"), fnRegular, Brushes.Black, 520, 160, right_alignment);
-            if (DesignVariables.Vm / (2f / 3f * _webOpeningsModel.Materials.BeamFy * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Properties.Depth / Math.Sqrt(3.0)) > 1)
+            // Vm is compared with 2/3 of the plastic web shear Fy*tw*d/√3, Fy with the unit divisor
+            // of the tee shears. For example, Fy = 50, tw = 0.3 and d = 20 gives a limit of 115.5,
+            // so Vm = 80 prints 0.69.
+            detail.DrawString((DesignVariables.Vm / (2f / 3f * _webOpeningsModel.Materials.BeamFy * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Properties.Depth / Math.Sqrt(3.0) / (_webOpeningsModel.UnitsVariables.Units == "us" ? 1.0 : _webOpeningsModel.UnitsVariables.Units == "si" ? 10.0 : 1000.0))).ToString("F2"), fnRegular, Brushes.Black, 520, 160, right_alignment);
+            if (DesignVariables.Vm / (2f / 3f * _webOpeningsModel.Materials.BeamFy * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Properties.Depth / Math.Sqrt(3.0) / (_webOpeningsModel.UnitsVariables.Units == "us" ? 1.0 : _webOpeningsModel.UnitsVariables.Units == "si" ? 10.0 : 1000.0)) > 1)
             {
                 detail.DrawString("NG", fnRegular, Brushes.Red, 530, 160);
             }
