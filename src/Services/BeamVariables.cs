@@ -234,34 +234,34 @@ namespace WebOpeningsManager.Services
             double cMax = GetCMax();
             double deltaAs = GetDeltaAs();
             double asn = GetAsn();
-            // mMax uses the same expression as GetPc. It takes the smallest of slab crushing, stud
+            // pc uses the same expression as GetPc. It takes the smallest of slab crushing, stud
             // capacity and net steel yield, then keeps the larger of that and a web-based lower
             // bound.
-            double mMax = Math.Max(Math.Min(Math.Min(0.85 * _webOpeningsModel.Materials.SlabFc * _webOpeningsModel.Geometry.EffectiveWidth * GetTe(), _webOpeningsModel.Geometry.StudsToSupport * GetQn()), _webOpeningsModel.Materials.BeamFy * asn), _webOpeningsModel.Materials.BeamFy * (0.75 * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Properties.Depth - deltaAs));
+            double pc = Math.Max(Math.Min(Math.Min(0.85 * _webOpeningsModel.Materials.SlabFc * _webOpeningsModel.Geometry.EffectiveWidth * GetTe(), _webOpeningsModel.Geometry.StudsToSupport * GetQn()), _webOpeningsModel.Materials.BeamFy * asn), _webOpeningsModel.Materials.BeamFy * (0.75 * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Properties.Depth - deltaAs));
             double a;
-            if (_webOpeningsModel.UnitsVariables.Units == "us") { a = mMax / (0.85 * _webOpeningsModel.Materials.SlabFc * _webOpeningsModel.Geometry.EffectiveWidth); }
-            else if (_webOpeningsModel.UnitsVariables.Units == "si") { a = mMax / (0.85 * _webOpeningsModel.Materials.SlabFc / 10 * _webOpeningsModel.Geometry.EffectiveWidth); }
-            else { a = mMax / (0.85 * _webOpeningsModel.Materials.SlabFc / 1000 * _webOpeningsModel.Geometry.EffectiveWidth); }
+            if (_webOpeningsModel.UnitsVariables.Units == "us") { a = pc / (0.85 * _webOpeningsModel.Materials.SlabFc * _webOpeningsModel.Geometry.EffectiveWidth); }
+            else if (_webOpeningsModel.UnitsVariables.Units == "si") { a = pc / (0.85 * _webOpeningsModel.Materials.SlabFc / 10 * _webOpeningsModel.Geometry.EffectiveWidth); }
+            else { a = pc / (0.85 * _webOpeningsModel.Materials.SlabFc / 1000 * _webOpeningsModel.Geometry.EffectiveWidth); }
             double mpc = GetMpc();
-            double Ffmin = 0;
+            double mm = 0;
 
             // Unlike GetMpc, equal forces take this first branch because the test is <=.
             if (tMax <= cMax)
             {
                 // This value is capped at mpc through Math.Min. Fy is scaled by the same unit
                 // divisor as GetTMax.
-                if (_webOpeningsModel.UnitsVariables.Units == "us") { Ffmin = Math.Min(mpc * (asn / _webOpeningsModel.Properties.Area + _webOpeningsModel.Materials.BeamFy * deltaAs * _webOpeningsModel.Geometry.Eccentricity / mpc), mpc); }
-                else if (_webOpeningsModel.UnitsVariables.Units == "si") { Ffmin = Math.Min(mpc * (asn / _webOpeningsModel.Properties.Area + _webOpeningsModel.Materials.BeamFy / 10 * deltaAs * _webOpeningsModel.Geometry.Eccentricity / mpc), mpc); }
-                else { Ffmin = Math.Min(mpc * (asn / _webOpeningsModel.Properties.Area + _webOpeningsModel.Materials.BeamFy / 1000 * deltaAs * _webOpeningsModel.Geometry.Eccentricity / mpc), mpc); }
+                if (_webOpeningsModel.UnitsVariables.Units == "us") { mm = Math.Min(mpc * (asn / _webOpeningsModel.Properties.Area + _webOpeningsModel.Materials.BeamFy * deltaAs * _webOpeningsModel.Geometry.Eccentricity / mpc), mpc); }
+                else if (_webOpeningsModel.UnitsVariables.Units == "si") { mm = Math.Min(mpc * (asn / _webOpeningsModel.Properties.Area + _webOpeningsModel.Materials.BeamFy / 10 * deltaAs * _webOpeningsModel.Geometry.Eccentricity / mpc), mpc); }
+                else { mm = Math.Min(mpc * (asn / _webOpeningsModel.Properties.Area + _webOpeningsModel.Materials.BeamFy / 1000 * deltaAs * _webOpeningsModel.Geometry.Eccentricity / mpc), mpc); }
             }
             else if (tMax > cMax)
             {
-                if (_webOpeningsModel.UnitsVariables.Units == "us") { Ffmin = Math.Min(_webOpeningsModel.Materials.BeamFy * asn * _webOpeningsModel.Properties.Depth / 2 + _webOpeningsModel.Materials.BeamFy * deltaAs * _webOpeningsModel.Geometry.Eccentricity + mMax * (_webOpeningsModel.Geometry.SlabThickness - a / 2), mpc); }
-                else if (_webOpeningsModel.UnitsVariables.Units == "si") { Ffmin = Math.Min(_webOpeningsModel.Materials.BeamFy / 10 * asn * _webOpeningsModel.Properties.Depth / 2 + _webOpeningsModel.Materials.BeamFy / 10 * deltaAs * _webOpeningsModel.Geometry.Eccentricity + mMax * (_webOpeningsModel.Geometry.SlabThickness - a / 2), mpc); }
-                else { Ffmin = Math.Min(_webOpeningsModel.Materials.BeamFy / 1000 * asn * _webOpeningsModel.Properties.Depth / 2 + _webOpeningsModel.Materials.BeamFy / 1000 * deltaAs * _webOpeningsModel.Geometry.Eccentricity + mMax * (_webOpeningsModel.Geometry.SlabThickness - a / 2), mpc); }
+                if (_webOpeningsModel.UnitsVariables.Units == "us") { mm = Math.Min(_webOpeningsModel.Materials.BeamFy * asn * _webOpeningsModel.Properties.Depth / 2 + _webOpeningsModel.Materials.BeamFy * deltaAs * _webOpeningsModel.Geometry.Eccentricity + pc * (_webOpeningsModel.Geometry.SlabThickness - a / 2), mpc); }
+                else if (_webOpeningsModel.UnitsVariables.Units == "si") { mm = Math.Min(_webOpeningsModel.Materials.BeamFy / 10 * asn * _webOpeningsModel.Properties.Depth / 2 + _webOpeningsModel.Materials.BeamFy / 10 * deltaAs * _webOpeningsModel.Geometry.Eccentricity + pc * (_webOpeningsModel.Geometry.SlabThickness - a / 2), mpc); }
+                else { mm = Math.Min(_webOpeningsModel.Materials.BeamFy / 1000 * asn * _webOpeningsModel.Properties.Depth / 2 + _webOpeningsModel.Materials.BeamFy / 1000 * deltaAs * _webOpeningsModel.Geometry.Eccentricity + pc * (_webOpeningsModel.Geometry.SlabThickness - a / 2), mpc); }
             }
 
-            return Ffmin;
+            return mm;
         }
 
         public double GetPhi()
@@ -284,7 +284,7 @@ namespace WebOpeningsManager.Services
 
         public double GetPc()
         {
-            // This matches the mMax expression in GetMaximumFlexureCapacity, so the two stay equal
+            // This matches the pc expression in GetMaximumFlexureCapacity, so the two stay equal
             // only if both are edited together.
             return Math.Max(Math.Min(Math.Min(0.85 * _webOpeningsModel.Materials.SlabFc * _webOpeningsModel.Geometry.EffectiveWidth * GetTe(), _webOpeningsModel.Geometry.StudsToSupport * GetQn()), _webOpeningsModel.Materials.BeamFy * GetAsn()), _webOpeningsModel.Materials.BeamFy * (0.75 * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Properties.Depth - GetDeltaAs()));
         }
@@ -532,14 +532,14 @@ namespace WebOpeningsManager.Services
             double ch = GetPch1();
             double cl = GetPcl1();
             // For parallel ribs the low-moment end block spreads over 0.45 of the effective width.
-            double e = 0.45 * _webOpeningsModel.Geometry.EffectiveWidth;
-            double de = _webOpeningsModel.Geometry.SlabThickness - ch / (1.7 * _webOpeningsModel.Materials.SlabFc * _webOpeningsModel.Geometry.EffectiveWidth);
-            double dc = cl / (1.7 * _webOpeningsModel.Materials.SlabFc * e);
+            double lowEndWidth = 0.45 * _webOpeningsModel.Geometry.EffectiveWidth;
+            double dh = _webOpeningsModel.Geometry.SlabThickness - ch / (1.7 * _webOpeningsModel.Materials.SlabFc * _webOpeningsModel.Geometry.EffectiveWidth);
+            double dl = cl / (1.7 * _webOpeningsModel.Materials.SlabFc * lowEndWidth);
             double Vpt = GetVpt();
 
             // Ut is the net slab moment over the opening divided by Vpt·st. A zero st or tw
             // divides by zero.
-            return (ch * de - cl * dc) / (Vpt * _webOpeningsModel.Geometry.St);
+            return (ch * dh - cl * dl) / (Vpt * _webOpeningsModel.Geometry.St);
         }
 
         public double GetUtRibsTransverse()
@@ -547,25 +547,25 @@ namespace WebOpeningsManager.Services
             double tPrimeS = GetTPrimeS();
             double ch = GetPch1();
             double cl = GetPcl1();
-            double de = _webOpeningsModel.Geometry.SlabThickness - ch / (1.7 * _webOpeningsModel.Materials.SlabFc * _webOpeningsModel.Geometry.EffectiveWidth);
+            double dh = _webOpeningsModel.Geometry.SlabThickness - ch / (1.7 * _webOpeningsModel.Materials.SlabFc * _webOpeningsModel.Geometry.EffectiveWidth);
             // For transverse ribs the low-moment lever arm is measured from the deck top, slab
             // thickness minus t's, or in effect the deck height.
-            double dc = _webOpeningsModel.Geometry.SlabThickness - tPrimeS + cl / (1.7 * _webOpeningsModel.Materials.SlabFc * _webOpeningsModel.Geometry.EffectiveWidth);
+            double dl = _webOpeningsModel.Geometry.SlabThickness - tPrimeS + cl / (1.7 * _webOpeningsModel.Materials.SlabFc * _webOpeningsModel.Geometry.EffectiveWidth);
             double Vpt = GetVpt();
 
-            return (ch * de - cl * dc) / (Vpt * _webOpeningsModel.Geometry.St);
+            return (ch * dh - cl * dl) / (Vpt * _webOpeningsModel.Geometry.St);
         }
 
         public double GetUtRibsParallelWhenUtGreaterThanVt()
         {
             double ch = GetPchWhenUtGreaterThanVt();
             double cl = GetPclWhenUtGreaterThanVt();
-            double e = 0.45 * _webOpeningsModel.Geometry.EffectiveWidth;
-            double de = _webOpeningsModel.Geometry.SlabThickness - ch / (1.7 * _webOpeningsModel.Materials.SlabFc * _webOpeningsModel.Geometry.EffectiveWidth);
-            double dc = cl / (1.7 * _webOpeningsModel.Materials.SlabFc * e);
+            double lowEndWidth = 0.45 * _webOpeningsModel.Geometry.EffectiveWidth;
+            double dh = _webOpeningsModel.Geometry.SlabThickness - ch / (1.7 * _webOpeningsModel.Materials.SlabFc * _webOpeningsModel.Geometry.EffectiveWidth);
+            double dl = cl / (1.7 * _webOpeningsModel.Materials.SlabFc * lowEndWidth);
             double Vpt = GetVpt();
 
-            return (ch * de - cl * dc) / (Vpt * _webOpeningsModel.Geometry.St);
+            return (ch * dh - cl * dl) / (Vpt * _webOpeningsModel.Geometry.St);
         }
 
         public double GetUtRibsTransverseWhenUtGreaterThanVt()
@@ -573,11 +573,11 @@ namespace WebOpeningsManager.Services
             double tPrimeS = GetTPrimeS();
             double ch = GetPchWhenUtGreaterThanVt();
             double cl = GetPclWhenUtGreaterThanVt();
-            double de = _webOpeningsModel.Geometry.SlabThickness - ch / (1.7 * _webOpeningsModel.Materials.SlabFc * _webOpeningsModel.Geometry.EffectiveWidth);
-            double dc = _webOpeningsModel.Geometry.SlabThickness - tPrimeS + cl / (1.7 * _webOpeningsModel.Materials.SlabFc * _webOpeningsModel.Geometry.EffectiveWidth);
+            double dh = _webOpeningsModel.Geometry.SlabThickness - ch / (1.7 * _webOpeningsModel.Materials.SlabFc * _webOpeningsModel.Geometry.EffectiveWidth);
+            double dl = _webOpeningsModel.Geometry.SlabThickness - tPrimeS + cl / (1.7 * _webOpeningsModel.Materials.SlabFc * _webOpeningsModel.Geometry.EffectiveWidth);
             double Vpt = GetVpt();
 
-            return (ch * de - cl * dc) / (Vpt * _webOpeningsModel.Geometry.St);
+            return (ch * dh - cl * dl) / (Vpt * _webOpeningsModel.Geometry.St);
         }
 
         public double GetAvtRibsTransverse()
@@ -711,21 +711,21 @@ namespace WebOpeningsManager.Services
         public bool GetWidthToThicknessRatioOfBeamWeb()
         {
             bool boolResult = false;
-            double aRatio = (_webOpeningsModel.Properties.Depth - 2 * _webOpeningsModel.Properties.Tf) / _webOpeningsModel.Properties.Tw;
+            double hOverTw = (_webOpeningsModel.Properties.Depth - 2 * _webOpeningsModel.Properties.Tf) / _webOpeningsModel.Properties.Tw;
             double vm = GetVm();
             double vn = _webOpeningsModel.Materials.BeamFy * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Properties.Depth / Math.Sqrt(3);
             double vpt = GetVpt();
             // With Rb and Ra both 1, the first term is 0, so vl reduces to max(vm − vpt, 0).
             double Rb = 1, Ra = 1;
             double vl = Math.Max(Math.Max(vpt * (Rb / Ra - 1), vm - vpt), 0);
-            double Fy = Math.Sqrt(_webOpeningsModel.Materials.BeamFy);
+            double sqrtFy = Math.Sqrt(_webOpeningsModel.Materials.BeamFy);
 
             // For Fy = 50 the limits are about 73.5 and 59.4. A web ratio above the first fails
             // immediately.
-            double firstCriterion = 520 / Fy;
-            double secondCriterion = 420 / Fy;
+            double firstCriterion = 520 / sqrtFy;
+            double secondCriterion = 420 / sqrtFy;
 
-            boolResult = aRatio <= firstCriterion;
+            boolResult = hOverTw <= firstCriterion;
 
             if (!boolResult)
             {
@@ -734,13 +734,13 @@ namespace WebOpeningsManager.Services
             else
             {
                 // Stockier webs allow an opening aspect ratio up to 3.0 and a higher shear limit.
-                if (aRatio <= secondCriterion && aRatio <= firstCriterion)
+                if (hOverTw <= secondCriterion && hOverTw <= firstCriterion)
                 {
                     boolResult = _webOpeningsModel.Geometry.OpeningWidth / _webOpeningsModel.Geometry.OpeningHeight <= 3.0 && vm < (2.0 / 3.0) * vn + vl;
                 }
 
                 // Slenderer webs tighten the aspect ratio to 2.2 and the shear limit to 0.45·Vn.
-                if (aRatio > secondCriterion && aRatio <= firstCriterion)
+                if (hOverTw > secondCriterion && hOverTw <= firstCriterion)
                 {
                     boolResult = _webOpeningsModel.Geometry.OpeningWidth / _webOpeningsModel.Geometry.OpeningHeight <= 2.2 && vm < 0.45 * vn;
                 }

@@ -17,25 +17,25 @@ namespace WebOpeningsManager.Services
         /// </summary>
         public void Calcs(WebOpeningsModel _webOpeningsModel)
         { // performs calculations
-            // The divisor e depends on the unit system and scales g.Mm in the interaction ratios
-            // below. "us" must match exactly; any other Units value, including a different case,
-            // takes the other divisor.
-            double e;
+            // The divisor inchesPerFt depends on the unit system and scales beamVariables.Mm in the
+            // interaction ratios below. "us" must match exactly; any other Units value, including a
+            // different case, takes the other divisor.
+            double inchesPerFt;
             if (_webOpeningsModel.UnitsVariables.Units == "us")
             {
-                e = 12.0;
+                inchesPerFt = 12.0;
             }
             else
             {
-                e = 100.0;
+                inchesPerFt = 100.0;
             }
 
             // The fastener helper is built for the same unit system. WeldTable must run before
             // WeldLegSize is read, because the leg size is taken from whatever that lookup set.
-            Fasteners.Fasteners f = new Fasteners.Fasteners(_webOpeningsModel.UnitsVariables.Units);
+            Fasteners.Fasteners fasteners = new Fasteners.Fasteners(_webOpeningsModel.UnitsVariables.Units);
 
-            f.WeldTable(_webOpeningsModel.Materials.WeldSizeString);
-            _webOpeningsModel.Calculations.WeldLegSize = f.WeldLegSize;
+            fasteners.WeldTable(_webOpeningsModel.Materials.WeldSizeString);
+            _webOpeningsModel.Calculations.WeldLegSize = fasteners.WeldLegSize;
 
             // St is half the depth, less half the opening height, less the eccentricity. Sb is
             // what remains of the depth after the opening and St. For example, depth 24, opening
@@ -52,7 +52,7 @@ namespace WebOpeningsManager.Services
             _webOpeningsModel.Geometry.Vt = _webOpeningsModel.Geometry.OpeningWidth / (_webOpeningsModel.Geometry.St - (_webOpeningsModel.Geometry.PlateWidth * _webOpeningsModel.Geometry.PlateThickness) / (2.0 * _webOpeningsModel.Properties.Bf));
             // BeamVariables is built only after St, Sb, Vb and Vt are set on the model. It
             // supplies Phi, Omega, Vm and Mm for the interaction ratios.
-            BeamVariables g = new BeamVariables(_webOpeningsModel);
+            BeamVariables beamVariables = new BeamVariables(_webOpeningsModel);
 
             // The running maxima start at zero, so only a combination with positive shear or
             // moment can become governing. If all combined values are zero or negative, V_Max and
@@ -178,18 +178,18 @@ namespace WebOpeningsManager.Services
                 if (_webOpeningsModel.Loads.DesignMethod == "LRFD")
                 {
                     // With pre-combined loads only the single row 0, column 0 is rated. The ratio
-                    // is the cube root of (V/(Phi*Vm))^3 + (M/(Phi*Mm/e))^3. For example, shear
-                    // and moment each at half of their design strength give (0.125 + 0.125)^(1/3)
-                    // ≈ 0.63, not 0.5 and not 1.0.
-                    _webOpeningsModel.Calculations.R[0, 0] = Math.Pow((Math.Pow((_webOpeningsModel.Calculations.V[0, 0] / (g.Phi * g.Vm)), 3) + Math.Pow((_webOpeningsModel.Calculations.M[0, 0] / (g.Phi * g.Mm / e)), 3)), (1.0 / 3.0));
+                    // is the cube root of (V/(Phi*Vm))^3 + (M/(Phi*Mm/inchesPerFt))^3. For example,
+                    // shear and moment each at half of their design strength give (0.125 +
+                    // 0.125)^(1/3) ≈ 0.63, not 0.5 and not 1.0.
+                    _webOpeningsModel.Calculations.R[0, 0] = Math.Pow((Math.Pow((_webOpeningsModel.Calculations.V[0, 0] / (beamVariables.Phi * beamVariables.Vm)), 3) + Math.Pow((_webOpeningsModel.Calculations.M[0, 0] / (beamVariables.Phi * beamVariables.Mm / inchesPerFt)), 3)), (1.0 / 3.0));
                 }
                 else
                 {
                     // This is the service-level form of the same cubic interaction. Each strength
                     // is divided by Omega instead of multiplied by Phi, and Mm is again scaled by
-                    // the unit divisor e before use. With V and M each at half of Vm/Omega and
-                    // (Mm/e)/Omega, R is about 0.63.
-                    _webOpeningsModel.Calculations.R[0, 0] = Math.Pow((Math.Pow((_webOpeningsModel.Calculations.V[0, 0] / ((g.Vm) / g.Omega)), 3) + Math.Pow((_webOpeningsModel.Calculations.M[0, 0] / ((g.Mm / e) / g.Omega)), 3)), (1.0 / 3.0));
+                    // the unit divisor inchesPerFt before use. With V and M each at half of
+                    // Vm/Omega and (Mm/inchesPerFt)/Omega, R is about 0.63.
+                    _webOpeningsModel.Calculations.R[0, 0] = Math.Pow((Math.Pow((_webOpeningsModel.Calculations.V[0, 0] / ((beamVariables.Vm) / beamVariables.Omega)), 3) + Math.Pow((_webOpeningsModel.Calculations.M[0, 0] / ((beamVariables.Mm / inchesPerFt) / beamVariables.Omega)), 3)), (1.0 / 3.0));
                 }
                 // Index 0 matches Combo[0], the "Pre-combined Loads" label built in
                 // LoadCombinations.
@@ -198,9 +198,9 @@ namespace WebOpeningsManager.Services
             }
             else
             {
-                // MAX is local and restarts at zero on every call. Only the indices of the
+                // maxRatio is local and restarts at zero on every call. Only the indices of the
                 // governing ratio are kept on the model, not the value itself.
-                double MAX = 0.0;
+                double maxRatio = 0.0;
                 // These defaults point at combination 1, step 0. They are what remains reported
                 // when no ratio is above zero.
                 _webOpeningsModel.Calculations.Interaction_Index = 1; _webOpeningsModel.Calculations.Interaction_Step = 0;
@@ -217,11 +217,11 @@ namespace WebOpeningsManager.Services
                         if (_webOpeningsModel.Loads.DesignMethod == "LRFD")
                         {
                             // This gives one interaction ratio for every combination row and wind
-                            // or seismic step. The moment strength g.Mm is divided by e so that it
-                            // is in the same units as M[LoadComb, step]. If e is dropped or
-                            // changed, every moment term, and so the governing combination, shifts
-                            // by that factor.
-                            _webOpeningsModel.Calculations.R[LoadComb, step] = Math.Pow((Math.Pow((_webOpeningsModel.Calculations.V[LoadComb, step] / (g.Phi * g.Vm)), 3) + Math.Pow((_webOpeningsModel.Calculations.M[LoadComb, step] / (g.Phi * g.Mm / e)), 3)), (1.0 / 3.0));
+                            // or seismic step. The moment strength beamVariables.Mm is divided by
+                            // inchesPerFt so that it is in the same units as M[LoadComb, step]. If
+                            // inchesPerFt is dropped or changed, every moment term, and so the
+                            // governing combination, shifts by that factor.
+                            _webOpeningsModel.Calculations.R[LoadComb, step] = Math.Pow((Math.Pow((_webOpeningsModel.Calculations.V[LoadComb, step] / (beamVariables.Phi * beamVariables.Vm)), 3) + Math.Pow((_webOpeningsModel.Calculations.M[LoadComb, step] / (beamVariables.Phi * beamVariables.Mm / inchesPerFt)), 3)), (1.0 / 3.0));
                         }
                         else
                         {
@@ -229,16 +229,16 @@ namespace WebOpeningsManager.Services
                             // same cubic sum is used, with Omega as a divisor in place of Phi as a
                             // multiplier. Both terms are cubed, so a negative shear or moment
                             // lowers R instead of raising it.
-                            _webOpeningsModel.Calculations.R[LoadComb, step] = Math.Pow((Math.Pow((_webOpeningsModel.Calculations.V[LoadComb, step] / ((g.Vm) / g.Omega)), 3) + Math.Pow((_webOpeningsModel.Calculations.M[LoadComb, step] / ((g.Mm / e) / g.Omega)), 3)), (1.0 / 3.0));
+                            _webOpeningsModel.Calculations.R[LoadComb, step] = Math.Pow((Math.Pow((_webOpeningsModel.Calculations.V[LoadComb, step] / ((beamVariables.Vm) / beamVariables.Omega)), 3) + Math.Pow((_webOpeningsModel.Calculations.M[LoadComb, step] / ((beamVariables.Mm / inchesPerFt) / beamVariables.Omega)), 3)), (1.0 / 3.0));
                         }
                         // The comparison is strict, so a later combination that only ties the
                         // current maximum does not replace it. The first combination and step to
-                        // reach the highest ratio is the one reported. MAX starts at zero, so if
-                        // every ratio is zero or negative, Interaction_Index stays at 1 and
+                        // reach the highest ratio is the one reported. maxRatio starts at zero, so
+                        // if every ratio is zero or negative, Interaction_Index stays at 1 and
                         // Interaction_Step stays at 0.
-                        if (MAX < _webOpeningsModel.Calculations.R[LoadComb, step])
+                        if (maxRatio < _webOpeningsModel.Calculations.R[LoadComb, step])
                         {
-                            MAX = _webOpeningsModel.Calculations.R[LoadComb, step];
+                            maxRatio = _webOpeningsModel.Calculations.R[LoadComb, step];
                             _webOpeningsModel.Calculations.Interaction_Index = LoadComb; _webOpeningsModel.Calculations.Interaction_Step = step;
                         }
                     }

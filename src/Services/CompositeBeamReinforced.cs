@@ -104,68 +104,68 @@ namespace WebOpeningsManager.Services
             {
                 if (_webOpeningsModel.UnitsVariables.Units == "us")
                 {
-                    // Example: steel yield force 500 and concrete force 300 give yhTemp 100, i.e.
+                    // Example: steel yield force 500 and concrete force 300 give alpha 100, i.e.
                     // 100 of the steel goes from tension into compression.
-                    var yhTemp = (area * _webOpeningsModel.Materials.BeamFy - 0.85 * _webOpeningsModel.Materials.SlabFc * _webOpeningsModel.Geometry.EffectiveWidth * tPrimeS) / 2;
-                    var TMaxTemp = (_webOpeningsModel.Properties.Bf * _webOpeningsModel.Properties.Tf * _webOpeningsModel.Materials.BeamFy);
-                    var Ytemp = _webOpeningsModel.Geometry.DeckHeight + tPrimeS / 2;
+                    var alpha = (area * _webOpeningsModel.Materials.BeamFy - 0.85 * _webOpeningsModel.Materials.SlabFc * _webOpeningsModel.Geometry.EffectiveWidth * tPrimeS) / 2;
+                    var pFlange = (_webOpeningsModel.Properties.Bf * _webOpeningsModel.Properties.Tf * _webOpeningsModel.Materials.BeamFy);
+                    var HCG = _webOpeningsModel.Geometry.DeckHeight + tPrimeS / 2;
 
-                    // If that compressed force fits inside the top flange (Bf * Tf * Fy), temp1 is
+                    // If that compressed force fits inside the top flange (Bf * Tf * Fy), d1 is
                     // the depth of flange it occupies. Otherwise the whole flange yields and the
-                    // remainder, a, extends into the web to depth a / (Tw * Fy).
-                    if (yhTemp < TMaxTemp)
+                    // remainder, pw, extends into the web to depth pw / (Tw * Fy).
+                    if (alpha < pFlange)
                     {
-                        var temp1 = yhTemp / (_webOpeningsModel.Properties.Bf * _webOpeningsModel.Materials.BeamFy);
+                        var d1 = alpha / (_webOpeningsModel.Properties.Bf * _webOpeningsModel.Materials.BeamFy);
 
-                        Mpc = CMax * (_webOpeningsModel.Properties.Depth / 2 + Ytemp) + 2 * (yhTemp) * (_webOpeningsModel.Properties.Depth / 2 - temp1 / 2);
-                    }else if(yhTemp > TMaxTemp)
+                        Mpc = CMax * (_webOpeningsModel.Properties.Depth / 2 + HCG) + 2 * (alpha) * (_webOpeningsModel.Properties.Depth / 2 - d1 / 2);
+                    }else if(alpha > pFlange)
                     {
-                        var a = (area * _webOpeningsModel.Materials.BeamFy - CMax - 2 * TMaxTemp) / 2;
-                        var dummy = a / (_webOpeningsModel.Properties.Tw * _webOpeningsModel.Materials.BeamFy);
+                        var pw = (area * _webOpeningsModel.Materials.BeamFy - CMax - 2 * pFlange) / 2;
+                        var d2 = pw / (_webOpeningsModel.Properties.Tw * _webOpeningsModel.Materials.BeamFy);
 
-                        Mpc = CMax * (_webOpeningsModel.Properties.Depth / 2 + Ytemp) + 2 * TMaxTemp * (_webOpeningsModel.Properties.Depth / 2 - _webOpeningsModel.Properties.Tf / 2) +
-                            2 * a * (_webOpeningsModel.Properties.Depth / 2 - _webOpeningsModel.Properties.Tf - dummy / 2);
+                        Mpc = CMax * (_webOpeningsModel.Properties.Depth / 2 + HCG) + 2 * pFlange * (_webOpeningsModel.Properties.Depth / 2 - _webOpeningsModel.Properties.Tf / 2) +
+                            2 * pw * (_webOpeningsModel.Properties.Depth / 2 - _webOpeningsModel.Properties.Tf - d2 / 2);
                     }
                 }else if(_webOpeningsModel.UnitsVariables.Units == "si")
                 {
-                    var yhTemp = (area * _webOpeningsModel.Materials.BeamFy / 10 - 0.85 * _webOpeningsModel.Materials.SlabFc / 10 * _webOpeningsModel.Geometry.EffectiveWidth * tPrimeS) / 2;
-                    var TMaxTemp = (_webOpeningsModel.Properties.Bf * _webOpeningsModel.Properties.Tf * _webOpeningsModel.Materials.BeamFy / 10);
-                    var Ytemp = _webOpeningsModel.Geometry.DeckHeight + tPrimeS / 2;
+                    var alpha = (area * _webOpeningsModel.Materials.BeamFy / 10 - 0.85 * _webOpeningsModel.Materials.SlabFc / 10 * _webOpeningsModel.Geometry.EffectiveWidth * tPrimeS) / 2;
+                    var pFlange = (_webOpeningsModel.Properties.Bf * _webOpeningsModel.Properties.Tf * _webOpeningsModel.Materials.BeamFy / 10);
+                    var HCG = _webOpeningsModel.Geometry.DeckHeight + tPrimeS / 2;
 
-                    if (yhTemp < TMaxTemp)
+                    if (alpha < pFlange)
                     {
-                        var temp1 = yhTemp / (_webOpeningsModel.Properties.Bf * _webOpeningsModel.Materials.BeamFy / 10);
+                        var d1 = alpha / (_webOpeningsModel.Properties.Bf * _webOpeningsModel.Materials.BeamFy / 10);
 
-                        Mpc = CMax * (_webOpeningsModel.Properties.Depth / 2 + Ytemp) + 2 * (yhTemp) * (_webOpeningsModel.Properties.Depth / 2 - temp1 / 2);
+                        Mpc = CMax * (_webOpeningsModel.Properties.Depth / 2 + HCG) + 2 * (alpha) * (_webOpeningsModel.Properties.Depth / 2 - d1 / 2);
                     }
-                    else if (yhTemp > TMaxTemp)
+                    else if (alpha > pFlange)
                     {
-                        var a = (area * _webOpeningsModel.Materials.BeamFy / 10 - CMax - 2 * TMaxTemp) / 2;
-                        var dummy = a / (_webOpeningsModel.Properties.Tw * _webOpeningsModel.Materials.BeamFy / 10);
+                        var pw = (area * _webOpeningsModel.Materials.BeamFy / 10 - CMax - 2 * pFlange) / 2;
+                        var d2 = pw / (_webOpeningsModel.Properties.Tw * _webOpeningsModel.Materials.BeamFy / 10);
 
-                        Mpc = CMax * (_webOpeningsModel.Properties.Depth / 2 + Ytemp) + 2 * TMaxTemp * (_webOpeningsModel.Properties.Depth / 2 - _webOpeningsModel.Properties.Tf / 2) +
-                            2 * a * (_webOpeningsModel.Properties.Depth / 2 - _webOpeningsModel.Properties.Tf - dummy / 2);
+                        Mpc = CMax * (_webOpeningsModel.Properties.Depth / 2 + HCG) + 2 * pFlange * (_webOpeningsModel.Properties.Depth / 2 - _webOpeningsModel.Properties.Tf / 2) +
+                            2 * pw * (_webOpeningsModel.Properties.Depth / 2 - _webOpeningsModel.Properties.Tf - d2 / 2);
                     }
                 }
                 else
                 {
-                    var yhTemp = (area * _webOpeningsModel.Materials.BeamFy / 1000 - 0.85 * _webOpeningsModel.Materials.SlabFc / 1000 * _webOpeningsModel.Geometry.EffectiveWidth * tPrimeS) / 2;
-                    var TMaxTemp = (_webOpeningsModel.Properties.Bf * _webOpeningsModel.Properties.Tf * _webOpeningsModel.Materials.BeamFy / 1000);
-                    var Ytemp = _webOpeningsModel.Geometry.DeckHeight + tPrimeS / 2;
+                    var alpha = (area * _webOpeningsModel.Materials.BeamFy / 1000 - 0.85 * _webOpeningsModel.Materials.SlabFc / 1000 * _webOpeningsModel.Geometry.EffectiveWidth * tPrimeS) / 2;
+                    var pFlange = (_webOpeningsModel.Properties.Bf * _webOpeningsModel.Properties.Tf * _webOpeningsModel.Materials.BeamFy / 1000);
+                    var HCG = _webOpeningsModel.Geometry.DeckHeight + tPrimeS / 2;
 
-                    if (yhTemp < TMaxTemp)
+                    if (alpha < pFlange)
                     {
-                        var temp1 = yhTemp / (_webOpeningsModel.Properties.Bf * _webOpeningsModel.Materials.BeamFy / 1000);
+                        var d1 = alpha / (_webOpeningsModel.Properties.Bf * _webOpeningsModel.Materials.BeamFy / 1000);
 
-                        Mpc = CMax * (_webOpeningsModel.Properties.Depth / 2 + Ytemp) + 2 * (yhTemp) * (_webOpeningsModel.Properties.Depth / 2 - temp1 / 2);
+                        Mpc = CMax * (_webOpeningsModel.Properties.Depth / 2 + HCG) + 2 * (alpha) * (_webOpeningsModel.Properties.Depth / 2 - d1 / 2);
                     }
-                    else if (yhTemp > TMaxTemp)
+                    else if (alpha > pFlange)
                     {
-                        var a = (area * _webOpeningsModel.Materials.BeamFy / 1000 - CMax - 2 * TMaxTemp) / 2;
-                        var dummy = a / (_webOpeningsModel.Properties.Tw * _webOpeningsModel.Materials.BeamFy / 1000);
+                        var pw = (area * _webOpeningsModel.Materials.BeamFy / 1000 - CMax - 2 * pFlange) / 2;
+                        var d2 = pw / (_webOpeningsModel.Properties.Tw * _webOpeningsModel.Materials.BeamFy / 1000);
 
-                        Mpc = CMax * (_webOpeningsModel.Properties.Depth / 2 + Ytemp) + 2 * TMaxTemp * (_webOpeningsModel.Properties.Depth / 2 - _webOpeningsModel.Properties.Tf / 2) +
-                            2 * a * (_webOpeningsModel.Properties.Depth / 2 - _webOpeningsModel.Properties.Tf - dummy / 2);
+                        Mpc = CMax * (_webOpeningsModel.Properties.Depth / 2 + HCG) + 2 * pFlange * (_webOpeningsModel.Properties.Depth / 2 - _webOpeningsModel.Properties.Tf / 2) +
+                            2 * pw * (_webOpeningsModel.Properties.Depth / 2 - _webOpeningsModel.Properties.Tf - d2 / 2);
                     }
                 }
             }
@@ -180,9 +180,8 @@ namespace WebOpeningsManager.Services
 
         public double GetQn()
         {
-            // The constant is pi / 4, so a is the cross-sectional area of one stud shank, taken
-            // from its diameter.
-            var a = 0.7853981633974483 * Math.Pow(_webOpeningsModel.Geometry.StudDiameter, 2); ;
+            // asc is the cross-sectional area of one stud shank, taken from its diameter.
+            var asc = Math.PI / 4 * Math.Pow(_webOpeningsModel.Geometry.StudDiameter, 2);
 
             if (_webOpeningsModel.UnitsVariables.Units == "us")
             {
@@ -190,7 +189,7 @@ namespace WebOpeningsManager.Services
                 // from a differently scaled strength than the SlabFc used on the next line.
                 var ec = 57 * Math.Sqrt(_webOpeningsModel.Materials.SlabFc * 1000);
 
-                return 0.5 * a * Math.Sqrt(_webOpeningsModel.Materials.SlabFc * ec);
+                return 0.5 * asc * Math.Sqrt(_webOpeningsModel.Materials.SlabFc * ec);
             }
             else if(_webOpeningsModel.UnitsVariables.Units == "si")
             {
@@ -199,13 +198,13 @@ namespace WebOpeningsManager.Services
                 // Both SlabFc and ec are scaled before the product, so the square root is taken of
                 // already converted values. Changing the scale factor here changes Qn by the
                 // square root of that factor, not linearly.
-                return 0.5 * a * Math.Sqrt(_webOpeningsModel.Materials.SlabFc / 10 * ec / 10);
+                return 0.5 * asc * Math.Sqrt(_webOpeningsModel.Materials.SlabFc / 10 * ec / 10);
             }
             else
             {
                 var ec = 15100 * Math.Sqrt(_webOpeningsModel.Materials.SlabFc);
 
-                return 0.5 * a * Math.Sqrt(_webOpeningsModel.Materials.SlabFc / 1000 * ec / 1000);
+                return 0.5 * asc * Math.Sqrt(_webOpeningsModel.Materials.SlabFc / 1000 * ec / 1000);
             }
         }
 
@@ -376,18 +375,18 @@ namespace WebOpeningsManager.Services
 
         /// <summary>
         /// The shear reduction factor is capped at 1 by Math.Min, so a tee never exceeds its
-        /// plastic shear Vpb. e is Sb minus the plate area spread over the flange width; Dd is the
-        /// opening width divided by e.
+        /// plastic shear Vpb. Sbo is Sb minus the plate area spread over the flange width;
+        /// aspectRatio is the opening width divided by Sbo.
         /// </summary>
         public double GetAvb()
         {
             var Ar = GetAr();
             var Ub = GetUb();
-            var e = _webOpeningsModel.Geometry.Sb - Ar / 2 / _webOpeningsModel.Properties.Bf;
-            var Dd = _webOpeningsModel.Geometry.OpeningWidth / e;
+            var Sbo = _webOpeningsModel.Geometry.Sb - Ar / 2 / _webOpeningsModel.Properties.Bf;
+            var aspectRatio = _webOpeningsModel.Geometry.OpeningWidth / Sbo;
 
-            // Example: Ub 0 and Dd 2 give (2.449 + 0) / (2 + 1.732) = 0.656.
-            return Math.Min((Math.Sqrt(6) + Ub) / (Dd + Math.Sqrt(3)), 1);
+            // Example: Ub 0 and aspectRatio 2 give (2.449 + 0) / (2 + 1.732) = 0.656.
+            return Math.Min((Math.Sqrt(6) + Ub) / (aspectRatio + Math.Sqrt(3)), 1);
         }
 
         public double GetMaximumShearCapacityBottomTee()
@@ -446,34 +445,34 @@ namespace WebOpeningsManager.Services
         public double GetPch()
         {
             var Ut = GetUtRibsTransverse();
-            var Pcxh = 0d;
+            var Pch = 0d;
 
             if (Ut <= _webOpeningsModel.Geometry.Vt)
             {
-                Pcxh = GetPch1();
+                Pch = GetPch1();
             }
             else if (Ut > _webOpeningsModel.Geometry.Vt)
             {
-                Pcxh = GetPchWhenUtGreaterThanVt();
+                Pch = GetPchWhenUtGreaterThanVt();
             }
 
-            return Pcxh;
+            return Pch;
         }
 
         public double GetPcl()
         {
             var Ut = GetUtRibsTransverse();
-            var Pcxl = 0d;
+            var Pcl = 0d;
 
             if (Ut <= _webOpeningsModel.Geometry.Vt)
             {
-                Pcxl = GetPcl1();
+                Pcl = GetPcl1();
             }else if(Ut > _webOpeningsModel.Geometry.Vt)
             {
-                Pcxl = GetPclWhenUtGreaterThanVt();
+                Pcl = GetPclWhenUtGreaterThanVt();
             }
 
-            return Pcxl;
+            return Pcl;
         }
 
         /// <summary>
@@ -617,32 +616,32 @@ namespace WebOpeningsManager.Services
 
         /// <summary>
         /// With ribs parallel, the low-end stress block is spread over 0.45 times the effective
-        /// width (e). In the transverse case the full width is used and the block is offset by the
-        /// deck height.
+        /// width (lowEndWidth). In the transverse case the full width is used and the block is
+        /// offset by the deck height.
         /// </summary>
         public double GetUtRibsParallel()
         {
             var Pch = GetPch1();
             var Pcl = GetPcl1();
-            var e = 0.45 * _webOpeningsModel.Geometry.EffectiveWidth;
-            double athTemp, atlTemp;
+            var lowEndWidth = 0.45 * _webOpeningsModel.Geometry.EffectiveWidth;
+            double dh, dl;
 
             if (_webOpeningsModel.UnitsVariables.Units == "us")
             {
-                // athTemp is the lever arm from the slab top to the high-end stress block
+                // dh is the lever arm from the slab top to the high-end stress block
                 // centroid: 1.7 = 2 * 0.85, so this subtracts half the block depth.
-                athTemp = _webOpeningsModel.Geometry.SlabThickness - Pch / (1.7 * _webOpeningsModel.Materials.SlabFc * _webOpeningsModel.Geometry.EffectiveWidth);
-                atlTemp = Pcl / (1.7 * _webOpeningsModel.Materials.SlabFc * e);
+                dh = _webOpeningsModel.Geometry.SlabThickness - Pch / (1.7 * _webOpeningsModel.Materials.SlabFc * _webOpeningsModel.Geometry.EffectiveWidth);
+                dl = Pcl / (1.7 * _webOpeningsModel.Materials.SlabFc * lowEndWidth);
             }
             else if (_webOpeningsModel.UnitsVariables.Units == "si")
             {
-                athTemp = _webOpeningsModel.Geometry.SlabThickness - Pch / (1.7 * _webOpeningsModel.Materials.SlabFc / 10 * _webOpeningsModel.Geometry.EffectiveWidth);
-                atlTemp = Pcl / (1.7 * _webOpeningsModel.Materials.SlabFc / 10 * e);
+                dh = _webOpeningsModel.Geometry.SlabThickness - Pch / (1.7 * _webOpeningsModel.Materials.SlabFc / 10 * _webOpeningsModel.Geometry.EffectiveWidth);
+                dl = Pcl / (1.7 * _webOpeningsModel.Materials.SlabFc / 10 * lowEndWidth);
             }
             else
             {
-                athTemp = _webOpeningsModel.Geometry.SlabThickness - Pch / (1.7 * _webOpeningsModel.Materials.SlabFc / 1000 * _webOpeningsModel.Geometry.EffectiveWidth);
-                atlTemp = Pcl / (1.7 * _webOpeningsModel.Materials.SlabFc / 1000 * e);
+                dh = _webOpeningsModel.Geometry.SlabThickness - Pch / (1.7 * _webOpeningsModel.Materials.SlabFc / 1000 * _webOpeningsModel.Geometry.EffectiveWidth);
+                dl = Pcl / (1.7 * _webOpeningsModel.Materials.SlabFc / 1000 * lowEndWidth);
             }
 
             var Pr = GetPr();
@@ -651,7 +650,7 @@ namespace WebOpeningsManager.Services
 
             // Moment equilibrium of the top tee: the plate couple plus the slab couple, divided by
             // the tee's plastic shear moment. Vt is the limit it is compared with.
-            return (2 * Pr * drt + Pch * athTemp - Pcl * atlTemp) / (vpt * _webOpeningsModel.Geometry.St);
+            return (2 * Pr * drt + Pch * dh - Pcl * dl) / (vpt * _webOpeningsModel.Geometry.St);
         }
 
         public double GetUtRibsTransverse()
@@ -659,61 +658,61 @@ namespace WebOpeningsManager.Services
             var tPrimeS = GetTPrimeS();
             var Pch = GetPch1();
             var Pcl = GetPcl1();
-            double athTemp, atlTemp;
+            double dh, dl;
 
             if (_webOpeningsModel.UnitsVariables.Units == "us")
             {
-                athTemp = _webOpeningsModel.Geometry.SlabThickness - Pch / (1.7 * _webOpeningsModel.Materials.SlabFc * _webOpeningsModel.Geometry.EffectiveWidth);
+                dh = _webOpeningsModel.Geometry.SlabThickness - Pch / (1.7 * _webOpeningsModel.Materials.SlabFc * _webOpeningsModel.Geometry.EffectiveWidth);
                 // SlabThickness - tPrimeS equals DeckHeight, so the low-end arm starts at the rib
                 // top, not at the slab top.
-                atlTemp = _webOpeningsModel.Geometry.SlabThickness - tPrimeS + Pcl / (1.7 * _webOpeningsModel.Materials.SlabFc * _webOpeningsModel.Geometry.EffectiveWidth);
+                dl = _webOpeningsModel.Geometry.SlabThickness - tPrimeS + Pcl / (1.7 * _webOpeningsModel.Materials.SlabFc * _webOpeningsModel.Geometry.EffectiveWidth);
             }
             else if(_webOpeningsModel.UnitsVariables.Units == "si")
             {
-                athTemp = _webOpeningsModel.Geometry.SlabThickness - Pch / (1.7 * _webOpeningsModel.Materials.SlabFc / 10 * _webOpeningsModel.Geometry.EffectiveWidth);
-                atlTemp = _webOpeningsModel.Geometry.SlabThickness - tPrimeS + Pcl / (1.7 * _webOpeningsModel.Materials.SlabFc / 10 * _webOpeningsModel.Geometry.EffectiveWidth);
+                dh = _webOpeningsModel.Geometry.SlabThickness - Pch / (1.7 * _webOpeningsModel.Materials.SlabFc / 10 * _webOpeningsModel.Geometry.EffectiveWidth);
+                dl = _webOpeningsModel.Geometry.SlabThickness - tPrimeS + Pcl / (1.7 * _webOpeningsModel.Materials.SlabFc / 10 * _webOpeningsModel.Geometry.EffectiveWidth);
             }
             else
             {
-                athTemp = _webOpeningsModel.Geometry.SlabThickness - Pch / (1.7 * _webOpeningsModel.Materials.SlabFc / 1000 * _webOpeningsModel.Geometry.EffectiveWidth);
-                atlTemp = _webOpeningsModel.Geometry.SlabThickness - tPrimeS + Pcl / (1.7 * _webOpeningsModel.Materials.SlabFc / 1000 * _webOpeningsModel.Geometry.EffectiveWidth);
+                dh = _webOpeningsModel.Geometry.SlabThickness - Pch / (1.7 * _webOpeningsModel.Materials.SlabFc / 1000 * _webOpeningsModel.Geometry.EffectiveWidth);
+                dl = _webOpeningsModel.Geometry.SlabThickness - tPrimeS + Pcl / (1.7 * _webOpeningsModel.Materials.SlabFc / 1000 * _webOpeningsModel.Geometry.EffectiveWidth);
             }
 
             var Pr = GetPr();
             var drt = GetDrt();
             var vpt = GetVpt();
 
-            return (2 * Pr * drt + Pch * athTemp - Pcl * atlTemp) / (vpt * _webOpeningsModel.Geometry.St);
+            return (2 * Pr * drt + Pch * dh - Pcl * dl) / (vpt * _webOpeningsModel.Geometry.St);
         }
 
         public double GetUtRibsParallelWhenUtGreaterThanVt()
         {
             var Pch = GetPchWhenUtGreaterThanVt();
             var Pcl = GetPclWhenUtGreaterThanVt();
-            var e = 0.45 * _webOpeningsModel.Geometry.EffectiveWidth;
-            double athTemp, atlTemp;
+            var lowEndWidth = 0.45 * _webOpeningsModel.Geometry.EffectiveWidth;
+            double dh, dl;
 
             if (_webOpeningsModel.UnitsVariables.Units == "us")
             {
-                athTemp = _webOpeningsModel.Geometry.SlabThickness - Pch / (1.7 * _webOpeningsModel.Materials.SlabFc * _webOpeningsModel.Geometry.EffectiveWidth);
-                atlTemp = Pcl / (1.7 * _webOpeningsModel.Materials.SlabFc * e);
+                dh = _webOpeningsModel.Geometry.SlabThickness - Pch / (1.7 * _webOpeningsModel.Materials.SlabFc * _webOpeningsModel.Geometry.EffectiveWidth);
+                dl = Pcl / (1.7 * _webOpeningsModel.Materials.SlabFc * lowEndWidth);
             }
             else if (_webOpeningsModel.UnitsVariables.Units == "si")
             {
-                athTemp = _webOpeningsModel.Geometry.SlabThickness - Pch / (1.7 * _webOpeningsModel.Materials.SlabFc / 10 * _webOpeningsModel.Geometry.EffectiveWidth);
-                atlTemp = Pcl / (1.7 * _webOpeningsModel.Materials.SlabFc / 10 * e);
+                dh = _webOpeningsModel.Geometry.SlabThickness - Pch / (1.7 * _webOpeningsModel.Materials.SlabFc / 10 * _webOpeningsModel.Geometry.EffectiveWidth);
+                dl = Pcl / (1.7 * _webOpeningsModel.Materials.SlabFc / 10 * lowEndWidth);
             }
             else
             {
-                athTemp = _webOpeningsModel.Geometry.SlabThickness - Pch / (1.7 * _webOpeningsModel.Materials.SlabFc / 1000 * _webOpeningsModel.Geometry.EffectiveWidth);
-                atlTemp = Pcl / (1.7 * _webOpeningsModel.Materials.SlabFc / 1000 * e);
+                dh = _webOpeningsModel.Geometry.SlabThickness - Pch / (1.7 * _webOpeningsModel.Materials.SlabFc / 1000 * _webOpeningsModel.Geometry.EffectiveWidth);
+                dl = Pcl / (1.7 * _webOpeningsModel.Materials.SlabFc / 1000 * lowEndWidth);
             }
 
             var Pr = GetPr();
             var drt = GetDrt();
             var vpt = GetVpt();
 
-            return (2 * Pr * drt + Pch * athTemp - Pcl * atlTemp) / (vpt * _webOpeningsModel.Geometry.St);
+            return (2 * Pr * drt + Pch * dh - Pcl * dl) / (vpt * _webOpeningsModel.Geometry.St);
         }
 
         public double GetUtRibsTransverseWhenUtGreaterThanVt()
@@ -721,39 +720,39 @@ namespace WebOpeningsManager.Services
             var tPrimeS = GetTPrimeS();
             var Pch = GetPchWhenUtGreaterThanVt();
             var Pcl = GetPclWhenUtGreaterThanVt();
-            double athTemp, atlTemp;
+            double dh, dl;
 
             if (_webOpeningsModel.UnitsVariables.Units == "us")
             {
-                athTemp = _webOpeningsModel.Geometry.SlabThickness - Pch / (1.7 * _webOpeningsModel.Materials.SlabFc * _webOpeningsModel.Geometry.EffectiveWidth);
-                atlTemp = _webOpeningsModel.Geometry.SlabThickness - tPrimeS + Pcl / (1.7 * _webOpeningsModel.Materials.SlabFc * _webOpeningsModel.Geometry.EffectiveWidth);
+                dh = _webOpeningsModel.Geometry.SlabThickness - Pch / (1.7 * _webOpeningsModel.Materials.SlabFc * _webOpeningsModel.Geometry.EffectiveWidth);
+                dl = _webOpeningsModel.Geometry.SlabThickness - tPrimeS + Pcl / (1.7 * _webOpeningsModel.Materials.SlabFc * _webOpeningsModel.Geometry.EffectiveWidth);
             }
             else if (_webOpeningsModel.UnitsVariables.Units == "si")
             {
-                athTemp = _webOpeningsModel.Geometry.SlabThickness - Pch / (1.7 * _webOpeningsModel.Materials.SlabFc / 10 * _webOpeningsModel.Geometry.EffectiveWidth);
-                atlTemp = _webOpeningsModel.Geometry.SlabThickness - tPrimeS + Pcl / (1.7 * _webOpeningsModel.Materials.SlabFc / 10 * _webOpeningsModel.Geometry.EffectiveWidth);
+                dh = _webOpeningsModel.Geometry.SlabThickness - Pch / (1.7 * _webOpeningsModel.Materials.SlabFc / 10 * _webOpeningsModel.Geometry.EffectiveWidth);
+                dl = _webOpeningsModel.Geometry.SlabThickness - tPrimeS + Pcl / (1.7 * _webOpeningsModel.Materials.SlabFc / 10 * _webOpeningsModel.Geometry.EffectiveWidth);
             }
             else
             {
-                athTemp = _webOpeningsModel.Geometry.SlabThickness - Pch / (1.7 * _webOpeningsModel.Materials.SlabFc / 1000 * _webOpeningsModel.Geometry.EffectiveWidth);
-                atlTemp = _webOpeningsModel.Geometry.SlabThickness - tPrimeS + Pcl / (1.7 * _webOpeningsModel.Materials.SlabFc / 1000 * _webOpeningsModel.Geometry.EffectiveWidth);
+                dh = _webOpeningsModel.Geometry.SlabThickness - Pch / (1.7 * _webOpeningsModel.Materials.SlabFc / 1000 * _webOpeningsModel.Geometry.EffectiveWidth);
+                dl = _webOpeningsModel.Geometry.SlabThickness - tPrimeS + Pcl / (1.7 * _webOpeningsModel.Materials.SlabFc / 1000 * _webOpeningsModel.Geometry.EffectiveWidth);
             }
 
             var Pr = GetPr();
             var drt = GetDrt();
             var vpt = GetVpt();
 
-            return (2 * Pr * drt + Pch * athTemp - Pcl * atlTemp) / (vpt * _webOpeningsModel.Geometry.St);
+            return (2 * Pr * drt + Pch * dh - Pcl * dl) / (vpt * _webOpeningsModel.Geometry.St);
         }
 
         public double GetAvtRibsTransverse()
         {
             var Ar = GetAr();
             var Ut = GetUtRibsTransverse();
-            var e = _webOpeningsModel.Geometry.St - Ar / 2 / _webOpeningsModel.Properties.Bf;
-            var Dd = _webOpeningsModel.Geometry.OpeningWidth / e;
+            var Sto = _webOpeningsModel.Geometry.St - Ar / 2 / _webOpeningsModel.Properties.Bf;
+            var aspectRatio = _webOpeningsModel.Geometry.OpeningWidth / Sto;
 
-            return Math.Min((Math.Sqrt(6) + Ut) / (Dd + Math.Sqrt(3)), 1);
+            return Math.Min((Math.Sqrt(6) + Ut) / (aspectRatio + Math.Sqrt(3)), 1);
         }
 
         /// <summary>
@@ -769,10 +768,10 @@ namespace WebOpeningsManager.Services
         {
             var Ar = GetAr();
             var Ut = GetUtRibsParallel();
-            var e = _webOpeningsModel.Geometry.St - Ar / 2 / _webOpeningsModel.Properties.Bf;
-            var Dd = _webOpeningsModel.Geometry.OpeningWidth / e;
+            var Sto = _webOpeningsModel.Geometry.St - Ar / 2 / _webOpeningsModel.Properties.Bf;
+            var aspectRatio = _webOpeningsModel.Geometry.OpeningWidth / Sto;
 
-            return Math.Min((Math.Sqrt(6) + Ut) / (Dd + Math.Sqrt(3)), 1);
+            return Math.Min((Math.Sqrt(6) + Ut) / (aspectRatio + Math.Sqrt(3)), 1);
         }
 
         public double GetAvtRibsParallelWhenUtGreaterThanVt()
@@ -808,23 +807,23 @@ namespace WebOpeningsManager.Services
             }
 
             var Avc = GetAvc();
-            double Vppt;
+            double Vmt;
 
             if (_webOpeningsModel.UnitsVariables.Units == "us")
             {
-                Vppt = Math.Min(Vpt * Avt, Vpt + 0.11 * Math.Sqrt(_webOpeningsModel.Materials.SlabFc) * Avc);
+                Vmt = Math.Min(Vpt * Avt, Vpt + 0.11 * Math.Sqrt(_webOpeningsModel.Materials.SlabFc) * Avc);
             }
             else if(_webOpeningsModel.UnitsVariables.Units == "si")
             {
-                Vppt = Math.Min(Vpt * Avt, Vpt + 0.11 * Math.Sqrt(_webOpeningsModel.Materials.SlabFc / 10) * Avc);
+                Vmt = Math.Min(Vpt * Avt, Vpt + 0.11 * Math.Sqrt(_webOpeningsModel.Materials.SlabFc / 10) * Avc);
             }
             else
             { 
-                Vppt = Math.Min(Vpt * Avt, Vpt + 0.11 * Math.Sqrt(_webOpeningsModel.Materials.SlabFc / 1000) * Avc);
+                Vmt = Math.Min(Vpt * Avt, Vpt + 0.11 * Math.Sqrt(_webOpeningsModel.Materials.SlabFc / 1000) * Avc);
             }
             
 
-            return Vppt;
+            return Vmt;
         }
 
         public double GetMaximumShearCapacityTopTeeRibsParallel()
@@ -843,22 +842,22 @@ namespace WebOpeningsManager.Services
             }
 
             var Avc = GetAvc();
-            double Vppt;
+            double Vmt;
 
             if (_webOpeningsModel.UnitsVariables.Units == "us")
             {
-                Vppt = Math.Min(Vpt * Avt, Vpt + 0.11 * Math.Sqrt(_webOpeningsModel.Materials.SlabFc) * Avc);
+                Vmt = Math.Min(Vpt * Avt, Vpt + 0.11 * Math.Sqrt(_webOpeningsModel.Materials.SlabFc) * Avc);
             }
             else if (_webOpeningsModel.UnitsVariables.Units == "si")
             {
-                Vppt = Math.Min(Vpt * Avt, Vpt + 0.11 * Math.Sqrt(_webOpeningsModel.Materials.SlabFc / 10) * Avc);
+                Vmt = Math.Min(Vpt * Avt, Vpt + 0.11 * Math.Sqrt(_webOpeningsModel.Materials.SlabFc / 10) * Avc);
             }
             else
             {
-                Vppt = Math.Min(Vpt * Avt, Vpt + 0.11 * Math.Sqrt(_webOpeningsModel.Materials.SlabFc / 1000) * Avc);
+                Vmt = Math.Min(Vpt * Avt, Vpt + 0.11 * Math.Sqrt(_webOpeningsModel.Materials.SlabFc / 1000) * Avc);
             }
             
-            return Vppt;
+            return Vmt;
         }
 
         /// <summary>
@@ -866,30 +865,30 @@ namespace WebOpeningsManager.Services
         /// </summary>
         public double GetVm()
         {
-            var Vpb = GetMaximumShearCapacityBottomTee();
-            var Vppt = GetMaximumShearCapacityTopTee();
+            var Vmb = GetMaximumShearCapacityBottomTee();
+            var Vmt = GetMaximumShearCapacityTopTee();
             
-            return Vpb + Vppt;
+            return Vmb + Vmt;
         }
 
         public double GetMaximumShearCapacity()
         {
-            var Vpb = GetMaximumShearCapacityBottomTee();
-            var Vppt = GetMaximumShearCapacityTopTee();
+            var Vmb = GetMaximumShearCapacityBottomTee();
+            var Vmt = GetMaximumShearCapacityTopTee();
 
             if (_webOpeningsModel.Loads.DesignMethod == "ASD")
             {
                 var Omega = GetOmega();
                 Omega = 1;
 
-                return (Vpb + Vppt) / Omega;
+                return (Vmb + Vmt) / Omega;
             }
             else
             {
                 var Phi = GetPhi();
                 Phi = 1;
 
-                return (Vpb + Vppt) * Phi;
+                return (Vmb + Vmt) * Phi;
             }
         }
 
@@ -916,7 +915,7 @@ namespace WebOpeningsManager.Services
         /// </summary>
         public bool GetWidthToThicknessRatioOfCompressionFlange()
         {
-            var bfTemp = _webOpeningsModel.Properties.Bf / (2 * _webOpeningsModel.Properties.Tf);
+            var bOverT = _webOpeningsModel.Properties.Bf / (2 * _webOpeningsModel.Properties.Tf);
             var Limit = 0d;
 
             if (_webOpeningsModel.UnitsVariables.Units == "us")
@@ -931,48 +930,49 @@ namespace WebOpeningsManager.Services
                 Limit = 542 / Math.Sqrt(_webOpeningsModel.Materials.BeamFy);
             }
 
-            if (bfTemp <= Limit)
+            if (bOverT <= Limit)
                 return true;
             else
                 return false;
         }
 
         /// <summary>
-        /// temp1 is the clear web slenderness h/tw. It first must not exceed the 520 / sqrt(Fy)
+        /// hOverTw is the clear web slenderness h/tw. It first must not exceed the 520 / sqrt(Fy)
         /// limit; within it, the 420 / sqrt(Fy) split decides which opening aspect and shear limits
         /// apply.
         /// </summary>
         public bool GetWidthToThicknessRatioOfBeamWeb()
         {
             var value = false;
-            var temp1 = (_webOpeningsModel.Properties.Depth - 2 * _webOpeningsModel.Properties.Tf) / _webOpeningsModel.Properties.Tw;
+            var hOverTw = (_webOpeningsModel.Properties.Depth - 2 * _webOpeningsModel.Properties.Tf) / _webOpeningsModel.Properties.Tw;
             var Vm = GetVm();
-            // temp2 is the plastic shear of the full unperforated web, with the unit divisor of the tee shears.
-            var temp2 = _webOpeningsModel.Materials.BeamFy * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Properties.Depth / Math.Sqrt(3) /
+            // Vn is the plastic shear of the full unperforated web, with the unit divisor of the
+            // tee shears.
+            var Vn = _webOpeningsModel.Materials.BeamFy * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Properties.Depth / Math.Sqrt(3) /
                 (_webOpeningsModel.UnitsVariables.Units == "us" ? 1 : _webOpeningsModel.UnitsVariables.Units == "si" ? 10 : 1000);
-            double Vpt, Phi, temp3;
+            double Vpt, Phi, Vl;
 
             Vpt = GetVpt();
 
             Phi = 1;
-            temp3 = Math.Max(Vpt * (1 / Phi - 1), Vm - Vpt);
+            Vl = Math.Max(Vpt * (1 / Phi - 1), Vm - Vpt);
 
-            temp3 = Math.Max(temp3, 0);
+            Vl = Math.Max(Vl, 0);
 
-            var temp4 = Math.Sqrt(_webOpeningsModel.Materials.BeamFy);
-            var Temp_4 = 520 / temp4;
-            var Temp_2 = 420 / temp4;
+            var sqrtFy = Math.Sqrt(_webOpeningsModel.Materials.BeamFy);
+            var firstCriterion = 520 / sqrtFy;
+            var secondCriterion = 420 / sqrtFy;
 
-            value = temp1 <= Temp_4;
+            value = hOverTw <= firstCriterion;
 
             if (value == false)
                 return value;
 
-            if (temp1 <= Temp_2 && temp1 <= Temp_4)
-                value = (_webOpeningsModel.Geometry.OpeningWidth / _webOpeningsModel.Geometry.OpeningHeight <= 3.0) && Vm < 2.0 / 3.0 * temp2 + temp3;
+            if (hOverTw <= secondCriterion && hOverTw <= firstCriterion)
+                value = (_webOpeningsModel.Geometry.OpeningWidth / _webOpeningsModel.Geometry.OpeningHeight <= 3.0) && Vm < 2.0 / 3.0 * Vn + Vl;
 
-            if (temp1 > Temp_2 && temp1 <= Temp_4)
-                value = (_webOpeningsModel.Geometry.OpeningWidth / _webOpeningsModel.Geometry.OpeningHeight <= 2.2) && Vm < 0.45 * temp2;
+            if (hOverTw > secondCriterion && hOverTw <= firstCriterion)
+                value = (_webOpeningsModel.Geometry.OpeningWidth / _webOpeningsModel.Geometry.OpeningHeight <= 2.2) && Vm < 0.45 * Vn;
 
             return value;
 
@@ -1045,10 +1045,10 @@ namespace WebOpeningsManager.Services
         /// </summary>
         public bool GetWidthToThicknessRatioOfWebReinforcement()
         {
-            var bfTemp = _webOpeningsModel.Geometry.PlateWidth / _webOpeningsModel.Geometry.PlateThickness;
+            var ratio = _webOpeningsModel.Geometry.PlateWidth / _webOpeningsModel.Geometry.PlateThickness;
             var Limit = 65 / Math.Sqrt(_webOpeningsModel.Materials.BeamFy);
 
-            if (bfTemp <= Limit)
+            if (ratio <= Limit)
                 return true;
             else
                 return false;
@@ -1063,9 +1063,9 @@ namespace WebOpeningsManager.Services
         {
             bool value = false;
             var Ar = GetAr();
-            var temp1 = _webOpeningsModel.Properties.Bf * _webOpeningsModel.Properties.Tf;
+            var Af = _webOpeningsModel.Properties.Bf * _webOpeningsModel.Properties.Tf;
 
-            value = Ar <= temp1 / 3;
+            value = Ar <= Af / 3;
             if (!value)
                 return value;
 
@@ -1073,9 +1073,9 @@ namespace WebOpeningsManager.Services
             if (!value)
                 return value;
 
-            var temp2 = Math.Min(_webOpeningsModel.Geometry.Sb, _webOpeningsModel.Geometry.St);
+            var sMin = Math.Min(_webOpeningsModel.Geometry.Sb, _webOpeningsModel.Geometry.St);
 
-            value = temp2 / _webOpeningsModel.Properties.Tw <= 140 / Math.Sqrt(_webOpeningsModel.Materials.BeamFy);
+            value = sMin / _webOpeningsModel.Properties.Tw <= 140 / Math.Sqrt(_webOpeningsModel.Materials.BeamFy);
             if (!value)
                 return value;
 
@@ -1085,9 +1085,9 @@ namespace WebOpeningsManager.Services
             if (!value)
                 return value;
 
-            var temp3d = _webOpeningsModel.Geometry.PlateWidth / _webOpeningsModel.Geometry.PlateThickness;
+            var ratio = _webOpeningsModel.Geometry.PlateWidth / _webOpeningsModel.Geometry.PlateThickness;
 
-            value = temp3d <= 65 / Math.Sqrt(_webOpeningsModel.Materials.BeamFy);
+            value = ratio <= 65 / Math.Sqrt(_webOpeningsModel.Materials.BeamFy);
 
             return value;
         }
