@@ -33,22 +33,22 @@ namespace WebOpeningsManager.Services
         {
             // Get local variables
             double Ar = GetAr();
-            // Mp already has the unit scaling applied, so phiMn comes out in the same units as Mp.
+            // Mp already has the unit scaling applied, so Mm comes out in the same units as Mp.
             double Mp = GetMp();
             // With plates, dAs is the web area removed less the area of two plates. It can be
             // negative when the plates carry more area than the opening removes.
             double dAs = GetDeltaAs();
             // The two conditions below cover every case, so this zero is only returned when a NaN
             // input makes both comparisons false.
-            double phiMn = 0.0;
+            double Mm = 0.0;
 
             // CHECK FOR TResM
-            if(_webOpeningsModel.Properties.Tw*Math.Abs(_webOpeningsModel.Geometry.Eccentricity) < Ar) phiMn = Math.Min(Mp*(1 - (_webOpeningsModel.Properties.Tw*(Math.Pow(_webOpeningsModel.Geometry.OpeningHeight,2)/4 + _webOpeningsModel.Geometry.OpeningHeight*Math.Abs(_webOpeningsModel.Geometry.Eccentricity) - Math.Pow(Math.Abs(_webOpeningsModel.Geometry.Eccentricity),2)) - Ar*_webOpeningsModel.Geometry.OpeningHeight)/_webOpeningsModel.Properties.Zx),Mp);
+            if(_webOpeningsModel.Properties.Tw*Math.Abs(_webOpeningsModel.Geometry.Eccentricity) < Ar) Mm = Math.Min(Mp*(1 - (_webOpeningsModel.Properties.Tw*(Math.Pow(_webOpeningsModel.Geometry.OpeningHeight,2)/4 + _webOpeningsModel.Geometry.OpeningHeight*Math.Abs(_webOpeningsModel.Geometry.Eccentricity) - Math.Pow(Math.Abs(_webOpeningsModel.Geometry.Eccentricity),2)) - Ar*_webOpeningsModel.Geometry.OpeningHeight)/_webOpeningsModel.Properties.Zx),Mp);
             // CHECK FOR TResL
-            if(_webOpeningsModel.Properties.Tw*Math.Abs(_webOpeningsModel.Geometry.Eccentricity) >= Ar) phiMn = Math.Min(Mp*(1 - dAs*(_webOpeningsModel.Geometry.OpeningHeight/4 + Math.Abs(_webOpeningsModel.Geometry.Eccentricity)-Ar/(2*_webOpeningsModel.Properties.Tw))/_webOpeningsModel.Properties.Zx),Mp);
+            if(_webOpeningsModel.Properties.Tw*Math.Abs(_webOpeningsModel.Geometry.Eccentricity) >= Ar) Mm = Math.Min(Mp*(1 - dAs*(_webOpeningsModel.Geometry.OpeningHeight/4 + Math.Abs(_webOpeningsModel.Geometry.Eccentricity)-Ar/(2*_webOpeningsModel.Properties.Tw))/_webOpeningsModel.Properties.Zx),Mp);
 
             // Return
-            return phiMn;
+            return Mm;
         }
         public double GetPhi()
         {
@@ -103,26 +103,26 @@ namespace WebOpeningsManager.Services
         public double GetPr()
         {
             // Declare local variables
-            double Pro;
+            double Pr;
 
             if (_webOpeningsModel.UnitsVariables.Units == "us")
             {
-                Pro = Math.Min(_webOpeningsModel.Materials.BeamFy * GetAr(),
+                Pr = Math.Min(_webOpeningsModel.Materials.BeamFy * GetAr(),
                     _webOpeningsModel.Materials.BeamFy * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Geometry.OpeningWidth / 2/Math.Sqrt(3) );
             }
             else if (_webOpeningsModel.UnitsVariables.Units == "si")
             {
-                Pro = Math.Min((_webOpeningsModel.Materials.BeamFy/10) * GetAr(),
+                Pr = Math.Min((_webOpeningsModel.Materials.BeamFy/10) * GetAr(),
                     (_webOpeningsModel.Materials.BeamFy/10) * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Geometry.OpeningWidth / 2 / Math.Sqrt(3));
             }
             else
             {
-                Pro = Math.Min((_webOpeningsModel.Materials.BeamFy/1000) * GetAr(),
+                Pr = Math.Min((_webOpeningsModel.Materials.BeamFy/1000) * GetAr(),
                     (_webOpeningsModel.Materials.BeamFy/1000) * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Geometry.OpeningWidth / 2 / Math.Sqrt(3));
             }
 
             // Return
-            return Pro;
+            return Pr;
         }
         /// <summary>
         /// Distance to the plate centre in the bottom tee, which is the tee depth less half the
@@ -168,18 +168,18 @@ namespace WebOpeningsManager.Services
         public double GetMaximumShearCapacityBottomTee()
         {
             // Get local variables
-            double phiVnb;
+            double Vmb;
 
             // Get yield stress of T
             double Vpb= GetVpB();
             // Avb is a dimensionless factor of at most 1, so the tee shear never exceeds Vpb.
             double Avb = GetAvb();
 
-            // Solve phiVnb
-            phiVnb = Vpb*Avb;
+            // Solve Vmb
+            Vmb = Vpb*Avb;
 
             // Return
-            return phiVnb;
+            return Vmb;
         }
 
         /// <summary>
@@ -189,7 +189,6 @@ namespace WebOpeningsManager.Services
         public double GetAvb()
         {
             double Ar = GetAr();
-            double Vpb = GetVpB();
 
             double ub = GetUb();
             double Sbo = _webOpeningsModel.Geometry.Sb - Ar / 2 / _webOpeningsModel.Properties.Bf;
@@ -204,11 +203,11 @@ namespace WebOpeningsManager.Services
         /// </summary>
         public double GetUb()
         {
-            double Pro = GetPr();
+            double Pr = GetPr();
             double drb = GetDrb();
             double Vpb = GetVpB();
 
-            return (2 * Pro * drb) / (Vpb * _webOpeningsModel.Geometry.Sb);
+            return (2 * Pr * drb) / (Vpb * _webOpeningsModel.Geometry.Sb);
         }
         /// <summary>
         /// Plastic shear of the bottom tee web, Fy*Tw*Sb/sqrt(3), using the same unit divisors as
@@ -237,17 +236,17 @@ namespace WebOpeningsManager.Services
         public double GetMaximumShearCapacityTopTee()
         {
             // Get local variables
-            double phiVnt;
+            double Vmt;
 
             // Get yield stress of T
             var Vpt= GetVpt();
             var Avt = GetAvt();
 
-            // Solve phiVnt
-            phiVnt = Vpt*Avt;
+            // Solve Vmt
+            Vmt = Vpt*Avt;
 
             // Return
-            return phiVnt;
+            return Vmt;
         }
         /// <summary>
         /// Top-tee counterpart of GetAvb, built from St and ut.
@@ -255,7 +254,6 @@ namespace WebOpeningsManager.Services
         public double GetAvt()
         {
             double Ar = GetAr();
-            double Vpt = GetVpt();
             double ut = GetUt();
             double Sto = _webOpeningsModel.Geometry.St - Ar / 2 / _webOpeningsModel.Properties.Bf;
             double r = _webOpeningsModel.Geometry.OpeningWidth / Sto;
@@ -265,11 +263,11 @@ namespace WebOpeningsManager.Services
 
         public double GetUt()
         {
-            double Pro = GetPr();
+            double Pr = GetPr();
             double drt = GetDrt();
             double Vpt = GetVpt();
 
-            return (2 * Pro * drt) / (Vpt * _webOpeningsModel.Geometry.St);
+            return (2 * Pr * drt) / (Vpt * _webOpeningsModel.Geometry.St);
         }
         public double GetVpt()
         {
@@ -299,11 +297,11 @@ namespace WebOpeningsManager.Services
             // Get local variables
             double Vm;
             // Get shear capacity of both tee
-            var phiVnb = GetMaximumShearCapacityBottomTee(); 
-            var phiVnt = GetMaximumShearCapacityTopTee();
+            var Vmb = GetMaximumShearCapacityBottomTee(); 
+            var Vmt = GetMaximumShearCapacityTopTee();
 
             // Get sum of tee shears
-            Vm = phiVnb + phiVnt;
+            Vm = Vmb + Vmt;
 
             // Return
             return Vm;
@@ -317,8 +315,8 @@ namespace WebOpeningsManager.Services
             // Get local varibales
             double Vm;
             // Get shear capacity of both tee
-            var phiVnb = GetMaximumShearCapacityBottomTee();
-            var phiVnt = GetMaximumShearCapacityTopTee();
+            var Vmb = GetMaximumShearCapacityBottomTee();
+            var Vmt = GetMaximumShearCapacityTopTee();
 
             // Get Vm based on design method
 
@@ -326,13 +324,13 @@ namespace WebOpeningsManager.Services
             {
                 var omega = GetOmega();
                 omega = 1.0;
-                Vm = (phiVnb + phiVnt)/omega;
+                Vm = (Vmb + Vmt)/omega;
             }
             else
             {
                 var phi = GetPhi();
                 phi = 1.0;
-                Vm = phi*(phiVnb + phiVnt);
+                Vm = phi*(Vmb + Vmt);
             }
 
             // Return
@@ -370,36 +368,36 @@ namespace WebOpeningsManager.Services
         public bool GetWidthToThicknessRatioOfCompressionFlange()
         {
             // Initialize return
-            bool ctw;
+            bool result;
             // Store variables
             var bOverT = _webOpeningsModel.Properties.Bf/(2*_webOpeningsModel.Properties.Tf);
-            var xx = 0.0;
+            var limit = 0.0;
 
             // Grab slennderness limits
             if (_webOpeningsModel.UnitsVariables.Units == "us")
             {
-                xx = 65/Math.Sqrt(_webOpeningsModel.Materials.BeamFy);
+                limit = 65/Math.Sqrt(_webOpeningsModel.Materials.BeamFy);
             } else if (_webOpeningsModel.UnitsVariables.Units == "si")
             {
-                xx = 170/Math.Sqrt(_webOpeningsModel.Materials.BeamFy);
+                limit = 170/Math.Sqrt(_webOpeningsModel.Materials.BeamFy);
             }
             else
             {
-                xx = 542/Math.Sqrt(_webOpeningsModel.Materials.BeamFy);
+                limit = 542/Math.Sqrt(_webOpeningsModel.Materials.BeamFy);
             }
 
             // Determine check result
-            if (bOverT <= xx)
+            if (bOverT <= limit)
             {
-                ctw = true;
+                result = true;
             }
             else
             {
-                ctw = false;
+                result = false;
             }
 
             // Return
-            return ctw;
+            return result;
         }
         /// <summary>
         /// The web h/tw limit falls into two bands. Above 520/sqrt(Fy) the check fails at once. Up
@@ -409,37 +407,37 @@ namespace WebOpeningsManager.Services
         public bool GetWidthToThicknessRatioOfBeamWeb()
         {
             // Initialize return
-            bool R8;
+            bool result;
 
             // Declare local variables
             double hOverTw = (_webOpeningsModel.Properties.Depth - 2 * _webOpeningsModel.Properties.Tf) / _webOpeningsModel.Properties.Tw;
-            double phiVTotal = GetMaximumShearCapacityTopTee() + GetMaximumShearCapacityBottomTee();
+            double Vm = GetMaximumShearCapacityTopTee() + GetMaximumShearCapacityBottomTee();
             // Full-web plastic shear, with the unit divisor that the tee shears use.
-            double phiVn = _webOpeningsModel.Materials.BeamFy * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Properties.Depth / Math.Sqrt(3) /
+            double Vn = _webOpeningsModel.Materials.BeamFy * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Properties.Depth / Math.Sqrt(3) /
                 (_webOpeningsModel.UnitsVariables.Units == "us" ? 1 : _webOpeningsModel.UnitsVariables.Units == "si" ? 10 : 1000);
-            double foo = Math.Sqrt(_webOpeningsModel.Materials.BeamFy);
-            double mod1 = 520 / foo;
-            double mod2 = 420 / foo;
+            double sqrtFy = Math.Sqrt(_webOpeningsModel.Materials.BeamFy);
+            double firstCriterion = 520 / sqrtFy;
+            double secondCriterion = 420 / sqrtFy;
 
-            // Check for required R8 conditions
-            R8 = hOverTw <= mod1;
+            // Check the web slenderness limit
+            result = hOverTw <= firstCriterion;
 
 
-            if (!R8)
+            if (!result)
             {
-                return R8;
+                return result;
             }
-            if (hOverTw <= mod2 && hOverTw <= mod1)
+            if (hOverTw <= secondCriterion && hOverTw <= firstCriterion)
             {
-                R8 = (_webOpeningsModel.Geometry.OpeningWidth / _webOpeningsModel.Geometry.OpeningHeight <= 3) && (phiVTotal < 2.0/3.0 * phiVn);
+                result = (_webOpeningsModel.Geometry.OpeningWidth / _webOpeningsModel.Geometry.OpeningHeight <= 3) && (Vm < 2.0/3.0 * Vn);
             }
-            if (hOverTw > mod2 && hOverTw <= mod1)
+            if (hOverTw > secondCriterion && hOverTw <= firstCriterion)
             {
-                R8 = _webOpeningsModel.Geometry.OpeningWidth / _webOpeningsModel.Geometry.OpeningHeight <= 2.2 && phiVTotal < 0.45 * phiVn;
+                result = _webOpeningsModel.Geometry.OpeningWidth / _webOpeningsModel.Geometry.OpeningHeight <= 2.2 && Vm < 0.45 * Vn;
             }
 
             // Return
-            return R8;
+            return result;
         }
         /// <summary>
         /// Each check returns at its first failure. The opening must be shallower than 0.7 of the
@@ -448,23 +446,23 @@ namespace WebOpeningsManager.Services
         public bool GetOpeningDimensions()
         {
             // Initialize return
-            bool ctw;
+            bool result;
 
             // Check Cho/Ddepth
-            ctw = _webOpeningsModel.Geometry.OpeningHeight/_webOpeningsModel.Properties.Depth < 0.7;
+            result = _webOpeningsModel.Geometry.OpeningHeight/_webOpeningsModel.Properties.Depth < 0.7;
 
-            if (!ctw)
+            if (!result)
             {
-                return ctw;
+                return result;
             }
 
             // Check Wo/ho + 6*(ho/d) < 5.6
 
-            ctw = _webOpeningsModel.Geometry.OpeningWidth / _webOpeningsModel.Geometry.OpeningHeight +
+            result = _webOpeningsModel.Geometry.OpeningWidth / _webOpeningsModel.Geometry.OpeningHeight +
                   6 * (_webOpeningsModel.Geometry.OpeningHeight / _webOpeningsModel.Properties.Depth) < 5.6;
 
             // Return
-            return ctw;
+            return result;
         }
         /// <summary>
         /// Tee depths must be at least 0.15 of the beam depth, and tee aspect Vt and Vb must be at
@@ -473,37 +471,37 @@ namespace WebOpeningsManager.Services
         public bool GetTeeDimensions()
         {
             // Initialize return
-            bool ctw;
+            bool result;
 
             // Check St >= 0.15D
-            ctw = _webOpeningsModel.Geometry.St >= 0.15 * _webOpeningsModel.Properties.Depth;
+            result = _webOpeningsModel.Geometry.St >= 0.15 * _webOpeningsModel.Properties.Depth;
 
-            if (!ctw)
+            if (!result)
             {
-                return ctw;
+                return result;
             }
 
             // Check Sb >= 0.15D
-            ctw = _webOpeningsModel.Geometry.Sb >= 0.15 * _webOpeningsModel.Properties.Depth;
+            result = _webOpeningsModel.Geometry.Sb >= 0.15 * _webOpeningsModel.Properties.Depth;
 
-            if (!ctw)
+            if (!result)
             {
-                return ctw;
+                return result;
             }
 
             // Check Vt <=12
-            ctw = _webOpeningsModel.Geometry.Vt <= 12;
+            result = _webOpeningsModel.Geometry.Vt <= 12;
 
-            if (!ctw)
+            if (!result)
             {
-                return ctw;
+                return result;
             }
 
             // Check Vb <= 12
-            ctw = _webOpeningsModel.Geometry.Vb <= 12;
+            result = _webOpeningsModel.Geometry.Vb <= 12;
 
             // Return
-            return ctw;
+            return result;
         }
         /// <summary>
         /// Always reports true for the reinforced case.
@@ -511,10 +509,10 @@ namespace WebOpeningsManager.Services
         public bool GetStabilityConsideration()
         {
             // Initialize return
-            bool ctw = true;
+            bool result = true;
 
             // Return
-            return ctw;
+            return result;
         }
         /// <summary>
         /// Minimum corner radius, which is the larger of twice Tw and 5/8.
@@ -522,11 +520,11 @@ namespace WebOpeningsManager.Services
         public double GetCornerRadiiOfOpening()
         {
             // Store local variables
-            var foo1 = 2*_webOpeningsModel.Properties.Tw;
-            double foo2 = 5.0/8.0;
+            var twiceTw = 2*_webOpeningsModel.Properties.Tw;
+            double fiveEighths = 5.0/8.0;
 
             // Return
-            return Math.Max(foo1, foo2);
+            return Math.Max(twiceTw, fiveEighths);
         }
         public bool GetConcentratedLoads()
         {
@@ -539,17 +537,17 @@ namespace WebOpeningsManager.Services
         public bool GetWidthToThicknessRatioOfWebReinforcement()
         {
             // Initialize return
-            bool ctw;
+            bool result;
 
             // Store variables
             var ratio = _webOpeningsModel.Geometry.PlateWidth/_webOpeningsModel.Geometry.PlateThickness;
-            var moo = 65/Math.Sqrt(_webOpeningsModel.Materials.BeamFy);
+            var limit = 65/Math.Sqrt(_webOpeningsModel.Materials.BeamFy);
 
             // Check for ratio
-            ctw = ratio <= moo;
+            result = ratio <= limit;
 
             // Return
-            return ctw;
+            return result;
         }
         /// <summary>
         /// Limits for plates on one side of the web, returning at the first failure. Plate area
@@ -560,52 +558,52 @@ namespace WebOpeningsManager.Services
         public bool GetReinforcementOnOneSideOfWeb()
         {
             // Initialize return
-            bool ctw;
+            bool result;
 
             // Store local variables
-            var ArC = GetAr();
-            var AC = _webOpeningsModel.Properties.Bf * _webOpeningsModel.Properties.Tf;
+            var Ar = GetAr();
+            var Af = _webOpeningsModel.Properties.Bf * _webOpeningsModel.Properties.Tf;
 
-            // Check R9
-            ctw = ArC <= AC / 3;
+            // Check Ar <= Af/3
+            result = Ar <= Af / 3;
 
-            if (!ctw)
+            if (!result)
             {
-                return ctw;
+                return result;
             }
 
-            // Check R10
-            ctw = _webOpeningsModel.Geometry.OpeningWidth / _webOpeningsModel.Geometry.OpeningHeight <= 2.5;
+            // Check ao/ho <= 2.5
+            result = _webOpeningsModel.Geometry.OpeningWidth / _webOpeningsModel.Geometry.OpeningHeight <= 2.5;
 
-            if (!ctw)
+            if (!result)
             {
-                return ctw;
+                return result;
             }
 
-            // Check R11
-            ctw = Math.Min(_webOpeningsModel.Geometry.Sb, _webOpeningsModel.Geometry.St)/_webOpeningsModel.Properties.Tw <= 
+            // Check min(Sb, St)/tw <= 140/sqrt(Fy)
+            result = Math.Min(_webOpeningsModel.Geometry.Sb, _webOpeningsModel.Geometry.St)/_webOpeningsModel.Properties.Tw <= 
             140/Math.Sqrt(_webOpeningsModel.Materials.BeamFy);
 
-            if (!ctw)
+            if (!result)
             {
-                return ctw;
+                return result;
             }
 
-            // Check R12
-            ctw = _webOpeningsModel.Loads.Moment_Dead/(_webOpeningsModel.Loads.Shear_Dead*_webOpeningsModel.Properties.Depth) <= 
+            // Check M/(V*d) <= 20
+            result = _webOpeningsModel.Loads.Moment_Dead/(_webOpeningsModel.Loads.Shear_Dead*_webOpeningsModel.Properties.Depth) <= 
             20;
 
-            if (!ctw)
+            if (!result)
             {
-                return ctw;
+                return result;
             }
 
-            // Check R14
-            ctw = _webOpeningsModel.Geometry.PlateWidth/_webOpeningsModel.Geometry.PlateThickness <=
+            // Check plate b/t <= 65/sqrt(Fy)
+            result = _webOpeningsModel.Geometry.PlateWidth/_webOpeningsModel.Geometry.PlateThickness <=
                 65/Math.Sqrt(_webOpeningsModel.Materials.BeamFy);
             // Return
 
-            return ctw;
+            return result;
         }
         /// <summary>
         /// Extension length of the plate past the opening, taken as the larger of a quarter of the
@@ -625,14 +623,12 @@ namespace WebOpeningsManager.Services
         {
             // Get local variables
             var Ar = GetAr();
-            var Pro = GetPr();
-            var Rr = Math.Max(2*Pro, 0.75 * _webOpeningsModel.Materials.BeamFy * Ar);
+            var Pr = GetPr();
+            var Rr = Math.Max(2*Pr, 0.75 * _webOpeningsModel.Materials.BeamFy * Ar);
             var Rn = 0.6 * 0.75 * _webOpeningsModel.Materials.ElectrodeStrength * _webOpeningsModel.Geometry.OpeningWidth * 0.707 * 1 / 16.0;
-            var result = Rr/Rn/16;
-            var reinfSides = _webOpeningsModel.Geometry.ReinfSides == "One_Side" ? 1 : 2;
 
             // Calculate fillet weld size
-            result = Rr / Rn / 16;
+            var result = Rr / Rn / 16;
 
             // Return 
             return result;

@@ -26,25 +26,25 @@ namespace WebOpeningsManager.Services
             // Get local variables
             double Mp = GetMp();
             double dAs = GetDeltaAs();
-            double phiMn;
+            double Mm;
 
             if (_webOpeningsModel.Loads.DesignMethod == "ASD")
             {
                 var omega = GetOmega();
                 omega = 1.0;
-                phiMn = Mp * (1 - dAs * (_webOpeningsModel.Geometry.OpeningHeight / 4 +
+                Mm = Mp * (1 - dAs * (_webOpeningsModel.Geometry.OpeningHeight / 4 +
                     Math.Abs(_webOpeningsModel.Geometry.Eccentricity)) / _webOpeningsModel.Properties.Zx)/omega;
             }
             else
             {
                 var phi = GetPhi(); 
                 phi= 1.0;
-                phiMn = phi * Mp * (1 - dAs * (_webOpeningsModel.Geometry.OpeningHeight / 4 +
+                Mm = phi * Mp * (1 - dAs * (_webOpeningsModel.Geometry.OpeningHeight / 4 +
                     Math.Abs(_webOpeningsModel.Geometry.Eccentricity)) / _webOpeningsModel.Properties.Zx);
             }
 
             // Return
-            return phiMn;
+            return Mm;
         }
         public double GetPhi()
         {
@@ -93,28 +93,28 @@ namespace WebOpeningsManager.Services
         /// </summary>
         public double GetPr()
         {
-            // Solve for Pro
-            var Pro = Math.Min(_webOpeningsModel.Materials.BeamFy*GetAr(),
+            // Solve for Pr
+            var Pr = Math.Min(_webOpeningsModel.Materials.BeamFy*GetAr(),
                 _webOpeningsModel.Materials.BeamFy * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Geometry.OpeningWidth/2/Math.Sqrt(3));
 
             // Return
-            return Pro;
+            return Pr;
         }
 
         public double GetMaximumShearCapacityBottomTee()
         {
             // Get local variables
-            double phiVnb;
+            double Vmb;
 
             // Get local variables
             var Vpb = GetVpB();
             var Avb = GetAvb();
 
-            // Solve phiVnb
-            phiVnb = Vpb * Avb;
+            // Solve Vmb
+            Vmb = Vpb * Avb;
 
             // Return
-            return phiVnb;
+            return Vmb;
         }
         /// <summary>
         /// Tee aspect Vb stands in for the ratio here. Vb=0 gives 2.449/1.732, so the cap of 1
@@ -122,7 +122,6 @@ namespace WebOpeningsManager.Services
         /// </summary>
         public double GetAvb()
         {
-            var Vpb = GetVpB();
             var Vbo = _webOpeningsModel.Geometry.Vb;
             var ub = GetUb();
 
@@ -149,24 +148,23 @@ namespace WebOpeningsManager.Services
         public double GetMaximumShearCapacityTopTee()
         {
             // Get local variables
-            double phiVnt;
+            double Vmt;
 
             // Get yield stress of T
             var Vpt = GetVpt();
             var Avt = GetAvt();
 
-            // Solve phiVnt
-            phiVnt = Vpt * Avt;
+            // Solve Vmt
+            Vmt = Vpt * Avt;
 
             // Return
-            return phiVnt;
+            return Vmt;
         }
         /// <summary>
         /// Top-tee counterpart of GetAvb, using Vt.
         /// </summary>
         public double GetAvt()
         {
-            var Vpt = GetVpt();
             var Vto = _webOpeningsModel.Geometry.Vt;
             var ut = GetUt();
 
@@ -192,11 +190,11 @@ namespace WebOpeningsManager.Services
             // Get local variables
             double Vm;
             // Get shear capacity of both tee
-            var phiVnb = GetMaximumShearCapacityBottomTee();
-            var phiVnt = GetMaximumShearCapacityTopTee();
+            var Vmb = GetMaximumShearCapacityBottomTee();
+            var Vmt = GetMaximumShearCapacityTopTee();
 
             // Get sum of tee shears
-            Vm = phiVnb + phiVnt;
+            Vm = Vmb + Vmt;
 
             // Return
             return Vm;
@@ -209,8 +207,8 @@ namespace WebOpeningsManager.Services
             // Get local varibales
             double Vm;
             // Get shear capacity of both tee
-            var phiVnb = GetMaximumShearCapacityBottomTee();
-            var phiVnt = GetMaximumShearCapacityTopTee();
+            var Vmb = GetMaximumShearCapacityBottomTee();
+            var Vmt = GetMaximumShearCapacityTopTee();
 
             // Get Vm based on design method
 
@@ -218,13 +216,13 @@ namespace WebOpeningsManager.Services
             {
                 var omega = GetOmega();
                 omega = 1.0;
-                Vm = (phiVnb + phiVnt) / omega;
+                Vm = (Vmb + Vmt) / omega;
             }
             else
             {
                 var phi = GetPhi();
                 phi = 1.0;
-                Vm = phi * (phiVnb + phiVnt);
+                Vm = phi * (Vmb + Vmt);
             }
 
             // Return
@@ -236,23 +234,23 @@ namespace WebOpeningsManager.Services
         public bool GetWidthToThicknessRatioOfCompressionFlange()
         {
             // Initialize return
-            bool ctw;
+            bool result;
             // Store variables
             var bOverT = _webOpeningsModel.Properties.Bf / (2 * _webOpeningsModel.Properties.Tf);
-            var xx = 65/Math.Sqrt(_webOpeningsModel.Materials.BeamFy);
+            var limit = 65/Math.Sqrt(_webOpeningsModel.Materials.BeamFy);
 
             // Determine check result
-            if (bOverT <= xx)
+            if (bOverT <= limit)
             {
-                ctw = true;
+                result = true;
             }
             else
             {
-                ctw = false;
+                result = false;
             }
 
             // Return
-            return ctw;
+            return result;
         }
         /// <summary>
         /// Same two-band h/tw rule as for the reinforced beam.
@@ -260,91 +258,91 @@ namespace WebOpeningsManager.Services
         public bool GetWidthToThicknessRatioOfBeamWeb()
         {
             // Initialize return
-            bool R8;
+            bool result;
 
             // Declare local variables
             double hOverTw = (_webOpeningsModel.Properties.Depth - 2 * _webOpeningsModel.Properties.Tf) / _webOpeningsModel.Properties.Tw;
-            double phiVTotal = GetMaximumShearCapacityTopTee() + GetMaximumShearCapacityBottomTee();
-            double phiVn = _webOpeningsModel.Materials.BeamFy * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Properties.Depth / Math.Sqrt(3);
-            double foo = Math.Sqrt(_webOpeningsModel.Materials.BeamFy);
-            double mod1 = 520 / foo;
-            double mod2 = 420 / foo;
+            double Vm = GetMaximumShearCapacityTopTee() + GetMaximumShearCapacityBottomTee();
+            double Vn = _webOpeningsModel.Materials.BeamFy * _webOpeningsModel.Properties.Tw * _webOpeningsModel.Properties.Depth / Math.Sqrt(3);
+            double sqrtFy = Math.Sqrt(_webOpeningsModel.Materials.BeamFy);
+            double firstCriterion = 520 / sqrtFy;
+            double secondCriterion = 420 / sqrtFy;
 
-            // Check for required R8 conditions
-            R8 = hOverTw <= mod1;
+            // Check the web slenderness limit
+            result = hOverTw <= firstCriterion;
 
 
-            if (!R8)
+            if (!result)
             {
-                return R8;
+                return result;
             }
-            if (hOverTw <= mod2 && hOverTw <= mod1)
+            if (hOverTw <= secondCriterion && hOverTw <= firstCriterion)
             {
-                R8 = (_webOpeningsModel.Geometry.OpeningWidth / _webOpeningsModel.Geometry.OpeningHeight <= 3) && (phiVTotal < 2.0 / 3.0 * phiVn);
+                result = (_webOpeningsModel.Geometry.OpeningWidth / _webOpeningsModel.Geometry.OpeningHeight <= 3) && (Vm < 2.0 / 3.0 * Vn);
             }
-            if (hOverTw > mod2 && hOverTw <= mod1)
+            if (hOverTw > secondCriterion && hOverTw <= firstCriterion)
             {
-                R8 = _webOpeningsModel.Geometry.OpeningWidth / _webOpeningsModel.Geometry.OpeningHeight <= 2.2 && phiVTotal < 0.45 * phiVn;
+                result = _webOpeningsModel.Geometry.OpeningWidth / _webOpeningsModel.Geometry.OpeningHeight <= 2.2 && Vm < 0.45 * Vn;
             }
 
             // Return
-            return R8;
+            return result;
         }
         public bool GetOpeningDimensions()
         {
             // Initialize return
-            bool ctw;
+            bool result;
 
             // Check Cho/Ddepth
-            ctw = _webOpeningsModel.Geometry.OpeningHeight / _webOpeningsModel.Properties.Depth < 0.7;
+            result = _webOpeningsModel.Geometry.OpeningHeight / _webOpeningsModel.Properties.Depth < 0.7;
 
-            if (!ctw)
+            if (!result)
             {
-                return ctw;
+                return result;
             }
 
             // Check Wo/ho + 6*(ho/d) < 5.6
 
-            ctw = _webOpeningsModel.Geometry.OpeningWidth / _webOpeningsModel.Geometry.OpeningHeight +
+            result = _webOpeningsModel.Geometry.OpeningWidth / _webOpeningsModel.Geometry.OpeningHeight +
                   6 * (_webOpeningsModel.Geometry.OpeningHeight / _webOpeningsModel.Properties.Depth) < 5.6;
 
             // Return
-            return ctw;
+            return result;
         }
         public bool GetTeeDimensions()
         {
             // Initialize return
-            bool ctw;
+            bool result;
 
             // Check St >= 0.15D
-            ctw = _webOpeningsModel.Geometry.St >= 0.15 * _webOpeningsModel.Properties.Depth;
+            result = _webOpeningsModel.Geometry.St >= 0.15 * _webOpeningsModel.Properties.Depth;
 
-            if (!ctw)
+            if (!result)
             {
-                return ctw;
+                return result;
             }
 
             // Check Sb >= 0.15D
-            ctw = _webOpeningsModel.Geometry.Sb >= 0.15 * _webOpeningsModel.Properties.Depth;
+            result = _webOpeningsModel.Geometry.Sb >= 0.15 * _webOpeningsModel.Properties.Depth;
 
-            if (!ctw)
+            if (!result)
             {
-                return ctw;
+                return result;
             }
 
             // Check Vt <=12
-            ctw = _webOpeningsModel.Geometry.Vt <= 12;
+            result = _webOpeningsModel.Geometry.Vt <= 12;
 
-            if (!ctw)
+            if (!result)
             {
-                return ctw;
+                return result;
             }
 
             // Check Vb <= 12
-            ctw = _webOpeningsModel.Geometry.Vb <= 12;
+            result = _webOpeningsModel.Geometry.Vb <= 12;
 
             // Return
-            return ctw;
+            return result;
         }
         /// <summary>
         /// Unreinforced tees must have aspect ratios Vt and Vb of at most 4. The check stops at the
@@ -353,30 +351,30 @@ namespace WebOpeningsManager.Services
         public bool GetStabilityConsideration()
         {
             // Initialize return
-            bool ctw = false;
+            bool result = false;
 
             // Check Vt <=4
-            ctw = _webOpeningsModel.Geometry.Vt <= 4;
+            result = _webOpeningsModel.Geometry.Vt <= 4;
 
-            if (!ctw)
+            if (!result)
             {
-                return ctw;
+                return result;
             }
 
             // Check Vb <= 4
-            ctw = _webOpeningsModel.Geometry.Vb <= 4;
+            result = _webOpeningsModel.Geometry.Vb <= 4;
 
             // Return
-            return ctw;
+            return result;
         }
         public double GetCornerRadiiOfOpening()
         {
             // Store local variables
-            var foo1 = 2 * _webOpeningsModel.Properties.Tw;
-            double foo2 = 5.0 / 8.0;
+            var twiceTw = 2 * _webOpeningsModel.Properties.Tw;
+            double fiveEighths = 5.0 / 8.0;
 
             // Return
-            return Math.Max(foo1, foo2);
+            return Math.Max(twiceTw, fiveEighths);
         }
         public bool GetConcentratedLoads()
         {
