@@ -40,14 +40,14 @@ namespace WebOpeningsManager.Services
             // 12 for "us" and 100 for every other units value. For example, Mm = 3600 with "us"
             // prints as 300.0. The same factor is used in the interaction ratios and in the
             // Mu/(Vu*d) check, so all of them must change together.
-            double FcTransform;
+            double inchesPerFt;
             if (_webOpeningsModel.UnitsVariables.Units == "us")
             {
-                FcTransform = 12.0;
+                inchesPerFt = 12.0;
             }
             else
             {
-                FcTransform = 100.0;
+                inchesPerFt = 100.0;
             }
 
             detail.DrawString("STEEL BEAM", fnRegular_Bold, Brushes.Green, 140, 20, center_alignment);
@@ -103,9 +103,9 @@ namespace WebOpeningsManager.Services
 
             detail.DrawString(DesignVariables.DeltaAs.ToString("F2"), fnRegular, Brushes.Black, 240, 40, right_alignment);
             detail.DrawString(DesignVariables.Asn.ToString("F2"), fnRegular, Brushes.Black, 240, 60, right_alignment);
-            detail.DrawString((DesignVariables.Mp / FcTransform).ToString("F1"), fnRegular, Brushes.Black, 240, 80, right_alignment);
+            detail.DrawString((DesignVariables.Mp / inchesPerFt).ToString("F1"), fnRegular, Brushes.Black, 240, 80, right_alignment);
             detail.DrawString(DesignVariables.Pc.ToString("F1"), fnRegular, Brushes.Black, 240, 100, right_alignment);
-            detail.DrawString((DesignVariables.Mm / FcTransform).ToString("F1"), fnRegular, Brushes.Black, 240, 120, right_alignment);
+            detail.DrawString((DesignVariables.Mm / inchesPerFt).ToString("F1"), fnRegular, Brushes.Black, 240, 120, right_alignment);
 
             detail.DrawString(_webOpeningsModel.UnitsVariables.In2, fnRegular, Brushes.Black, 250, 40);
             detail.DrawString(_webOpeningsModel.UnitsVariables.In2, fnRegular, Brushes.Black, 250, 60);
@@ -126,11 +126,11 @@ namespace WebOpeningsManager.Services
             if (_webOpeningsModel.Loads.DesignMethod == "LRFD")
             {
                 detail.DrawString("Bending Cap. Ratio  Mu/ϕMm  .......", fnRegular, Brushes.Black, 20, 40);
-                // Mm is divided by FcTransform before the ratio, so Mu (already in K_ft) and the
-                // capacity share a unit. For example, Mu = 200, Phi = 0.9 and Mm / FcTransform =
+                // Mm is divided by inchesPerFt before the ratio, so Mu (already in K_ft) and the
+                // capacity share a unit. For example, Mu = 200, Phi = 0.9 and Mm / inchesPerFt =
                 // 300 gives 0.74.
-                detail.DrawString((_webOpeningsModel.Calculations.M[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step] / (DesignVariables.Phi * DesignVariables.Mm / FcTransform)).ToString("F2"), fnRegular, Brushes.Black, 240, 40, right_alignment);
-                if (_webOpeningsModel.Calculations.M[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step] / (DesignVariables.Phi * DesignVariables.Mm / FcTransform) > 1)
+                detail.DrawString((_webOpeningsModel.Calculations.M[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step] / (DesignVariables.Phi * DesignVariables.Mm / inchesPerFt)).ToString("F2"), fnRegular, Brushes.Black, 240, 40, right_alignment);
+                if (_webOpeningsModel.Calculations.M[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step] / (DesignVariables.Phi * DesignVariables.Mm / inchesPerFt) > 1)
                 {
                     detail.DrawString("NG", fnRegular, Brushes.Red, 250, 40);
                 }
@@ -153,8 +153,8 @@ namespace WebOpeningsManager.Services
             else
             {
                 detail.DrawString("Bending Cap. Ratio  Mu/Mm / Ω  ...", fnRegular, Brushes.Black, 20, 40);
-                detail.DrawString((_webOpeningsModel.Calculations.M[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step] / (DesignVariables.Mm / FcTransform / DesignVariables.Omega)).ToString("F2"), fnRegular, Brushes.Black, 240, 40, right_alignment);
-                if (_webOpeningsModel.Calculations.M[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step] / (DesignVariables.Mm / FcTransform / DesignVariables.Omega) > 1)
+                detail.DrawString((_webOpeningsModel.Calculations.M[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step] / (DesignVariables.Mm / inchesPerFt / DesignVariables.Omega)).ToString("F2"), fnRegular, Brushes.Black, 240, 40, right_alignment);
+                if (_webOpeningsModel.Calculations.M[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step] / (DesignVariables.Mm / inchesPerFt / DesignVariables.Omega) > 1)
                 {
                     detail.DrawString("NG", fnRegular, Brushes.Red, 250, 40);
                 }
@@ -814,12 +814,12 @@ namespace WebOpeningsManager.Services
 
                 detail.DrawString("Bending  Mu / (Vu * d) <= 20.0  ......", fnRegular, Brushes.Black, 300, 240);
 
-                // Mu is multiplied back by FcTransform so it shares a length unit with Vu * d. The
+                // Mu is multiplied back by inchesPerFt so it shares a length unit with Vu * d. The
                 // divisor has a floor of 0.01, so a zero shear gives a large finite ratio instead
                 // of a division by zero. For example, Mu = 100 K_ft, Vu = 50 and d = 20 in "us"
                 // gives 1200 / 1000 = 1.2, printed as 0.06.
-                detail.DrawString((_webOpeningsModel.Calculations.M[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step] * FcTransform / Math.Max(0.01, _webOpeningsModel.Calculations.V[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step] * _webOpeningsModel.Properties.Depth) / 20).ToString("F2"), fnRegular, Brushes.Black, 520, 240, right_alignment);
-                if (_webOpeningsModel.Calculations.M[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step] * FcTransform / Math.Max(0.01, _webOpeningsModel.Calculations.V[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step] * _webOpeningsModel.Properties.Depth) <= 20)
+                detail.DrawString((_webOpeningsModel.Calculations.M[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step] * inchesPerFt / Math.Max(0.01, _webOpeningsModel.Calculations.V[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step] * _webOpeningsModel.Properties.Depth) / 20).ToString("F2"), fnRegular, Brushes.Black, 520, 240, right_alignment);
+                if (_webOpeningsModel.Calculations.M[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step] * inchesPerFt / Math.Max(0.01, _webOpeningsModel.Calculations.V[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step] * _webOpeningsModel.Properties.Depth) <= 20)
                 {
                     detail.DrawString("OK", fnRegular, Brushes.Green, 530, 240);
                 }
