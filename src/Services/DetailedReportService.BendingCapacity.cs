@@ -54,17 +54,17 @@ namespace WebOpeningsManager.Services
             // Divisor from the small moment unit to the large one. The moments come in K_in units
             // and are printed in K_ft units. In "us" 12 is used, so an Mp of 3600 prints as 300.0.
             // Every other unit string divides by 100.
-            double kipft;
+            double inchesPerFt;
 
             // The comparison is exact and case-sensitive. Any value other than "us" falls to the
             // divisor of 100, including "si" and the metric branch.
             if (_webOpeningsModel.UnitsVariables.Units == "us")
             {
-                kipft = 12;
+                inchesPerFt = 12;
             }
             else
             {
-                kipft = 100;
+                inchesPerFt = 100;
             }
             // This is the base origin for the page. Every block below draws in coordinates
             // relative to (80, 180) and returns here with ResetTransform before the next block.
@@ -569,7 +569,7 @@ namespace WebOpeningsManager.Services
                             + " " +
                             _webOpeningsModel.UnitsVariables.K_in
                             + " = " +
-                        (beamVariables.Mp / (double)kipft).ToString("F1") + " " + _webOpeningsModel.UnitsVariables.K_ft,
+                        (beamVariables.Mp / inchesPerFt).ToString("F1") + " " + _webOpeningsModel.UnitsVariables.K_ft,
                         font,
                         Brushes.Black,
                         290,
@@ -590,7 +590,7 @@ namespace WebOpeningsManager.Services
                             + " " +
                             _webOpeningsModel.UnitsVariables.K_in
                             + " = " +
-                        (beamVariables.Mp / (double)kipft).ToString("F1") + " " + _webOpeningsModel.UnitsVariables.K_ft,
+                        (beamVariables.Mp / inchesPerFt).ToString("F1") + " " + _webOpeningsModel.UnitsVariables.K_ft,
                         font,
                         Brushes.Black,
                         310,
@@ -611,7 +611,7 @@ namespace WebOpeningsManager.Services
                             + " " +
                             _webOpeningsModel.UnitsVariables.K_in
                             + " = " +
-                        (beamVariables.Mp / (double)kipft).ToString("F1") + " " + _webOpeningsModel.UnitsVariables.K_ft,
+                        (beamVariables.Mp / inchesPerFt).ToString("F1") + " " + _webOpeningsModel.UnitsVariables.K_ft,
                         font,
                         Brushes.Black,
                         320,
@@ -643,7 +643,7 @@ namespace WebOpeningsManager.Services
                     // ToString, so they show full precision rather than one decimal place.
                     getFormulaImage(
                         @"Mn = "
-                        + (beamVariables.Mp / (double)kipft).ToString("F1") + @" [1-\frac{"
+                        + (beamVariables.Mp / inchesPerFt).ToString("F1") + @" [1-\frac{"
                         + beamVariables.DeltaAs.ToString("F2") + @"("
                         + _webOpeningsModel.Geometry.OpeningHeight.ToString()
                         + @"/4+"
@@ -664,21 +664,21 @@ namespace WebOpeningsManager.Services
                     if (_webOpeningsModel.UnitsVariables.Units == "us")
                     {
                         e.Graphics.DrawString(
-                        @"= " + (beamVariables.Mm / (double)kipft).ToString("F1") + " " + _webOpeningsModel.UnitsVariables.K_ft,
+                        @"= " + (beamVariables.Mm / inchesPerFt).ToString("F1") + " " + _webOpeningsModel.UnitsVariables.K_ft,
                         font, Brushes.Black, 200, 325
                     );
                     }
                     else if (_webOpeningsModel.UnitsVariables.Units == "si")
                     {
                         e.Graphics.DrawString(
-                        @"= " + (beamVariables.Mm / (double)kipft).ToString("F1") + " " + _webOpeningsModel.UnitsVariables.K_ft,
+                        @"= " + (beamVariables.Mm / inchesPerFt).ToString("F1") + " " + _webOpeningsModel.UnitsVariables.K_ft,
                         font, Brushes.Black, 230, 325
                     );
                     }
                     else
                     {
                         e.Graphics.DrawString(
-                        @"= " + (beamVariables.Mm / (double)kipft).ToString("F1") + " " + _webOpeningsModel.UnitsVariables.K_ft,
+                        @"= " + (beamVariables.Mm / inchesPerFt).ToString("F1") + " " + _webOpeningsModel.UnitsVariables.K_ft,
                         font, Brushes.Black, 230, 325
                     );
                     }
@@ -724,7 +724,7 @@ namespace WebOpeningsManager.Services
                             "AISC DG #2 Eq. 3-7", font, Brushes.DarkRed, endCoord, 287, format_right);
                         getFormulaImage(
                             @"Mm = "
-                            + (beamVariables.Mp / (double)kipft).ToString("F1") + @" [1-\frac{"
+                            + (beamVariables.Mp / inchesPerFt).ToString("F1") + @" [1-\frac{"
                             + _webOpeningsModel.Properties.Tw.ToString("F3") + @"("
                             + _webOpeningsModel.Geometry.OpeningHeight.ToString()
                             + @"^2/4+"
@@ -752,21 +752,21 @@ namespace WebOpeningsManager.Services
                         if (_webOpeningsModel.UnitsVariables.Units == "us")
                         {
                             e.Graphics.DrawString(
-                            @"= " + (beamVariables.Mm / (double)kipft).ToString("F1") + " " + _webOpeningsModel.UnitsVariables.K_ft,
+                            @"= " + (beamVariables.Mm / inchesPerFt).ToString("F1") + " " + _webOpeningsModel.UnitsVariables.K_ft,
                             font, Brushes.Black, 350, 325
                         );
                         }
                         else if (_webOpeningsModel.UnitsVariables.Units == "si")
                         {
                             e.Graphics.DrawString(
-                            @"= " + (beamVariables.Mm / (double)kipft).ToString("F1") + " " + _webOpeningsModel.UnitsVariables.K_ft,
+                            @"= " + (beamVariables.Mm / inchesPerFt).ToString("F1") + " " + _webOpeningsModel.UnitsVariables.K_ft,
                             font, Brushes.Black, 400, 325
                         );
                         }
                         else
                         {
                             e.Graphics.DrawString(
-                            @"= " + (beamVariables.Mm / (double)kipft).ToString("F1") + " " + _webOpeningsModel.UnitsVariables.K_ft,
+                            @"= " + (beamVariables.Mm / inchesPerFt).ToString("F1") + " " + _webOpeningsModel.UnitsVariables.K_ft,
                             font, Brushes.Black, 400, 325
                         );
                         }
@@ -801,7 +801,7 @@ namespace WebOpeningsManager.Services
                             "AISC DG #2 Eq. 3-8", font, Brushes.DarkRed, endCoord, 287, format_right);
                         getFormulaImage(
                             @"Mm = "
-                            + (beamVariables.Mp / (double)kipft).ToString("F1") + @" [1-\frac{"
+                            + (beamVariables.Mp / inchesPerFt).ToString("F1") + @" [1-\frac{"
                             + beamVariables.DeltaAs.ToString("F2")
                             + @"("
                             + _webOpeningsModel.Geometry.OpeningHeight.ToString()
@@ -826,21 +826,21 @@ namespace WebOpeningsManager.Services
                         if (_webOpeningsModel.UnitsVariables.Units == "us")
                         {
                             e.Graphics.DrawString(
-                            @"= " + (beamVariables.Mm / (double)kipft).ToString("F1") + " " + _webOpeningsModel.UnitsVariables.K_ft,
+                            @"= " + (beamVariables.Mm / inchesPerFt).ToString("F1") + " " + _webOpeningsModel.UnitsVariables.K_ft,
                             font, Brushes.Black, 300, 325
                         );
                         }
                         else if (_webOpeningsModel.UnitsVariables.Units == "si")
                         {
                             e.Graphics.DrawString(
-                            @"= " + (beamVariables.Mm / (double)kipft).ToString("F1") + " " + _webOpeningsModel.UnitsVariables.K_ft,
+                            @"= " + (beamVariables.Mm / inchesPerFt).ToString("F1") + " " + _webOpeningsModel.UnitsVariables.K_ft,
                             font, Brushes.Black, 330, 325
                         );
                         }
                         else
                         {
                             e.Graphics.DrawString(
-                            @"= " + (beamVariables.Mm / (double)kipft).ToString("F1") + " " + _webOpeningsModel.UnitsVariables.K_ft,
+                            @"= " + (beamVariables.Mm / inchesPerFt).ToString("F1") + " " + _webOpeningsModel.UnitsVariables.K_ft,
                             font, Brushes.Black, 320, 325
                         );
                         }
@@ -1063,7 +1063,7 @@ namespace WebOpeningsManager.Services
                                 + " " +
                             _webOpeningsModel.UnitsVariables.K_in
                                 + " = " +
-                            (beamVariables.Mpc / (double)kipft).ToString("F1") + " " +
+                            (beamVariables.Mpc / inchesPerFt).ToString("F1") + " " +
                             _webOpeningsModel.UnitsVariables.K_ft,
                             font,
                             Brushes.Black,
@@ -1085,11 +1085,11 @@ namespace WebOpeningsManager.Services
                         );
                         e.Graphics.DrawString(
                             "AISC DG #2 Eq. 3-9", font, Brushes.DarkRed, endCoord, 287, format_right);
-                        // The leading coefficient prints Mp / kipft, while the displayed formula
-                        // names Mpc. The final bound prints Mpc / kipft.
+                        // The leading coefficient prints Mp / inchesPerFt, while the displayed
+                        // formula names Mpc. The final bound prints Mpc / inchesPerFt.
                         getFormulaImage(
                             @"Mm = "
-                            + (beamVariables.Mp / (double)kipft).ToString("F1")
+                            + (beamVariables.Mp / inchesPerFt).ToString("F1")
                                 + @"*[\frac{" + beamVariables.Asn.ToString(
                                     "F1"
                                 ) + @"}{"
@@ -1107,7 +1107,7 @@ namespace WebOpeningsManager.Services
                                     "F1"
                                 )
                                 + @"}] <= "
-                                + (beamVariables.Mpc / (double)kipft).ToString("F1"),
+                                + (beamVariables.Mpc / inchesPerFt).ToString("F1"),
                             ref image, 30
                         );
                         e.Graphics.DrawImage(
@@ -1116,7 +1116,7 @@ namespace WebOpeningsManager.Services
                             (int)(image.Height * .4)
                         );
                         e.Graphics.DrawString(
-                            @"= " + (beamVariables.Mm / (double)kipft).ToString("F1") + " " + _webOpeningsModel.UnitsVariables.K_ft,
+                            @"= " + (beamVariables.Mm / inchesPerFt).ToString("F1") + " " + _webOpeningsModel.UnitsVariables.K_ft,
                             font, Brushes.Black, 290, 325
                         );
                     }
@@ -1195,7 +1195,7 @@ namespace WebOpeningsManager.Services
                                 + " " +
                             _webOpeningsModel.UnitsVariables.K_in
                                 + " = " +
-                            (beamVariables.Mpc / (double)kipft).ToString("F1") + " " +
+                            (beamVariables.Mpc / inchesPerFt).ToString("F1") + " " +
                             _webOpeningsModel.UnitsVariables.K_ft,
                             font,
                             Brushes.Black,
@@ -1219,7 +1219,7 @@ namespace WebOpeningsManager.Services
                             "AISC DG #2 Eq. 3-9", font, Brushes.DarkRed, endCoord, 287, format_right);
                         getFormulaImage(
                             @"Mm = "
-                            + (beamVariables.Mp / (double)kipft).ToString("F1")
+                            + (beamVariables.Mp / inchesPerFt).ToString("F1")
                                 + @"*[\frac{" + beamVariables.Asn.ToString(
                                     "F1"
                                 ) + @"}{"
@@ -1237,7 +1237,7 @@ namespace WebOpeningsManager.Services
                                     "F1"
                                 )
                                 + @"}] <= "
-                                + (beamVariables.Mpc / (double)kipft).ToString("F1"),
+                                + (beamVariables.Mpc / inchesPerFt).ToString("F1"),
                             ref image, 30
                         );
                         e.Graphics.DrawImage(
@@ -1246,7 +1246,7 @@ namespace WebOpeningsManager.Services
                             (int)(image.Height * .4)
                         );
                         e.Graphics.DrawString(
-                            @"= " + (beamVariables.Mm / (double)kipft).ToString("F1") + " " + _webOpeningsModel.UnitsVariables.K_ft,
+                            @"= " + (beamVariables.Mm / inchesPerFt).ToString("F1") + " " + _webOpeningsModel.UnitsVariables.K_ft,
                             font, Brushes.Black, 340, 325
                         );
                     }
@@ -1325,7 +1325,7 @@ namespace WebOpeningsManager.Services
                                 + " " +
                             _webOpeningsModel.UnitsVariables.K_in
                                 + " = " +
-                            (beamVariables.Mpc / (double)kipft).ToString("F1") + " " +
+                            (beamVariables.Mpc / inchesPerFt).ToString("F1") + " " +
                             _webOpeningsModel.UnitsVariables.K_ft,
                             font,
                             Brushes.Black,
@@ -1349,7 +1349,7 @@ namespace WebOpeningsManager.Services
                             "AISC DG #2 Eq. 3-9", font, Brushes.DarkRed, endCoord, 287, format_right);
                         getFormulaImage(
                             @"Mm = "
-                            + (beamVariables.Mp / (double)kipft).ToString("F1")
+                            + (beamVariables.Mp / inchesPerFt).ToString("F1")
                                 + @"*[\frac{" + beamVariables.Asn.ToString(
                                     "F1"
                                 ) + @"}{"
@@ -1367,7 +1367,7 @@ namespace WebOpeningsManager.Services
                                     "F1"
                                 )
                                 + @"}] <= "
-                                + (beamVariables.Mpc / (double)kipft).ToString("F1"),
+                                + (beamVariables.Mpc / inchesPerFt).ToString("F1"),
                             ref image, 30
                         );
                         e.Graphics.DrawImage(
@@ -1376,7 +1376,7 @@ namespace WebOpeningsManager.Services
                             (int)(image.Height * .4)
                         );
                         e.Graphics.DrawString(
-                            @"= " + (beamVariables.Mm / (double)kipft).ToString("F1") + " " + _webOpeningsModel.UnitsVariables.K_ft,
+                            @"= " + (beamVariables.Mm / inchesPerFt).ToString("F1") + " " + _webOpeningsModel.UnitsVariables.K_ft,
                             font, Brushes.Black, 360, 325
                         );
                     }
@@ -1808,7 +1808,7 @@ namespace WebOpeningsManager.Services
                                     + " "
                                     + _webOpeningsModel.UnitsVariables.K_in
                                     + " = "
-                                    + (beamVariables.Mpc / (double)kipft).ToString("F1") + " "
+                                    + (beamVariables.Mpc / inchesPerFt).ToString("F1") + " "
                                     + _webOpeningsModel.UnitsVariables.K_ft,
                                 font,
                                 Brushes.Black,
@@ -2045,7 +2045,7 @@ namespace WebOpeningsManager.Services
                                     + " - "
                                     + Y3.ToString("F1")
                                     + " / 2) = "
-                                    + (beamVariables.Mpc / (double)kipft).ToString("F1") + " "
+                                    + (beamVariables.Mpc / inchesPerFt).ToString("F1") + " "
                                     + _webOpeningsModel.UnitsVariables.K_ft,
                                 font,
                                 Brushes.Black,
@@ -2098,7 +2098,7 @@ namespace WebOpeningsManager.Services
                             + @"*("
                             + _webOpeningsModel.Geometry.SlabThickness.ToString()
                             + @"-\frac{a'}{2})]  <= "
-                            + (beamVariables.Mpc / (double)kipft).ToString(
+                            + (beamVariables.Mpc / inchesPerFt).ToString(
                                 "F1"
                             ),
                             ref image, 30
@@ -2112,7 +2112,7 @@ namespace WebOpeningsManager.Services
                         );
                         e.Graphics.DrawString(
                             "= "
-                                + (beamVariables.Mm / (double)kipft).ToString("F1")
+                                + (beamVariables.Mm / inchesPerFt).ToString("F1")
                                 + " "
                                 + _webOpeningsModel.UnitsVariables.K_ft,
                             font,

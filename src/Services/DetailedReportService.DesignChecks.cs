@@ -44,14 +44,14 @@ public partial class DetailedReportService: ReportService
 
         // Number of length units per slab strip width, used only in design note 5. It is 12 for
         // "us" and 100 for every other unit system.
-        double lengthUnit;
+        double inchesPerFt;
         if (_webOpeningsModel.UnitsVariables.Units == "us")
         {
-            lengthUnit = 12;
+            inchesPerFt = 12;
         }
         else
         {
-            lengthUnit = 100;
+            inchesPerFt = 100;
         }
 
 
@@ -1103,11 +1103,11 @@ normalFont, Brushes.Black, 150, 260);
                 "5 - Within a distance Max (d, ao) = " + Math.Max(_webOpeningsModel.Properties.Depth, _webOpeningsModel.Geometry.OpeningWidth).ToString("F1") + " "
                 + _webOpeningsModel.UnitsVariables.Inches + ", the required slab reinforcement in both directions should be ",
                 normalFont, Brushes.Black, 20, 340);
-            // Example: slab 5.0 thick with "us" gives 0.0025 * 5 * 12 = 0.15. With lengthUnit 100
+            // Example: slab 5.0 thick with "us" gives 0.0025 * 5 * 12 = 0.15. With inchesPerFt 100
             // the same slab gives 1.25.
             e.Graphics.DrawString(
-                "As = 0.0025 * ts * " + lengthUnit.ToString() + " = "
-                + (0.0025 * _webOpeningsModel.Geometry.SlabThickness * lengthUnit).ToString("F2") + " " + _webOpeningsModel.UnitsVariables.In2 + "/" + _webOpeningsModel.UnitsVariables.Ft + ".",
+                "As = 0.0025 * ts * " + inchesPerFt.ToString() + " = "
+                + (0.0025 * _webOpeningsModel.Geometry.SlabThickness * inchesPerFt).ToString("F2") + " " + _webOpeningsModel.UnitsVariables.In2 + "/" + _webOpeningsModel.UnitsVariables.Ft + ".",
                 normalFont, Brushes.Black, 40, 360);
             e.Graphics.DrawString(
                 "6 - A minimum of two studs per ft should be present dor a distance Max (d, ao) from the high moment end",

@@ -26,14 +26,14 @@ namespace WebOpeningsManager.Services
 
             StringFormat centerFormat = new StringFormat() { Alignment = StringAlignment.Center };
             StringFormat rightFormat = new StringFormat() { Alignment = StringAlignment.Far };
-            Font calibriFont8 = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular);
-            Font calibriBoldFont8 = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold);
-            Font calibriItalicFont8 = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Italic);
-            Font calibriWingdings = new Font("Wingdings", 12F, FontStyle.Regular);
-            Font calibriUnderlineFont8 = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Underline);
-            Font calibriFontEmoji = new Font("Segoe UI Emoji", 16F, FontStyle.Regular);
-            Font calibriFont7 = new Font("Microsoft Sans Serif", 7F, FontStyle.Regular);
-            Font calibriFont10B_U = new Font("Microsoft Sans Serif", 10F, FontStyle.Bold | FontStyle.Underline);
+            Font font8 = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular);
+            Font boldFont8 = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold);
+            Font italicFont8 = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Italic);
+            Font wingdings = new Font("Wingdings", 12F, FontStyle.Regular);
+            Font underlineFont8 = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Underline);
+            Font fontEmoji = new Font("Segoe UI Emoji", 16F, FontStyle.Regular);
+            Font font7 = new Font("Microsoft Sans Serif", 7F, FontStyle.Regular);
+            Font font10B_U = new Font("Microsoft Sans Serif", 10F, FontStyle.Bold | FontStyle.Underline);
 
 
             Pen pen1 = new Pen(Color.Black, 1);
@@ -50,7 +50,7 @@ namespace WebOpeningsManager.Services
                 GraphicsUnit.Pixel);
             // Caption is centred under the elevation, 20 units below its bottom edge; for a
             // 400×200 image it sits at x = 480, y = 460.
-            e.Graphics.DrawString("BEAM ELEVATION", calibriFont10B_U,
+            e.Graphics.DrawString("BEAM ELEVATION", font10B_U,
                 Brushes.Black, 280 + Convert.ToInt16(drawXSize / 2), Convert.ToInt16(240 + drawYSize + 20), centerFormat);
 
             drawXSize = (int)Math.Max(_webOpeningsModel.GraphImages.GraphImage2.Width * 1.00, 1);
@@ -64,7 +64,7 @@ namespace WebOpeningsManager.Services
 
             Footer(e, _webOpeningsModel, ref page);
             // The fonts, formats, pen and brush made for this page are released with it.
-            centerFormat.Dispose(); rightFormat.Dispose(); calibriFont8.Dispose(); calibriBoldFont8.Dispose(); calibriItalicFont8.Dispose(); calibriWingdings.Dispose(); calibriUnderlineFont8.Dispose(); calibriFontEmoji.Dispose(); calibriFont7.Dispose(); calibriFont10B_U.Dispose(); pen1.Dispose(); rectangleBrush.Dispose();
+            centerFormat.Dispose(); rightFormat.Dispose(); font8.Dispose(); boldFont8.Dispose(); italicFont8.Dispose(); wingdings.Dispose(); underlineFont8.Dispose(); fontEmoji.Dispose(); font7.Dispose(); font10B_U.Dispose(); pen1.Dispose(); rectangleBrush.Dispose();
             // Setting HasMorePages to false stops the print job after this page.
             e.HasMorePages = false;
             e.Graphics.Dispose();

@@ -31,8 +31,8 @@ namespace WebOpeningsManager.Services
             Font fontItalic = new Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Italic);
             Font fontMarker = new Font("Wingdings", 12F, System.Drawing.FontStyle.Regular);
             Font fontUnderline = new Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Underline);
-            Font fontFaceBook = new Font("Segoe UI Emoji", 16F, System.Drawing.FontStyle.Regular);
-            Font fontFaceBook2 = new Font("Microsoft Sans Serif", 7F, System.Drawing.FontStyle.Regular);
+            Font fontEmoji = new Font("Segoe UI Emoji", 16F, System.Drawing.FontStyle.Regular);
+            Font fontFooter = new Font("Microsoft Sans Serif", 7F, System.Drawing.FontStyle.Regular);
 
             Font fontHeader = new Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline);
 
@@ -46,16 +46,16 @@ namespace WebOpeningsManager.Services
 
             // Variables
             BeamVariables _beamVariables = new BeamVariables(_webOpeningsModel);
-            double Units_Factor;
+            double inchesPerFt;
             // Any units string other than "us" falls to the 100 factor, so "si" and the third
             // system share it.
             if (_webOpeningsModel.UnitsVariables.Units == "us")
             {
-                Units_Factor = 12d;  // ft-in
+                inchesPerFt = 12d;  // ft-in
             } // if
             else
             {
-                Units_Factor = 100d;  // m-cm
+                inchesPerFt = 100d;  // m-cm
             } // else
 
             // Ar above zero is the only switch between the check listing and the elevation
@@ -189,16 +189,16 @@ namespace WebOpeningsManager.Services
 
                     e.Graphics.TranslateTransform(0, 20);
                     e.Graphics.DrawString("Mu / (Vu * d) <= 20.0", fontItalic, Brushes.Black, 20, 260);
-                    // Units_Factor turns the moment from feet or metres into the length unit of
+                    // inchesPerFt turns the moment from feet or metres into the length unit of
                     // Depth, so the ratio has no dimension. Math.Max(0.01, ...) keeps a zero shear
                     // from dividing by zero; a zero V gives a very large ratio and NG. Example
                     // (us): M = 100, V = 10, d = 20 gives 100 * 12 / 200 = 6.00, which is OK.
-                    if (_webOpeningsModel.Calculations.M[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step] * Units_Factor /
+                    if (_webOpeningsModel.Calculations.M[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step] * inchesPerFt /
                         Math.Max(0.01, _webOpeningsModel.Calculations.V[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step] * _webOpeningsModel.Properties.Depth) <= 20)
                     {
                         e.Graphics.DrawString(_webOpeningsModel.Calculations.M[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step].ToString("F1") + " * " +
-                            Units_Factor.ToString() + " / (" + _webOpeningsModel.Calculations.V[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step].ToString("F1") + " * " + _webOpeningsModel.Properties.Depth.ToString("F1") +
-                            ") = " + (_webOpeningsModel.Calculations.M[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step] * Units_Factor /
+                            inchesPerFt.ToString() + " / (" + _webOpeningsModel.Calculations.V[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step].ToString("F1") + " * " + _webOpeningsModel.Properties.Depth.ToString("F1") +
+                            ") = " + (_webOpeningsModel.Calculations.M[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step] * inchesPerFt /
                             Math.Max(0.01, _webOpeningsModel.Calculations.V[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step] * _webOpeningsModel.Properties.Depth)).ToString("F2") +
                             "  <=   20.0",
                             fontText, Brushes.Black, 150, 260);
@@ -207,8 +207,8 @@ namespace WebOpeningsManager.Services
                     else
                     {
                         e.Graphics.DrawString(_webOpeningsModel.Calculations.M[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step].ToString("F1") + " * " +
-                            Units_Factor.ToString() + " / (" + _webOpeningsModel.Calculations.V[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step].ToString("F1") + " * " + _webOpeningsModel.Properties.Depth.ToString("F1") +
-                            ") = " + (_webOpeningsModel.Calculations.M[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step] * Units_Factor /
+                            inchesPerFt.ToString() + " / (" + _webOpeningsModel.Calculations.V[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step].ToString("F1") + " * " + _webOpeningsModel.Properties.Depth.ToString("F1") +
+                            ") = " + (_webOpeningsModel.Calculations.M[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step] * inchesPerFt /
                             Math.Max(0.01, _webOpeningsModel.Calculations.V[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step] * _webOpeningsModel.Properties.Depth)).ToString("F2") +
                             "  >   20.0",
                             fontText, Brushes.Black, 150, 260);
@@ -602,7 +602,7 @@ namespace WebOpeningsManager.Services
             page = 5;
 
             // The fonts, formats, pen and brush made for this page are released with it.
-            FormatStringCenter.Dispose(); FormatStringRight.Dispose(); fontText.Dispose(); fontBold.Dispose(); fontItalic.Dispose(); fontMarker.Dispose(); fontUnderline.Dispose(); fontFaceBook.Dispose(); fontFaceBook2.Dispose(); fontHeader.Dispose(); pen0.Dispose(); whiteBrush.Dispose();
+            FormatStringCenter.Dispose(); FormatStringRight.Dispose(); fontText.Dispose(); fontBold.Dispose(); fontItalic.Dispose(); fontMarker.Dispose(); fontUnderline.Dispose(); fontEmoji.Dispose(); fontFooter.Dispose(); fontHeader.Dispose(); pen0.Dispose(); whiteBrush.Dispose();
             // Nothing may draw on e.Graphics after this in the call, including the footer, which
             // must stay above.
             e.Graphics.Dispose();

@@ -43,11 +43,11 @@ namespace WebOpeningsManager.Services
             // for "us" and 100 for every other unit setting. For example, Mm = 2400 prints as
             // 200.0 in "us" and as 24.0 otherwise. The same divisor must be used in the ratio
             // lines and in the interaction image, or the two will disagree.
-            double multi_kip;
+            double inchesPerFt;
             if (_webOpeningsModel.UnitsVariables.Units == "us")
-                multi_kip = 12;
+                inchesPerFt = 12;
             else
-                multi_kip = 100;
+                inchesPerFt = 100;
 
             //Margins
             e.Graphics.TranslateTransform(80, -40);
@@ -647,21 +647,21 @@ namespace WebOpeningsManager.Services
             if (_webOpeningsModel.Loads.DesignMethod == "LRFD")
             {
                 e.Graphics.DrawString("Mu / (ϕ * Mm) = ", fArialBi, Brushes.Black, 140, 260);
-                // Mm is divided by multi_kip both where it is printed and inside the ratio, so the
-                // shown divisor and the result agree. For example, M 150, Phi 0.9 and Mm 2400 in
-                // "us" give 150/(0.9*200) = 0.83.
+                // Mm is divided by inchesPerFt both where it is printed and inside the ratio, so
+                // the shown divisor and the result agree. For example, M 150, Phi 0.9 and Mm 2400
+                // in "us" give 150/(0.9*200) = 0.83.
                 e.Graphics.DrawString(_webOpeningsModel.Calculations.M[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step].ToString("F1") +
-                " / (" + _beamVariables.Phi.ToString() + " * " + (_beamVariables.Mm / multi_kip).ToString("F1") + ") = " +
+                " / (" + _beamVariables.Phi.ToString() + " * " + (_beamVariables.Mm / inchesPerFt).ToString("F1") + ") = " +
                 (_webOpeningsModel.Calculations.M[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step] /
-                (_beamVariables.Phi * _beamVariables.Mm / multi_kip)).ToString("F2"), fArial, Brushes.Black, 220, 260);
+                (_beamVariables.Phi * _beamVariables.Mm / inchesPerFt)).ToString("F2"), fArial, Brushes.Black, 220, 260);
             }
             else
             {
                 e.Graphics.DrawString("Mu / (Mm / Ω) = ", fArialBi, Brushes.Black, 140, 260);
                 e.Graphics.DrawString(_webOpeningsModel.Calculations.M[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step].ToString("F1") +
-                " / (" + (_beamVariables.Mm / multi_kip).ToString("F1") + " / " + _beamVariables.Omega.ToString() + ") = " +
+                " / (" + (_beamVariables.Mm / inchesPerFt).ToString("F1") + " / " + _beamVariables.Omega.ToString() + ") = " +
                 (_webOpeningsModel.Calculations.M[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step] /
-                (_beamVariables.Mm / multi_kip / _beamVariables.Omega)).ToString("F2"), fArial, Brushes.Black, 220, 260);
+                (_beamVariables.Mm / inchesPerFt / _beamVariables.Omega)).ToString("F2"), fArial, Brushes.Black, 220, 260);
             }
             e.Graphics.TranslateTransform(0, 20);
             // The label is at 266 instead of 260 so its text lines up with the middle of the
@@ -682,7 +682,7 @@ namespace WebOpeningsManager.Services
                     (_webOpeningsModel.Calculations.V[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step] / 
                     (_beamVariables.Phi * _beamVariables.Vm)).ToString("F2") + @") ^3 + (" +
                     (_webOpeningsModel.Calculations.M[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step] / 
-                    (_beamVariables.Phi * _beamVariables.Mm / multi_kip)).ToString("F2") + ") ^3]^{1/3}", ref image, 30);
+                    (_beamVariables.Phi * _beamVariables.Mm / inchesPerFt)).ToString("F2") + ") ^3]^{1/3}", ref image, 30);
                 e.Graphics.DrawImage(image, 120, 300, (int)(image.Width * 0.4), (int)(image.Height * 0.4));
                 // R and the verdict are drawn at 302 to line up with the second image drawn at
                 // 300.
@@ -703,7 +703,7 @@ namespace WebOpeningsManager.Services
                     (_webOpeningsModel.Calculations.V[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step] / 
                     (_beamVariables.Vm / _beamVariables.Omega)).ToString("F2") + @") ^3 + (" +
                     (_webOpeningsModel.Calculations.M[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step] / 
-                    (_beamVariables.Mm / _beamVariables.Omega / multi_kip)).ToString("F2") + ") ^3]^{1/3}", ref image, 30);
+                    (_beamVariables.Mm / _beamVariables.Omega / inchesPerFt)).ToString("F2") + ") ^3]^{1/3}", ref image, 30);
                 e.Graphics.DrawImage(image, 120, 300, (int)(image.Width * 0.4), (int)(image.Height * 0.4));
                 e.Graphics.DrawString("= " + _webOpeningsModel.Calculations.R[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step].ToString("F2"), fArial, Brushes.Black, 260, 302);
                 if (_webOpeningsModel.Calculations.R[_webOpeningsModel.Calculations.Interaction_Index, _webOpeningsModel.Calculations.Interaction_Step] > 1)

@@ -18,20 +18,18 @@ namespace WebOpeningsManager.Services
 		/// </summary>
 		public void Header(PrintPageEventArgs e, WebOpeningsModel _webOpeningsModel)
 		{
-			var format1 = new StringFormat() { Alignment = StringAlignment.Center };
-			var format2 = new StringFormat() { Alignment = StringAlignment.Far };
-			var format3 = new StringFormat(StringFormatFlags.FitBlackBox);
+			var centerFormat = new StringFormat() { Alignment = StringAlignment.Center };
+			var rightFormat = new StringFormat() { Alignment = StringAlignment.Far };
+			var fitFormat = new StringFormat(StringFormatFlags.FitBlackBox);
 			var font_10 = new Font("Arial", 10);
 			var font_10_bold = new Font("Arial", 10, FontStyle.Bold);
 			var font_9_bold = new Font("Arial", 9, FontStyle.Bold);
 			var font_8_bold = new Font("Arial", 8, FontStyle.Bold);
-			SizeF CompanyNameSize = new SizeF();
 			// The name is measured once at 10 pt and once at 9 pt. Each box then uses the largest
 			// of 10, 9 or 8 pt whose width fits. The 8 pt fallback is drawn even when it is still
 			// wider than the box.
-			CompanyNameSize = e.Graphics.MeasureString(_webOpeningsModel.GlobalVariables.CompanyName, font_10_bold);
-			SizeF CompanyNameSize2 = new SizeF();
-			CompanyNameSize2 = e.Graphics.MeasureString(_webOpeningsModel.GlobalVariables.CompanyName, font_9_bold);
+			SizeF CompanyNameSize = e.Graphics.MeasureString(_webOpeningsModel.GlobalVariables.CompanyName, font_10_bold);
+			SizeF CompanyNameSize2 = e.Graphics.MeasureString(_webOpeningsModel.GlobalVariables.CompanyName, font_9_bold);
 
 			// Header logo (if exist)
 			if (_webOpeningsModel.GlobalVariables.IncludeLogo == "y" && _webOpeningsModel.GlobalVariables.Logo != null)
@@ -54,15 +52,15 @@ namespace WebOpeningsManager.Services
 						companyNameBox = new Rectangle(100, 135, 250, 15);
 						if (CompanyNameSize.Width < companyNameBox.Width)
 						{
-							e.Graphics.DrawString(_webOpeningsModel.GlobalVariables.CompanyName, font_10_bold, Brushes.Green, companyNameBox, format3);
+							e.Graphics.DrawString(_webOpeningsModel.GlobalVariables.CompanyName, font_10_bold, Brushes.Green, companyNameBox, fitFormat);
 						}
 						else if (CompanyNameSize2.Width < companyNameBox.Width)
 						{
-							e.Graphics.DrawString(_webOpeningsModel.GlobalVariables.CompanyName, font_9_bold, Brushes.Green, companyNameBox, format3);
+							e.Graphics.DrawString(_webOpeningsModel.GlobalVariables.CompanyName, font_9_bold, Brushes.Green, companyNameBox, fitFormat);
 						}
 						else
 						{
-							e.Graphics.DrawString(_webOpeningsModel.GlobalVariables.CompanyName, font_8_bold, Brushes.Green, companyNameBox, format3);
+							e.Graphics.DrawString(_webOpeningsModel.GlobalVariables.CompanyName, font_8_bold, Brushes.Green, companyNameBox, fitFormat);
 						}
 					}
 					else
@@ -87,18 +85,18 @@ namespace WebOpeningsManager.Services
 					{
 						Rectangle companyNameBox;
 						// 215 wide so the box ends at 375, before the labels at 385.
-						companyNameBox = new Rectangle(160, 100, 215, 15); ;
+						companyNameBox = new Rectangle(160, 100, 215, 15);
 						if (CompanyNameSize.Width < companyNameBox.Width)
 						{
-							e.Graphics.DrawString(_webOpeningsModel.GlobalVariables.CompanyName, font_10_bold, Brushes.Green, companyNameBox, format3);
+							e.Graphics.DrawString(_webOpeningsModel.GlobalVariables.CompanyName, font_10_bold, Brushes.Green, companyNameBox, fitFormat);
 						}
 						else if (CompanyNameSize2.Width < companyNameBox.Width)
 						{
-							e.Graphics.DrawString(_webOpeningsModel.GlobalVariables.CompanyName, font_9_bold, Brushes.Green, companyNameBox, format3);
+							e.Graphics.DrawString(_webOpeningsModel.GlobalVariables.CompanyName, font_9_bold, Brushes.Green, companyNameBox, fitFormat);
 						}
 						else
 						{
-							e.Graphics.DrawString(_webOpeningsModel.GlobalVariables.CompanyName, font_8_bold, Brushes.Green, companyNameBox, format3);
+							e.Graphics.DrawString(_webOpeningsModel.GlobalVariables.CompanyName, font_8_bold, Brushes.Green, companyNameBox, fitFormat);
 						}
 						e.Graphics.DrawString(_webOpeningsModel.GlobalVariables.Address, font_10, Brushes.Green, 160, 120);
 						e.Graphics.DrawString(_webOpeningsModel.GlobalVariables.City, font_10, Brushes.Green, 160, 140);
@@ -127,15 +125,15 @@ namespace WebOpeningsManager.Services
 				companyNameBox = new Rectangle(100, 100, 250, 15);
 				if (CompanyNameSize.Width < companyNameBox.Width)
 				{
-					e.Graphics.DrawString(_webOpeningsModel.GlobalVariables.CompanyName, font_10_bold, Brushes.Green, companyNameBox, format3);
+					e.Graphics.DrawString(_webOpeningsModel.GlobalVariables.CompanyName, font_10_bold, Brushes.Green, companyNameBox, fitFormat);
 				}
 				else if (CompanyNameSize2.Width < companyNameBox.Width)
 				{
-					e.Graphics.DrawString(_webOpeningsModel.GlobalVariables.CompanyName, font_9_bold, Brushes.Green, companyNameBox, format3);
+					e.Graphics.DrawString(_webOpeningsModel.GlobalVariables.CompanyName, font_9_bold, Brushes.Green, companyNameBox, fitFormat);
 				}
 				else
 				{
-					e.Graphics.DrawString(_webOpeningsModel.GlobalVariables.CompanyName, font_8_bold, Brushes.Green, companyNameBox, format3);
+					e.Graphics.DrawString(_webOpeningsModel.GlobalVariables.CompanyName, font_8_bold, Brushes.Green, companyNameBox, fitFormat);
 				}
 				e.Graphics.DrawString(_webOpeningsModel.GlobalVariables.Address, font_10, Brushes.Green, 100, 120);
 				e.Graphics.DrawString(_webOpeningsModel.GlobalVariables.City, font_10, Brushes.Green, 100, 140);
@@ -148,9 +146,9 @@ namespace WebOpeningsManager.Services
 			}
 
 			// Header date and page (margins are 0.5 in and page size is 8.5 x ll in.)
-			e.Graphics.DrawString("Page # ___", font_10, Brushes.Black, 750, 100, format2);
+			e.Graphics.DrawString("Page # ___", font_10, Brushes.Black, 750, 100, rightFormat);
 			// The date uses the current culture's short date format.
-			e.Graphics.DrawString(System.DateTime.Today.ToShortDateString(), font_10, Brushes.Black, 750, 120, format2);
+			e.Graphics.DrawString(System.DateTime.Today.ToShortDateString(), font_10, Brushes.Black, 750, 120, rightFormat);
 			// Header lines
 			e.Graphics.DrawLine(Pens.Black, new Point(100, 156), new Point(750, 156));
 			// The double rule is drawn 2 units apart, above and below the title row.
@@ -158,8 +156,8 @@ namespace WebOpeningsManager.Services
 			// Doc Title
 			e.Graphics.DrawString("ALNORIO Steel " + _webOpeningsModel.GlobalVariables.Version, new Font("Arial", 10, FontStyle.Italic), Brushes.Red, 100, 160);
 			// Centred at x = 425, the midpoint of the 100 to 750 rule.
-			e.Graphics.DrawString("WEB OPENINGS DESIGN", new Font("Arial", 12, FontStyle.Bold), Brushes.Red, 425, 159, format1);
-			e.Graphics.DrawString("www.bravelin.example", new Font("Arial", 10, FontStyle.Italic), Brushes.Red, 750, 160, format2);
+			e.Graphics.DrawString("WEB OPENINGS DESIGN", new Font("Arial", 12, FontStyle.Bold), Brushes.Red, 425, 159, centerFormat);
+			e.Graphics.DrawString("www.bravelin.example", new Font("Arial", 10, FontStyle.Italic), Brushes.Red, 750, 160, rightFormat);
 			// Footer lines
 			e.Graphics.DrawLine(Pens.Black, new Point(100, 178), new Point(750, 178));
 			e.Graphics.DrawLine(Pens.Black, new Point(100, 180), new Point(750, 180));
@@ -171,13 +169,13 @@ namespace WebOpeningsManager.Services
 		public void Footer(PrintPageEventArgs e, WebOpeningsModel _webOpeningsModel, ref int page)
 		{
 			// Right-aligned so the page count ends at the right edge, x = 750.
-			var format1 = new StringFormat() { Alignment = StringAlignment.Far };
+			var rightFormat = new StringFormat() { Alignment = StringAlignment.Far };
 
 			// Clears any transform the page body left on the Graphics. Without this, the footer
 			// and watermark would be shifted or scaled.
 			e.Graphics.ResetTransform();
 			// TotalPages must be set before printing starts, or every page prints "of 0".
-			e.Graphics.DrawString(page.ToString() + " of " + _webOpeningsModel.GlobalVariables.TotalPages.ToString(), new Font("Arial", 8), Brushes.Black, 750, 1040, format1);
+			e.Graphics.DrawString(page.ToString() + " of " + _webOpeningsModel.GlobalVariables.TotalPages.ToString(), new Font("Arial", 8), Brushes.Black, 750, 1040, rightFormat);
 			// With Demo = "y", Watermark must be set. It is drawn at 1.5 times its pixel size from
 			// (200, 300).
 			if (_webOpeningsModel.GlobalVariables.Demo == "y")
