@@ -34,12 +34,12 @@ namespace WebOpeningsManager.Services
             Pen redThin = new Pen(Color.Red, 2);
             Pen blueThick = new Pen(Color.Blue, 3);
             Font regularFont = new Font("Microsoft Sans Serif", 8);
-            SolidBrush LightBlue = new SolidBrush(Color.Yellow);
-            SolidBrush PaleGreen = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
-            SolidBrush LightGreen = new SolidBrush(Color.SpringGreen);
-            SolidBrush LightTurquoise = new SolidBrush(Color.DarkTurquoise);
-            SolidBrush PaleTurquoise = new SolidBrush(Color.Turquoise);
-            SolidBrush LighterTurquoise = new SolidBrush(Color.Red);
+            SolidBrush Yellow = new SolidBrush(Color.Yellow);
+            SolidBrush DarkSpringGreen = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
+            SolidBrush SpringGreen = new SolidBrush(Color.SpringGreen);
+            SolidBrush DarkTurquoise = new SolidBrush(Color.DarkTurquoise);
+            SolidBrush Turquoise = new SolidBrush(Color.Turquoise);
+            SolidBrush Red = new SolidBrush(Color.Red);
             SolidBrush almostWhite = new SolidBrush(Color.WhiteSmoke);
             SolidBrush White = new SolidBrush(Color.White);
             int xMiddle = 38;
@@ -58,10 +58,10 @@ namespace WebOpeningsManager.Services
 
             // Fills come before outlines so the black edges stay on top. The hole is filled after
             // the beam so the white covers the web.
-            graphics.FillRectangle(LightGreen, rectBeam);
+            graphics.FillRectangle(SpringGreen, rectBeam);
             graphics.FillRectangle(White, rectHole);
-            graphics.FillRectangle(LightBlue, rectPlateLeft);
-            graphics.FillRectangle(LightBlue, rectPlateRight);
+            graphics.FillRectangle(Yellow, rectPlateLeft);
+            graphics.FillRectangle(Yellow, rectPlateRight);
 
             graphics.DrawRectangle(blackThin, rectBeam);
             graphics.DrawRectangle(blackThin, rectHole);
@@ -72,7 +72,7 @@ namespace WebOpeningsManager.Services
             graphics.DrawRectangle(blackThin, rectPlateRight);          
 
             // The Graphics and drawing tools made here are released; the caller owns the image.
-            graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFont.Dispose(); LightBlue.Dispose(); PaleGreen.Dispose(); LightGreen.Dispose(); LightTurquoise.Dispose(); PaleTurquoise.Dispose(); LighterTurquoise.Dispose(); almostWhite.Dispose(); White.Dispose();
+            graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFont.Dispose(); Yellow.Dispose(); DarkSpringGreen.Dispose(); SpringGreen.Dispose(); DarkTurquoise.Dispose(); Turquoise.Dispose(); Red.Dispose(); almostWhite.Dispose(); White.Dispose();
             return image;
         }
 
@@ -93,12 +93,12 @@ namespace WebOpeningsManager.Services
             Pen redThin = new Pen(Color.Red, 2);
             Pen blueThick = new Pen(Color.Blue, 3);
             Font regularFont = new Font("Microsoft Sans Serif", 8);
-            SolidBrush LightBlue = new SolidBrush(Color.Yellow);
-            SolidBrush PaleGreen = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
-            SolidBrush LightGreen = new SolidBrush(Color.SpringGreen);
-            SolidBrush LightTurquoise = new SolidBrush(Color.DarkTurquoise);
-            SolidBrush PaleTurquoise = new SolidBrush(Color.Turquoise);
-            SolidBrush LighterTurquoise = new SolidBrush(Color.Red);
+            SolidBrush Yellow = new SolidBrush(Color.Yellow);
+            SolidBrush DarkSpringGreen = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
+            SolidBrush SpringGreen = new SolidBrush(Color.SpringGreen);
+            SolidBrush DarkTurquoise = new SolidBrush(Color.DarkTurquoise);
+            SolidBrush Turquoise = new SolidBrush(Color.Turquoise);
+            SolidBrush Red = new SolidBrush(Color.Red);
             SolidBrush almostWhite = new SolidBrush(Color.WhiteSmoke);
             SolidBrush White = new SolidBrush(Color.White);
             int xMiddle = 50;
@@ -110,10 +110,10 @@ namespace WebOpeningsManager.Services
             Rectangle rectPlateLeft = new Rectangle(rectHole.Left - 10, rectHole.Top - 3, rectHole.Width + 20, 3);
             Rectangle rectPlateRight = new Rectangle(rectHole.Left - 10, rectHole.Bottom, rectHole.Width + 20, 3);
 
-            graphics.FillRectangle(LightGreen, rectBeam);
+            graphics.FillRectangle(SpringGreen, rectBeam);
             graphics.FillRectangle(White, rectHole);
-            graphics.FillRectangle(LightBlue, rectPlateLeft);
-            graphics.FillRectangle(LightBlue, rectPlateRight);
+            graphics.FillRectangle(Yellow, rectPlateLeft);
+            graphics.FillRectangle(Yellow, rectPlateRight);
 
             graphics.DrawRectangle(blackThin, rectBeam);
             graphics.DrawRectangle(blackThin, rectHole);
@@ -123,7 +123,7 @@ namespace WebOpeningsManager.Services
             graphics.DrawRectangle(blackThin, rectPlateRight);
 
             // The Graphics and drawing tools made here are released; the caller owns the image.
-            graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFont.Dispose(); LightBlue.Dispose(); PaleGreen.Dispose(); LightGreen.Dispose(); LightTurquoise.Dispose(); PaleTurquoise.Dispose(); LighterTurquoise.Dispose(); almostWhite.Dispose(); White.Dispose();
+            graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFont.Dispose(); Yellow.Dispose(); DarkSpringGreen.Dispose(); SpringGreen.Dispose(); DarkTurquoise.Dispose(); Turquoise.Dispose(); Red.Dispose(); almostWhite.Dispose(); White.Dispose();
             return image;
         }
 
@@ -134,8 +134,8 @@ namespace WebOpeningsManager.Services
         /// </summary>
         public Image Composite_Type()
         {
-            double ratio = 20;
-            double magnifier = 10;
+            double holeWidth = 20;
+            double holeHeight = 10;
             double beamDepth = 21;
             // magnifierSlab = 54 / 21 ≈ 2.571, so the 21-unit beam depth draws 54 px tall. The
             // hole is 20 x 10 units, giving about 51 x 26 px.
@@ -152,13 +152,13 @@ namespace WebOpeningsManager.Services
             Pen redThin = new Pen(Color.Red, 2);
             Pen blueThick = new Pen(Color.Blue, 3);
             Font regularFont = new Font("Microsoft Sans Serif", 8);
-            SolidBrush LightBlue = new SolidBrush(Color.Yellow);
-            SolidBrush YellowGreen = new SolidBrush(Color.Khaki);
-            SolidBrush PaleGreen = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
-            SolidBrush LightGreen = new SolidBrush(Color.SpringGreen);
-            SolidBrush LightTurquoise = new SolidBrush(Color.DarkTurquoise);
-            SolidBrush PaleTurquoise = new SolidBrush(Color.Turquoise);
-            SolidBrush LighterTurquoise = new SolidBrush(Color.Red);
+            SolidBrush Yellow = new SolidBrush(Color.Yellow);
+            SolidBrush Khaki = new SolidBrush(Color.Khaki);
+            SolidBrush DarkSpringGreen = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
+            SolidBrush SpringGreen = new SolidBrush(Color.SpringGreen);
+            SolidBrush DarkTurquoise = new SolidBrush(Color.DarkTurquoise);
+            SolidBrush Turquoise = new SolidBrush(Color.Turquoise);
+            SolidBrush Red = new SolidBrush(Color.Red);
             SolidBrush almostWhite = new SolidBrush(Color.WhiteSmoke);
             SolidBrush White = new SolidBrush(Color.White);
             int xMiddle = 50;
@@ -167,15 +167,15 @@ namespace WebOpeningsManager.Services
             // The beam's top edge is yMiddle - 27 = 11 px. The slab polygon is built upward from
             // rectBeam.Top, so it needs that headroom.
             Rectangle rectBeam = new Rectangle(Convert.ToInt16(xMiddle-51), Convert.ToInt16(yMiddle - beamDepth * magnifierSlab / 2), 102, Convert.ToInt16(beamDepth * magnifierSlab));
-            Rectangle rectHole = new Rectangle(Convert.ToInt16(xMiddle - ratio * magnifierSlab / 2), Convert.ToInt16(yMiddle - magnifier * magnifierSlab / 2), Convert.ToInt16(ratio * magnifierSlab), Convert.ToInt16(magnifier * magnifierSlab));
+            Rectangle rectHole = new Rectangle(Convert.ToInt16(xMiddle - holeWidth * magnifierSlab / 2), Convert.ToInt16(yMiddle - holeHeight * magnifierSlab / 2), Convert.ToInt16(holeWidth * magnifierSlab), Convert.ToInt16(holeHeight * magnifierSlab));
 
             Rectangle rectPlateLeft = new Rectangle(rectHole.Left - 10, rectHole.Top - 3, rectHole.Width + 20, 3);
             Rectangle rectPlateRight = new Rectangle(rectHole.Left - 10, rectHole.Bottom, rectHole.Width + 20, 3);
 
-            graphics.FillRectangle(LightGreen, rectBeam);
+            graphics.FillRectangle(SpringGreen, rectBeam);
             graphics.FillRectangle(White, rectHole);
-            graphics.FillRectangle(LightBlue, rectPlateLeft);
-            graphics.FillRectangle(LightBlue, rectPlateRight);
+            graphics.FillRectangle(Yellow, rectPlateLeft);
+            graphics.FillRectangle(Yellow, rectPlateRight);
 
             graphics.DrawRectangle(blackThin, rectBeam);
             graphics.DrawRectangle(blackThin, rectHole);
@@ -202,7 +202,7 @@ namespace WebOpeningsManager.Services
                 (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line,(byte)PathPointType.Line,(byte)PathPointType.Line};
 
             System.Drawing.Drawing2D.GraphicsPath myPath = new System.Drawing.Drawing2D.GraphicsPath(points, types);
-            graphics.FillPath(YellowGreen, myPath);
+            graphics.FillPath(Khaki, myPath);
             graphics.DrawPath(blackThin, myPath);
 
             // Outline of one small red connector standing on the beam top, centred on xMiddle.
@@ -213,22 +213,22 @@ namespace WebOpeningsManager.Services
             byte[] types1 = new byte[] { (byte)PathPointType.Start, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line,
                 (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line };
             System.Drawing.Drawing2D.GraphicsPath myPath1 = new System.Drawing.Drawing2D.GraphicsPath(points1, types1);
-            graphics.FillPath(LighterTurquoise, myPath1);
+            graphics.FillPath(Red, myPath1);
             graphics.DrawPath(blackThin, myPath1);
             // The second copy is moved 30 px to the right.
             graphics.TranslateTransform(30, 0);
-            graphics.FillPath(LighterTurquoise, myPath1);
+            graphics.FillPath(Red, myPath1);
             graphics.DrawPath(blackThin, myPath1);
             // The transform is reset before shifting -30. Without the reset the shifts would add
             // up, and the third copy would land back at the centre.
             graphics.ResetTransform();
             graphics.TranslateTransform(-30, 0);
-            graphics.FillPath(LighterTurquoise, myPath1);
+            graphics.FillPath(Red, myPath1);
             graphics.DrawPath(blackThin, myPath1);
             graphics.ResetTransform();
 
             // The Graphics and drawing tools made here are released; the caller owns the image.
-            graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFont.Dispose(); LightBlue.Dispose(); YellowGreen.Dispose(); PaleGreen.Dispose(); LightGreen.Dispose(); LightTurquoise.Dispose(); PaleTurquoise.Dispose(); LighterTurquoise.Dispose(); almostWhite.Dispose(); White.Dispose(); myPath.Dispose(); myPath1.Dispose();
+            graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFont.Dispose(); Yellow.Dispose(); Khaki.Dispose(); DarkSpringGreen.Dispose(); SpringGreen.Dispose(); DarkTurquoise.Dispose(); Turquoise.Dispose(); Red.Dispose(); almostWhite.Dispose(); White.Dispose(); myPath.Dispose(); myPath1.Dispose();
             return image;
         }
 
@@ -252,35 +252,35 @@ namespace WebOpeningsManager.Services
             Font regularFont = new Font("Microsoft Sans Serif", 8);
             StringFormat stringCenter = new StringFormat();
             stringCenter.Alignment = StringAlignment.Center;
-            SolidBrush LightBlue = new SolidBrush(Color.Yellow);
-            SolidBrush PaleGreen = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
-            SolidBrush LightGreen = new SolidBrush(Color.SpringGreen);
-            SolidBrush LightTurquoise = new SolidBrush(Color.DarkTurquoise);
-            SolidBrush PaleTurquoise = new SolidBrush(Color.Turquoise);
-            SolidBrush LighterTurquoise = new SolidBrush(Color.Red);
+            SolidBrush Yellow = new SolidBrush(Color.Yellow);
+            SolidBrush DarkSpringGreen = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
+            SolidBrush SpringGreen = new SolidBrush(Color.SpringGreen);
+            SolidBrush DarkTurquoise = new SolidBrush(Color.DarkTurquoise);
+            SolidBrush Turquoise = new SolidBrush(Color.Turquoise);
+            SolidBrush Red = new SolidBrush(Color.Red);
             SolidBrush almostWhite = new SolidBrush(Color.WhiteSmoke);
             SolidBrush White = new SolidBrush(Color.White);
             int xMiddle = 125;
             int yMiddle = 100;
 
             Rectangle rectBeam = new Rectangle(xMiddle - 126, yMiddle - 70, Convert.ToInt16(252 * magnifier * unitsMultiplier), Convert.ToInt16(140 * magnifier * unitsMultiplier));
-            // Despite its name, this rectangle is the web band between the flanges. It is inset 5
-            // px top and bottom, so the darker PaleGreen strips left showing are the flanges.
-            Rectangle rectTopFlange = new Rectangle(rectBeam.Left, rectBeam.Top + 5, rectBeam.Width, rectBeam.Height - 10);
+            // This rectangle is the web band between the flanges. It is inset 5 px top and bottom,
+            // so the darker DarkSpringGreen strips left showing are the flanges.
+            Rectangle rectWeb = new Rectangle(rectBeam.Left, rectBeam.Top + 5, rectBeam.Width, rectBeam.Height - 10);
 
             Rectangle rectHole = new Rectangle(xMiddle - 60, yMiddle - 45, Convert.ToInt16(120 * magnifier * unitsMultiplier), Convert.ToInt16(70 * magnifier * unitsMultiplier));
 
             Rectangle rectPlateLeft = new Rectangle(rectHole.Left - 20, rectHole.Top - 3, rectHole.Width + 40, 3);
             Rectangle rectPlateRight = new Rectangle(rectHole.Left - 20, rectHole.Bottom, rectHole.Width + 40, 3);
 
-            graphics.FillRectangle(PaleGreen, rectBeam);
-            graphics.FillRectangle(LightGreen, rectTopFlange);
+            graphics.FillRectangle(DarkSpringGreen, rectBeam);
+            graphics.FillRectangle(SpringGreen, rectWeb);
             graphics.FillRectangle(White, rectHole);
-            graphics.FillRectangle(LightBlue, rectPlateLeft);
-            graphics.FillRectangle(LightBlue, rectPlateRight);
+            graphics.FillRectangle(Yellow, rectPlateLeft);
+            graphics.FillRectangle(Yellow, rectPlateRight);
 
             graphics.DrawRectangle(blackThin, rectBeam);
-            graphics.DrawRectangle(blackThin, rectTopFlange);
+            graphics.DrawRectangle(blackThin, rectWeb);
             graphics.DrawRectangle(blackThin, rectHole);
             graphics.DrawRectangle(blackThin, rectPlateLeft);
             graphics.DrawRectangle(blackThin, rectPlateRight);
@@ -319,7 +319,7 @@ namespace WebOpeningsManager.Services
         
         
             // The Graphics and drawing tools made here are released; the caller owns the image.
-            graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFont.Dispose(); stringCenter.Dispose(); LightBlue.Dispose(); PaleGreen.Dispose(); LightGreen.Dispose(); LightTurquoise.Dispose(); PaleTurquoise.Dispose(); LighterTurquoise.Dispose(); almostWhite.Dispose(); White.Dispose();
+            graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFont.Dispose(); stringCenter.Dispose(); Yellow.Dispose(); DarkSpringGreen.Dispose(); SpringGreen.Dispose(); DarkTurquoise.Dispose(); Turquoise.Dispose(); Red.Dispose(); almostWhite.Dispose(); White.Dispose();
             return image;
         }
 
@@ -329,12 +329,12 @@ namespace WebOpeningsManager.Services
         /// </summary>
         public Image Composite_Geometry()
         {
-            double ratio = 21;
+            double beamDepth = 21;
             double unitsMultiplier = 1;
             double magnifier = 1;
             // magnifierSlab = 25 / 21 ≈ 1.19. The slab top therefore sits 40 * 1.19 / 2 ≈ 24 px
             // above the beam top.
-            double magnifierSlab = 25 / ratio;
+            double magnifierSlab = 25 / beamDepth;
             Image image = new Bitmap(250, 200, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             Graphics graphics = Graphics.FromImage(image);
             graphics.Clear(Color.WhiteSmoke);
@@ -347,13 +347,13 @@ namespace WebOpeningsManager.Services
             Font regularFont = new Font("Microsoft Sans Serif", 8);
             StringFormat stringCenter = new StringFormat();
             stringCenter.Alignment = StringAlignment.Center;
-            SolidBrush LightBlue = new SolidBrush(Color.Yellow);
-            SolidBrush YellowGreen = new SolidBrush(Color.Khaki);
-            SolidBrush PaleGreen = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
-            SolidBrush LightGreen = new SolidBrush(Color.SpringGreen);
-            SolidBrush LightTurquoise = new SolidBrush(Color.DarkTurquoise);
-            SolidBrush PaleTurquoise = new SolidBrush(Color.Turquoise);
-            SolidBrush LighterTurquoise = new SolidBrush(Color.Red);
+            SolidBrush Yellow = new SolidBrush(Color.Yellow);
+            SolidBrush Khaki = new SolidBrush(Color.Khaki);
+            SolidBrush DarkSpringGreen = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
+            SolidBrush SpringGreen = new SolidBrush(Color.SpringGreen);
+            SolidBrush DarkTurquoise = new SolidBrush(Color.DarkTurquoise);
+            SolidBrush Turquoise = new SolidBrush(Color.Turquoise);
+            SolidBrush Red = new SolidBrush(Color.Red);
             SolidBrush almostWhite = new SolidBrush(Color.WhiteSmoke);
             SolidBrush White = new SolidBrush(Color.White);
             int xMiddle = 125;
@@ -362,21 +362,21 @@ namespace WebOpeningsManager.Services
             int yMiddle = 110;
 
             Rectangle rectBeam = new Rectangle(xMiddle - 126, yMiddle - 70, Convert.ToInt16(252 * magnifier * unitsMultiplier), Convert.ToInt16(140 * magnifier * unitsMultiplier));
-            Rectangle rectTopFlange = new Rectangle(rectBeam.Left, rectBeam.Top + 5, rectBeam.Width, rectBeam.Height - 10);
+            Rectangle rectWeb = new Rectangle(rectBeam.Left, rectBeam.Top + 5, rectBeam.Width, rectBeam.Height - 10);
 
             Rectangle rectHole = new Rectangle(xMiddle - 60, yMiddle - 45, Convert.ToInt16(120 * magnifier * unitsMultiplier), Convert.ToInt16(70 * magnifier * unitsMultiplier));
 
             Rectangle rectPlateLeft = new Rectangle(rectHole.Left - 20, rectHole.Top - 3, rectHole.Width + 40, 3);
             Rectangle rectPlateRight = new Rectangle(rectHole.Left - 20, rectHole.Bottom, rectHole.Width + 40, 3);
 
-            graphics.FillRectangle(PaleGreen, rectBeam);
-            graphics.FillRectangle(LightGreen, rectTopFlange);
+            graphics.FillRectangle(DarkSpringGreen, rectBeam);
+            graphics.FillRectangle(SpringGreen, rectWeb);
             graphics.FillRectangle(White, rectHole);
-            graphics.FillRectangle(LightBlue, rectPlateLeft);
-            graphics.FillRectangle(LightBlue, rectPlateRight);
+            graphics.FillRectangle(Yellow, rectPlateLeft);
+            graphics.FillRectangle(Yellow, rectPlateRight);
 
             graphics.DrawRectangle(blackThin, rectBeam);
-            graphics.DrawRectangle(blackThin, rectTopFlange);
+            graphics.DrawRectangle(blackThin, rectWeb);
             graphics.DrawRectangle(blackThin, rectHole);
             graphics.DrawRectangle(blackThin, rectPlateLeft);
             graphics.DrawRectangle(blackThin, rectPlateRight);
@@ -397,7 +397,7 @@ namespace WebOpeningsManager.Services
                 (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line,(byte)PathPointType.Line,(byte)PathPointType.Line};
 
             System.Drawing.Drawing2D.GraphicsPath myPath = new System.Drawing.Drawing2D.GraphicsPath(points, types);
-            graphics.FillPath(YellowGreen, myPath);
+            graphics.FillPath(Khaki, myPath);
             graphics.DrawPath(blackThin, myPath);
 
             Point[] points1 = new Point[] { new Point(Convert.ToInt16(xMiddle - 5 * magnifierSlab / 2), rectBeam.Top), new Point(Convert.ToInt16(xMiddle - 5 * magnifierSlab / 2), Convert.ToInt16(rectBeam.Top - 27 * magnifierSlab / 2)),
@@ -407,16 +407,16 @@ namespace WebOpeningsManager.Services
             byte[] types1 = new byte[] { (byte)PathPointType.Start, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line,
                 (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line };
             System.Drawing.Drawing2D.GraphicsPath myPath1 = new System.Drawing.Drawing2D.GraphicsPath(points1, types1);
-            graphics.FillPath(LighterTurquoise, myPath1);
+            graphics.FillPath(Red, myPath1);
             graphics.DrawPath(blackThin, myPath1);
             // The connector copies are ±75 px from the centre, wider than in the small sketch to
             // suit the 250 px canvas.
             graphics.TranslateTransform(75, 0);
-            graphics.FillPath(LighterTurquoise, myPath1);
+            graphics.FillPath(Red, myPath1);
             graphics.DrawPath(blackThin, myPath1);
             graphics.ResetTransform();
             graphics.TranslateTransform(-75, 0);
-            graphics.FillPath(LighterTurquoise, myPath1);
+            graphics.FillPath(Red, myPath1);
             graphics.DrawPath(blackThin, myPath1);
             graphics.ResetTransform();
 
@@ -448,7 +448,7 @@ namespace WebOpeningsManager.Services
             graphics.DrawString("ts", regularFont, Brushes.Black, rectHole.Right - 18, Convert.ToInt16(rectBeam.Top - 40 * magnifierSlab / 2) - 14);
 
             // The Graphics and drawing tools made here are released; the caller owns the image.
-            graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFont.Dispose(); stringCenter.Dispose(); LightBlue.Dispose(); YellowGreen.Dispose(); PaleGreen.Dispose(); LightGreen.Dispose(); LightTurquoise.Dispose(); PaleTurquoise.Dispose(); LighterTurquoise.Dispose(); almostWhite.Dispose(); White.Dispose(); myPath.Dispose(); myPath1.Dispose();
+            graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFont.Dispose(); stringCenter.Dispose(); Yellow.Dispose(); Khaki.Dispose(); DarkSpringGreen.Dispose(); SpringGreen.Dispose(); DarkTurquoise.Dispose(); Turquoise.Dispose(); Red.Dispose(); almostWhite.Dispose(); White.Dispose(); myPath.Dispose(); myPath1.Dispose();
             return image;
         }
 
@@ -471,33 +471,33 @@ namespace WebOpeningsManager.Services
             Font regularFont = new Font("Microsoft Sans Serif", 8);
             StringFormat stringCenter = new StringFormat();
             stringCenter.Alignment = StringAlignment.Center;
-            SolidBrush LightBlue = new SolidBrush(Color.Yellow);
-            SolidBrush PaleGreen = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
-            SolidBrush LightGreen = new SolidBrush(Color.SpringGreen);
-            SolidBrush LightTurquoise = new SolidBrush(Color.DarkTurquoise);
-            SolidBrush PaleTurquoise = new SolidBrush(Color.Turquoise);
-            SolidBrush LighterTurquoise = new SolidBrush(Color.Red);
+            SolidBrush Yellow = new SolidBrush(Color.Yellow);
+            SolidBrush DarkSpringGreen = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
+            SolidBrush SpringGreen = new SolidBrush(Color.SpringGreen);
+            SolidBrush DarkTurquoise = new SolidBrush(Color.DarkTurquoise);
+            SolidBrush Turquoise = new SolidBrush(Color.Turquoise);
+            SolidBrush Red = new SolidBrush(Color.Red);
             SolidBrush almostWhite = new SolidBrush(Color.WhiteSmoke);
             SolidBrush White = new SolidBrush(Color.White);
             int xMiddle = 125;
             int yMiddle = 100;
 
             Rectangle rectBeam = new Rectangle(xMiddle - 126, yMiddle - 70, Convert.ToInt16(252 * magnifier * unitsMultiplier), Convert.ToInt16(140 * magnifier * unitsMultiplier));
-            Rectangle rectTopFlange = new Rectangle(rectBeam.Left, rectBeam.Top + 5, rectBeam.Width, rectBeam.Height - 10);
+            Rectangle rectWeb = new Rectangle(rectBeam.Left, rectBeam.Top + 5, rectBeam.Width, rectBeam.Height - 10);
 
             Rectangle rectHole = new Rectangle(xMiddle - 60, yMiddle - 45, Convert.ToInt16(120 * magnifier * unitsMultiplier), Convert.ToInt16(70 * magnifier * unitsMultiplier));
 
             Rectangle rectPlateLeft = new Rectangle(rectHole.Left - 20, rectHole.Top - 3, rectHole.Width + 40, 3);
             Rectangle rectPlateRight = new Rectangle(rectHole.Left - 20, rectHole.Bottom, rectHole.Width + 40, 3);
 
-            graphics.FillRectangle(PaleGreen, rectBeam);
-            graphics.FillRectangle(LightGreen, rectTopFlange);
+            graphics.FillRectangle(DarkSpringGreen, rectBeam);
+            graphics.FillRectangle(SpringGreen, rectWeb);
             graphics.FillRectangle(White, rectHole);
-            graphics.FillRectangle(LightBlue, rectPlateLeft);
-            graphics.FillRectangle(LightBlue, rectPlateRight);
+            graphics.FillRectangle(Yellow, rectPlateLeft);
+            graphics.FillRectangle(Yellow, rectPlateRight);
 
             graphics.DrawRectangle(blackThin, rectBeam);
-            graphics.DrawRectangle(blackThin, rectTopFlange);
+            graphics.DrawRectangle(blackThin, rectWeb);
             graphics.DrawRectangle(blackThin, rectHole);
             graphics.DrawRectangle(blackThin, rectPlateLeft);
             graphics.DrawRectangle(blackThin, rectPlateRight);
@@ -512,7 +512,7 @@ namespace WebOpeningsManager.Services
 
             graphics.DrawString("Beam", regularFont, Brushes.Black, rectBeam.Left + 20, rectBeam.Bottom - 20);
             // The Graphics and drawing tools made here are released; the caller owns the image.
-            graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFont.Dispose(); stringCenter.Dispose(); LightBlue.Dispose(); PaleGreen.Dispose(); LightGreen.Dispose(); LightTurquoise.Dispose(); PaleTurquoise.Dispose(); LighterTurquoise.Dispose(); almostWhite.Dispose(); White.Dispose();
+            graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFont.Dispose(); stringCenter.Dispose(); Yellow.Dispose(); DarkSpringGreen.Dispose(); SpringGreen.Dispose(); DarkTurquoise.Dispose(); Turquoise.Dispose(); Red.Dispose(); almostWhite.Dispose(); White.Dispose();
             return image;
         }
 
@@ -521,10 +521,10 @@ namespace WebOpeningsManager.Services
         /// </summary>
         public Image Composite_Materials()
         {
-            double ratio = 21;
+            double beamDepth = 21;
             double unitsMultiplier = 1;
             double magnifier = 1;
-            double magnifierSlab = 25 / ratio;
+            double magnifierSlab = 25 / beamDepth;
             Image image = new Bitmap(250, 200, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             Graphics graphics = Graphics.FromImage(image);
             graphics.Clear(Color.WhiteSmoke);
@@ -536,34 +536,34 @@ namespace WebOpeningsManager.Services
             Font regularFont = new Font("Microsoft Sans Serif", 8);
             StringFormat stringCenter = new StringFormat();
             stringCenter.Alignment = StringAlignment.Center;
-            SolidBrush LightBlue = new SolidBrush(Color.Yellow);
-            SolidBrush YellowGreen = new SolidBrush(Color.Khaki);
-            SolidBrush PaleGreen = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
-            SolidBrush LightGreen = new SolidBrush(Color.SpringGreen);
-            SolidBrush LightTurquoise = new SolidBrush(Color.DarkTurquoise);
-            SolidBrush PaleTurquoise = new SolidBrush(Color.Turquoise);
-            SolidBrush LighterTurquoise = new SolidBrush(Color.Red);
+            SolidBrush Yellow = new SolidBrush(Color.Yellow);
+            SolidBrush Khaki = new SolidBrush(Color.Khaki);
+            SolidBrush DarkSpringGreen = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
+            SolidBrush SpringGreen = new SolidBrush(Color.SpringGreen);
+            SolidBrush DarkTurquoise = new SolidBrush(Color.DarkTurquoise);
+            SolidBrush Turquoise = new SolidBrush(Color.Turquoise);
+            SolidBrush Red = new SolidBrush(Color.Red);
             SolidBrush almostWhite = new SolidBrush(Color.WhiteSmoke);
             SolidBrush White = new SolidBrush(Color.White);
             int xMiddle = 125;
             int yMiddle = 110;
 
             Rectangle rectBeam = new Rectangle(xMiddle - 126, yMiddle - 70, Convert.ToInt16(252 * magnifier * unitsMultiplier), Convert.ToInt16(140 * magnifier * unitsMultiplier));
-            Rectangle rectTopFlange = new Rectangle(rectBeam.Left, rectBeam.Top + 5, rectBeam.Width, rectBeam.Height - 10);
+            Rectangle rectWeb = new Rectangle(rectBeam.Left, rectBeam.Top + 5, rectBeam.Width, rectBeam.Height - 10);
 
             Rectangle rectHole = new Rectangle(xMiddle - 60, yMiddle - 45, Convert.ToInt16(120 * magnifier * unitsMultiplier), Convert.ToInt16(70 * magnifier * unitsMultiplier));
 
             Rectangle rectPlateLeft = new Rectangle(rectHole.Left - 20, rectHole.Top - 3, rectHole.Width + 40, 3);
             Rectangle rectPlateRight = new Rectangle(rectHole.Left - 20, rectHole.Bottom, rectHole.Width + 40, 3);
 
-            graphics.FillRectangle(PaleGreen, rectBeam);
-            graphics.FillRectangle(LightGreen, rectTopFlange);
+            graphics.FillRectangle(DarkSpringGreen, rectBeam);
+            graphics.FillRectangle(SpringGreen, rectWeb);
             graphics.FillRectangle(White, rectHole);
-            graphics.FillRectangle(LightBlue, rectPlateLeft);
-            graphics.FillRectangle(LightBlue, rectPlateRight);
+            graphics.FillRectangle(Yellow, rectPlateLeft);
+            graphics.FillRectangle(Yellow, rectPlateRight);
 
             graphics.DrawRectangle(blackThin, rectBeam);
-            graphics.DrawRectangle(blackThin, rectTopFlange);
+            graphics.DrawRectangle(blackThin, rectWeb);
             graphics.DrawRectangle(blackThin, rectHole);
             graphics.DrawRectangle(blackThin, rectPlateLeft);
             graphics.DrawRectangle(blackThin, rectPlateRight);
@@ -583,7 +583,7 @@ namespace WebOpeningsManager.Services
                 (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line,(byte)PathPointType.Line,(byte)PathPointType.Line};
 
             System.Drawing.Drawing2D.GraphicsPath myPath = new System.Drawing.Drawing2D.GraphicsPath(points, types);
-            graphics.FillPath(YellowGreen, myPath);
+            graphics.FillPath(Khaki, myPath);
             graphics.DrawPath(blackThin, myPath);
 
             Point[] points1 = new Point[] { new Point(Convert.ToInt16(xMiddle - 5 * magnifierSlab / 2), rectBeam.Top), new Point(Convert.ToInt16(xMiddle - 5 * magnifierSlab / 2), Convert.ToInt16(rectBeam.Top - 27 * magnifierSlab / 2)),
@@ -593,14 +593,14 @@ namespace WebOpeningsManager.Services
             byte[] types1 = new byte[] { (byte)PathPointType.Start, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line,
                 (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line };
             System.Drawing.Drawing2D.GraphicsPath myPath1 = new System.Drawing.Drawing2D.GraphicsPath(points1, types1);
-            graphics.FillPath(LighterTurquoise, myPath1);
+            graphics.FillPath(Red, myPath1);
             graphics.DrawPath(blackThin, myPath1);
             graphics.TranslateTransform(75, 0);
-            graphics.FillPath(LighterTurquoise, myPath1);
+            graphics.FillPath(Red, myPath1);
             graphics.DrawPath(blackThin, myPath1);
             graphics.ResetTransform();
             graphics.TranslateTransform(-75, 0);
-            graphics.FillPath(LighterTurquoise, myPath1);
+            graphics.FillPath(Red, myPath1);
             graphics.DrawPath(blackThin, myPath1);
             graphics.ResetTransform();
             graphics.DrawString("Plate", regularFont, Brushes.Black, rectPlateRight.Right - 26, rectPlateRight.Bottom + 10);
@@ -611,7 +611,7 @@ namespace WebOpeningsManager.Services
             graphics.DrawString("Slab", regularFont, Brushes.Black, xMiddle, Convert.ToInt16(rectBeam.Top - 40 * magnifierSlab / 2) - 15, stringCenter);
 
             // The Graphics and drawing tools made here are released; the caller owns the image.
-            graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFont.Dispose(); stringCenter.Dispose(); LightBlue.Dispose(); YellowGreen.Dispose(); PaleGreen.Dispose(); LightGreen.Dispose(); LightTurquoise.Dispose(); PaleTurquoise.Dispose(); LighterTurquoise.Dispose(); almostWhite.Dispose(); White.Dispose(); myPath.Dispose(); myPath1.Dispose();
+            graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFont.Dispose(); stringCenter.Dispose(); Yellow.Dispose(); Khaki.Dispose(); DarkSpringGreen.Dispose(); SpringGreen.Dispose(); DarkTurquoise.Dispose(); Turquoise.Dispose(); Red.Dispose(); almostWhite.Dispose(); White.Dispose(); myPath.Dispose(); myPath1.Dispose();
             return image;
         }
 
@@ -635,33 +635,33 @@ namespace WebOpeningsManager.Services
             Font regularFont = new Font("Microsoft Sans Serif", 8);
             StringFormat stringCenter = new StringFormat();
             stringCenter.Alignment = StringAlignment.Center;
-            SolidBrush LightBlue = new SolidBrush(Color.Yellow);
-            SolidBrush PaleGreen = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
-            SolidBrush LightGreen = new SolidBrush(Color.SpringGreen);
-            SolidBrush LightTurquoise = new SolidBrush(Color.DarkTurquoise);
-            SolidBrush PaleTurquoise = new SolidBrush(Color.Turquoise);
-            SolidBrush LighterTurquoise = new SolidBrush(Color.Red);
+            SolidBrush Yellow = new SolidBrush(Color.Yellow);
+            SolidBrush DarkSpringGreen = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
+            SolidBrush SpringGreen = new SolidBrush(Color.SpringGreen);
+            SolidBrush DarkTurquoise = new SolidBrush(Color.DarkTurquoise);
+            SolidBrush Turquoise = new SolidBrush(Color.Turquoise);
+            SolidBrush Red = new SolidBrush(Color.Red);
             SolidBrush almostWhite = new SolidBrush(Color.WhiteSmoke);
             SolidBrush White = new SolidBrush(Color.White);
             int xMiddle = 125;
             int yMiddle = 100;
 
             Rectangle rectBeam = new Rectangle(xMiddle - 126, yMiddle - 70, Convert.ToInt16(252 * magnifier * unitsMultiplier), Convert.ToInt16(140 * magnifier * unitsMultiplier));
-            Rectangle rectTopFlange = new Rectangle(rectBeam.Left, rectBeam.Top + 5, rectBeam.Width, rectBeam.Height - 10);
+            Rectangle rectWeb = new Rectangle(rectBeam.Left, rectBeam.Top + 5, rectBeam.Width, rectBeam.Height - 10);
 
             Rectangle rectHole = new Rectangle(xMiddle - 60, yMiddle - 45, Convert.ToInt16(120 * magnifier * unitsMultiplier), Convert.ToInt16(70 * magnifier * unitsMultiplier));
 
             Rectangle rectPlateLeft = new Rectangle(rectHole.Left - 20, rectHole.Top - 3, rectHole.Width + 40, 3);
             Rectangle rectPlateRight = new Rectangle(rectHole.Left - 20, rectHole.Bottom, rectHole.Width + 40, 3);
 
-            graphics.FillRectangle(PaleGreen, rectBeam);
-            graphics.FillRectangle(LightGreen, rectTopFlange);
+            graphics.FillRectangle(DarkSpringGreen, rectBeam);
+            graphics.FillRectangle(SpringGreen, rectWeb);
             graphics.FillRectangle(White, rectHole);
-            graphics.FillRectangle(LightBlue, rectPlateLeft);
-            graphics.FillRectangle(LightBlue, rectPlateRight);
+            graphics.FillRectangle(Yellow, rectPlateLeft);
+            graphics.FillRectangle(Yellow, rectPlateRight);
 
             graphics.DrawRectangle(blackThin, rectBeam);
-            graphics.DrawRectangle(blackThin, rectTopFlange);
+            graphics.DrawRectangle(blackThin, rectWeb);
             graphics.DrawRectangle(blackThin, rectHole);
             graphics.DrawRectangle(blackThin, rectPlateLeft);
             graphics.DrawRectangle(blackThin, rectPlateRight);
@@ -670,7 +670,7 @@ namespace WebOpeningsManager.Services
             graphics.DrawLine(blackThin, rectHole.Left - 10, yMiddle - 10, rectHole.Right + 10, yMiddle - 10);
             blackThin.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
             // The Graphics and drawing tools made here are released; the caller owns the image.
-            graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFont.Dispose(); stringCenter.Dispose(); LightBlue.Dispose(); PaleGreen.Dispose(); LightGreen.Dispose(); LightTurquoise.Dispose(); PaleTurquoise.Dispose(); LighterTurquoise.Dispose(); almostWhite.Dispose(); White.Dispose();
+            graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFont.Dispose(); stringCenter.Dispose(); Yellow.Dispose(); DarkSpringGreen.Dispose(); SpringGreen.Dispose(); DarkTurquoise.Dispose(); Turquoise.Dispose(); Red.Dispose(); almostWhite.Dispose(); White.Dispose();
             return image;
         }
 
@@ -680,10 +680,10 @@ namespace WebOpeningsManager.Services
         /// </summary>
         public Image Composite_Loads()
         {
-            double ratio = 21;
+            double beamDepth = 21;
             double unitsMultiplier = 1;
             double magnifier = 1;
-            double magnifierSlab = 25 / ratio;
+            double magnifierSlab = 25 / beamDepth;
             Image image = new Bitmap(250, 200, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             Graphics graphics = Graphics.FromImage(image);
             graphics.Clear(Color.WhiteSmoke);
@@ -696,34 +696,34 @@ namespace WebOpeningsManager.Services
             Font regularFont = new Font("Microsoft Sans Serif", 8);
             StringFormat stringCenter = new StringFormat();
             stringCenter.Alignment = StringAlignment.Center;
-            SolidBrush LightBlue = new SolidBrush(Color.Yellow);
-            SolidBrush YellowGreen = new SolidBrush(Color.Khaki);
-            SolidBrush PaleGreen = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
-            SolidBrush LightGreen = new SolidBrush(Color.SpringGreen);
-            SolidBrush LightTurquoise = new SolidBrush(Color.DarkTurquoise);
-            SolidBrush PaleTurquoise = new SolidBrush(Color.Turquoise);
-            SolidBrush LighterTurquoise = new SolidBrush(Color.Red);
+            SolidBrush Yellow = new SolidBrush(Color.Yellow);
+            SolidBrush Khaki = new SolidBrush(Color.Khaki);
+            SolidBrush DarkSpringGreen = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
+            SolidBrush SpringGreen = new SolidBrush(Color.SpringGreen);
+            SolidBrush DarkTurquoise = new SolidBrush(Color.DarkTurquoise);
+            SolidBrush Turquoise = new SolidBrush(Color.Turquoise);
+            SolidBrush Red = new SolidBrush(Color.Red);
             SolidBrush almostWhite = new SolidBrush(Color.WhiteSmoke);
             SolidBrush White = new SolidBrush(Color.White);
             int xMiddle = 125;
             int yMiddle = 110;
 
             Rectangle rectBeam = new Rectangle(xMiddle - 126, yMiddle - 70, Convert.ToInt16(252 * magnifier * unitsMultiplier), Convert.ToInt16(140 * magnifier * unitsMultiplier));
-            Rectangle rectTopFlange = new Rectangle(rectBeam.Left, rectBeam.Top + 5, rectBeam.Width, rectBeam.Height - 10);
+            Rectangle rectWeb = new Rectangle(rectBeam.Left, rectBeam.Top + 5, rectBeam.Width, rectBeam.Height - 10);
 
             Rectangle rectHole = new Rectangle(xMiddle - 60, yMiddle - 45, Convert.ToInt16(120 * magnifier * unitsMultiplier), Convert.ToInt16(70 * magnifier * unitsMultiplier));
 
             Rectangle rectPlateLeft = new Rectangle(rectHole.Left - 20, rectHole.Top - 3, rectHole.Width + 40, 3);
             Rectangle rectPlateRight = new Rectangle(rectHole.Left - 20, rectHole.Bottom, rectHole.Width + 40, 3);
 
-            graphics.FillRectangle(PaleGreen, rectBeam);
-            graphics.FillRectangle(LightGreen, rectTopFlange);
+            graphics.FillRectangle(DarkSpringGreen, rectBeam);
+            graphics.FillRectangle(SpringGreen, rectWeb);
             graphics.FillRectangle(White, rectHole);
-            graphics.FillRectangle(LightBlue, rectPlateLeft);
-            graphics.FillRectangle(LightBlue, rectPlateRight);
+            graphics.FillRectangle(Yellow, rectPlateLeft);
+            graphics.FillRectangle(Yellow, rectPlateRight);
 
             graphics.DrawRectangle(blackThin, rectBeam);
-            graphics.DrawRectangle(blackThin, rectTopFlange);
+            graphics.DrawRectangle(blackThin, rectWeb);
             graphics.DrawRectangle(blackThin, rectHole);
             graphics.DrawRectangle(blackThin, rectPlateLeft);
             graphics.DrawRectangle(blackThin, rectPlateRight);
@@ -744,7 +744,7 @@ namespace WebOpeningsManager.Services
                 (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line,(byte)PathPointType.Line,(byte)PathPointType.Line};
 
             System.Drawing.Drawing2D.GraphicsPath myPath = new System.Drawing.Drawing2D.GraphicsPath(points, types);
-            graphics.FillPath(YellowGreen, myPath);
+            graphics.FillPath(Khaki, myPath);
             graphics.DrawPath(blackThin, myPath);
 
             Point[] points1 = new Point[] { new Point(Convert.ToInt16(xMiddle - 5 * magnifierSlab / 2), rectBeam.Top), new Point(Convert.ToInt16(xMiddle - 5 * magnifierSlab / 2), Convert.ToInt16(rectBeam.Top - 27 * magnifierSlab / 2)),
@@ -754,19 +754,19 @@ namespace WebOpeningsManager.Services
             byte[] types1 = new byte[] { (byte)PathPointType.Start, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line,
                 (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line };
             System.Drawing.Drawing2D.GraphicsPath myPath1 = new System.Drawing.Drawing2D.GraphicsPath(points1, types1);
-            graphics.FillPath(LighterTurquoise, myPath1);
+            graphics.FillPath(Red, myPath1);
             graphics.DrawPath(blackThin, myPath1);
             graphics.TranslateTransform(75, 0);
-            graphics.FillPath(LighterTurquoise, myPath1);
+            graphics.FillPath(Red, myPath1);
             graphics.DrawPath(blackThin, myPath1);
             graphics.ResetTransform();
             graphics.TranslateTransform(-75, 0);
-            graphics.FillPath(LighterTurquoise, myPath1);
+            graphics.FillPath(Red, myPath1);
             graphics.DrawPath(blackThin, myPath1);
             graphics.ResetTransform();
 
             // The Graphics and drawing tools made here are released; the caller owns the image.
-            graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFont.Dispose(); stringCenter.Dispose(); LightBlue.Dispose(); YellowGreen.Dispose(); PaleGreen.Dispose(); LightGreen.Dispose(); LightTurquoise.Dispose(); PaleTurquoise.Dispose(); LighterTurquoise.Dispose(); almostWhite.Dispose(); White.Dispose(); myPath.Dispose(); myPath1.Dispose();
+            graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFont.Dispose(); stringCenter.Dispose(); Yellow.Dispose(); Khaki.Dispose(); DarkSpringGreen.Dispose(); SpringGreen.Dispose(); DarkTurquoise.Dispose(); Turquoise.Dispose(); Red.Dispose(); almostWhite.Dispose(); White.Dispose(); myPath.Dispose(); myPath1.Dispose();
             return image;
         }
         /// <summary>
@@ -787,12 +787,12 @@ namespace WebOpeningsManager.Services
             Font regularFontMedium = new Font("Microsoft Sans Serif", 7);
             StringFormat stringCenter = new StringFormat();
             stringCenter.Alignment = StringAlignment.Center;
-            SolidBrush LightBlue = new SolidBrush(Color.Yellow);
-            SolidBrush PaleGreen = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
-            SolidBrush LightGreen = new SolidBrush(Color.SpringGreen);
-            SolidBrush LightTurquoise = new SolidBrush(Color.DarkTurquoise);
-            SolidBrush PaleTurquoise = new SolidBrush(Color.Turquoise);
-            SolidBrush LighterTurquoise = new SolidBrush(Color.Red);
+            SolidBrush Yellow = new SolidBrush(Color.Yellow);
+            SolidBrush DarkSpringGreen = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
+            SolidBrush SpringGreen = new SolidBrush(Color.SpringGreen);
+            SolidBrush DarkTurquoise = new SolidBrush(Color.DarkTurquoise);
+            SolidBrush Turquoise = new SolidBrush(Color.Turquoise);
+            SolidBrush Red = new SolidBrush(Color.Red);
             SolidBrush almostWhite = new SolidBrush(Color.WhiteSmoke);
             SolidBrush White = new SolidBrush(Color.White);
             
@@ -809,7 +809,7 @@ namespace WebOpeningsManager.Services
             // The beam always spans the full 300 px canvas (x = -1, width 302). Only its depth is
             // scaled.
             Rectangle rectBeam = new Rectangle(xMid - 151, Convert.ToInt32(yMid - _webOpeningsModel.Properties.Depth / 2 * magnifier), 302, Convert.ToInt32(_webOpeningsModel.Properties.Depth * magnifier));
-            Rectangle rectTopFlange = new Rectangle(rectBeam.Left, Convert.ToInt32(rectBeam.Top + _webOpeningsModel.Properties.Tf * magnifier), rectBeam.Width, Convert.ToInt32(rectBeam.Height - 2 * _webOpeningsModel.Properties.Tf * magnifier));           
+            Rectangle rectWeb = new Rectangle(rectBeam.Left, Convert.ToInt32(rectBeam.Top + _webOpeningsModel.Properties.Tf * magnifier), rectBeam.Width, Convert.ToInt32(rectBeam.Height - 2 * _webOpeningsModel.Properties.Tf * magnifier));           
             // Positive Eccentricity moves the hole up, because screen y grows downward.
             Rectangle rectHole = new Rectangle(Convert.ToInt32(xMid - _webOpeningsModel.Geometry.OpeningWidth / 2 * magnifier), Convert.ToInt32(yMid - _webOpeningsModel.Geometry.OpeningHeight / 2 * magnifier - _webOpeningsModel.Geometry.Eccentricity * magnifier), Convert.ToInt32(_webOpeningsModel.Geometry.OpeningWidth * magnifier), Convert.ToInt32(_webOpeningsModel.Geometry.OpeningHeight * magnifier));
             Rectangle rectPlateLeft = new Rectangle(Convert.ToInt32(rectHole.Left - beamProperties.L1 * magnifier), Convert.ToInt32(rectHole.Top - _webOpeningsModel.Geometry.PlateThickness * magnifier), Convert.ToInt32(rectHole.Width + 2 * beamProperties.L1 * magnifier), Convert.ToInt32(_webOpeningsModel.Geometry.PlateThickness * magnifier));
@@ -817,20 +817,20 @@ namespace WebOpeningsManager.Services
             // match. It sits directly under the hole's bottom edge.
             Rectangle rectPlateRight = new Rectangle(rectPlateLeft.Left, rectHole.Bottom, rectPlateLeft.Width, rectPlateLeft.Height);
             
-            graphics.FillRectangle(PaleGreen, rectBeam);
-            graphics.FillRectangle(LightGreen, rectTopFlange);
+            graphics.FillRectangle(DarkSpringGreen, rectBeam);
+            graphics.FillRectangle(SpringGreen, rectWeb);
             graphics.FillRectangle(White, rectHole);
 
             graphics.DrawRectangle(blackThin, rectBeam);
-            graphics.DrawRectangle(blackThin, rectTopFlange);
+            graphics.DrawRectangle(blackThin, rectWeb);
             graphics.DrawRectangle(blackThin, rectHole);
             
             // Plates and their dimensions are drawn only when Ar > 0. Zero or a negative value
             // gives an unreinforced opening.
             if (beamProperties.Ar > 0)
             {
-                graphics.FillRectangle(LightBlue, rectPlateLeft);
-                graphics.FillRectangle(LightBlue, rectPlateRight);
+                graphics.FillRectangle(Yellow, rectPlateLeft);
+                graphics.FillRectangle(Yellow, rectPlateRight);
                 graphics.DrawRectangle(blackThin, rectPlateLeft);
                 graphics.DrawRectangle(blackThin, rectPlateRight);
             }
@@ -906,7 +906,7 @@ namespace WebOpeningsManager.Services
             }
                         
             // The Graphics and drawing tools made here are released; the caller owns the image.
-            graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFontSmall.Dispose(); regularFontMedium.Dispose(); stringCenter.Dispose(); LightBlue.Dispose(); PaleGreen.Dispose(); LightGreen.Dispose(); LightTurquoise.Dispose(); PaleTurquoise.Dispose(); LighterTurquoise.Dispose(); almostWhite.Dispose(); White.Dispose();
+            graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFontSmall.Dispose(); regularFontMedium.Dispose(); stringCenter.Dispose(); Yellow.Dispose(); DarkSpringGreen.Dispose(); SpringGreen.Dispose(); DarkTurquoise.Dispose(); Turquoise.Dispose(); Red.Dispose(); almostWhite.Dispose(); White.Dispose();
             return image;
         }
 
@@ -930,13 +930,13 @@ namespace WebOpeningsManager.Services
             stringCenter.Alignment = StringAlignment.Center;
             StringFormat stringFar = new StringFormat();
             stringFar.Alignment = StringAlignment.Far;
-            SolidBrush LightBlue = new SolidBrush(Color.Yellow);
-            SolidBrush YellowGreen = new SolidBrush(Color.Khaki);
-            SolidBrush PaleGreen = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
-            SolidBrush LightGreen = new SolidBrush(Color.SpringGreen);
-            SolidBrush LightTurquoise = new SolidBrush(Color.DarkTurquoise);
-            SolidBrush PaleTurquoise = new SolidBrush(Color.Turquoise);
-            SolidBrush LighterTurquoise = new SolidBrush(Color.Red);
+            SolidBrush Yellow = new SolidBrush(Color.Yellow);
+            SolidBrush Khaki = new SolidBrush(Color.Khaki);
+            SolidBrush DarkSpringGreen = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
+            SolidBrush SpringGreen = new SolidBrush(Color.SpringGreen);
+            SolidBrush DarkTurquoise = new SolidBrush(Color.DarkTurquoise);
+            SolidBrush Turquoise = new SolidBrush(Color.Turquoise);
+            SolidBrush Red = new SolidBrush(Color.Red);
             SolidBrush almostWhite = new SolidBrush(Color.WhiteSmoke);
             SolidBrush White = new SolidBrush(Color.White);
 
@@ -963,7 +963,7 @@ namespace WebOpeningsManager.Services
             }                       
             
             Rectangle rectBeam = new Rectangle(xMid - 151, Convert.ToInt32(yMid - _webOpeningsModel.Properties.Depth / 2 * magnifier), 302, Convert.ToInt32(_webOpeningsModel.Properties.Depth * magnifier));
-            Rectangle rectTopFlange = new Rectangle(rectBeam.Left, Convert.ToInt32(rectBeam.Top + _webOpeningsModel.Properties.Tf * magnifier), rectBeam.Width, Convert.ToInt32(rectBeam.Height - 2 * _webOpeningsModel.Properties.Tf * magnifier));
+            Rectangle rectWeb = new Rectangle(rectBeam.Left, Convert.ToInt32(rectBeam.Top + _webOpeningsModel.Properties.Tf * magnifier), rectBeam.Width, Convert.ToInt32(rectBeam.Height - 2 * _webOpeningsModel.Properties.Tf * magnifier));
             Rectangle rectHole = new Rectangle(Convert.ToInt32(xMid - _webOpeningsModel.Geometry.OpeningWidth / 2 * magnifier), Convert.ToInt32(yMid - _webOpeningsModel.Geometry.OpeningHeight / 2 * magnifier - _webOpeningsModel.Geometry.Eccentricity * magnifier), Convert.ToInt32(_webOpeningsModel.Geometry.OpeningWidth * magnifier), Convert.ToInt32(_webOpeningsModel.Geometry.OpeningHeight * magnifier));
             Rectangle rectPlateLeft = new Rectangle(Convert.ToInt32(rectHole.Left - beamProperties.L1 * magnifier), Convert.ToInt32(rectHole.Top - _webOpeningsModel.Geometry.PlateThickness * magnifier), Convert.ToInt32(rectHole.Width + 2 * beamProperties.L1 * magnifier), Convert.ToInt32(_webOpeningsModel.Geometry.PlateThickness * magnifier));
             Rectangle rectPlateRight = new Rectangle(rectPlateLeft.Left, rectHole.Bottom, rectPlateLeft.Width, rectPlateLeft.Height);
@@ -972,18 +972,18 @@ namespace WebOpeningsManager.Services
             Rectangle rectSlab = new Rectangle(rectBeam.Left, Convert.ToInt32(rectBeam.Top - _webOpeningsModel.Geometry.SlabThickness * magnifier), rectBeam.Width, Convert.ToInt32(_webOpeningsModel.Geometry.SlabThickness * magnifier));
             Rectangle rectDeck = new Rectangle(rectBeam.Left, Convert.ToInt32(rectBeam.Top - _webOpeningsModel.Geometry.DeckHeight * magnifier), rectBeam.Width, Convert.ToInt32(_webOpeningsModel.Geometry.DeckHeight * magnifier));
                         
-            graphics.FillRectangle(PaleGreen, rectBeam);
-            graphics.FillRectangle(LightGreen, rectTopFlange);
+            graphics.FillRectangle(DarkSpringGreen, rectBeam);
+            graphics.FillRectangle(SpringGreen, rectWeb);
             graphics.FillRectangle(White, rectHole);
 
             graphics.DrawRectangle(blackThin, rectBeam);
-            graphics.DrawRectangle(blackThin, rectTopFlange);
+            graphics.DrawRectangle(blackThin, rectWeb);
             graphics.DrawRectangle(blackThin, rectHole);
 
             if (beamProperties.Ar > 0)
             {
-                graphics.FillRectangle(LightBlue, rectPlateLeft);
-                graphics.FillRectangle(LightBlue, rectPlateRight);
+                graphics.FillRectangle(Yellow, rectPlateLeft);
+                graphics.FillRectangle(Yellow, rectPlateRight);
 
                 graphics.DrawRectangle(blackThin, rectPlateLeft);
                 graphics.DrawRectangle(blackThin, rectPlateRight);
@@ -1044,31 +1044,31 @@ namespace WebOpeningsManager.Services
             // The paths are always built but are drawn only for "Composite".
             if (_webOpeningsModel.Geometry.BeamType == "Composite")
             {
-                graphics.FillPath(YellowGreen, myPathHS);
+                graphics.FillPath(Khaki, myPathHS);
                 graphics.DrawPath(blackThin, myPathHS);
-                graphics.FillPath(LighterTurquoise, myPathSD);
+                graphics.FillPath(Red, myPathSD);
                 graphics.DrawPath(blackThin, myPathSD);
                 // TranslateTransform adds to the current transform, so these three calls place
                 // copies at +12, +24 and +36 units times the scale. The reset below is what lets
                 // the left side start again from zero.
                 graphics.TranslateTransform(Convert.ToInt32(12 * unitsMultiplier * magnifier), 0);
-                graphics.FillPath(LighterTurquoise, myPathSD);
+                graphics.FillPath(Red, myPathSD);
                 graphics.DrawPath(blackThin, myPathSD);
                 graphics.TranslateTransform(Convert.ToInt32(12 * unitsMultiplier * magnifier), 0);
-                graphics.FillPath(LighterTurquoise, myPathSD);
+                graphics.FillPath(Red, myPathSD);
                 graphics.DrawPath(blackThin, myPathSD);
                 graphics.TranslateTransform(Convert.ToInt32(12 * unitsMultiplier * magnifier), 0);
-                graphics.FillPath(LighterTurquoise, myPathSD);
+                graphics.FillPath(Red, myPathSD);
                 graphics.DrawPath(blackThin, myPathSD);
                 graphics.ResetTransform();
                 graphics.TranslateTransform(Convert.ToInt32(-12 * unitsMultiplier * magnifier), 0);
-                graphics.FillPath(LighterTurquoise, myPathSD);
+                graphics.FillPath(Red, myPathSD);
                 graphics.DrawPath(blackThin, myPathSD);
                 graphics.TranslateTransform(Convert.ToInt32(-12 * unitsMultiplier * magnifier), 0);
-                graphics.FillPath(LighterTurquoise, myPathSD);
+                graphics.FillPath(Red, myPathSD);
                 graphics.DrawPath(blackThin, myPathSD);
                 graphics.TranslateTransform(Convert.ToInt32(-12 * unitsMultiplier * magnifier), 0);
-                graphics.FillPath(LighterTurquoise, myPathSD);
+                graphics.FillPath(Red, myPathSD);
                 graphics.DrawPath(blackThin, myPathSD);
                 graphics.ResetTransform();
             }
@@ -1133,10 +1133,10 @@ namespace WebOpeningsManager.Services
             }
             // The designation is right-aligned 10 px in from the beam's right edge, just inside
             // the web band.
-            graphics.DrawString(_webOpeningsModel.Properties.BeamDesignation, regularFontSmall, Brushes.Black, rectBeam.Right - 10, rectTopFlange.Top + 3, stringFar);
+            graphics.DrawString(_webOpeningsModel.Properties.BeamDesignation, regularFontSmall, Brushes.Black, rectBeam.Right - 10, rectWeb.Top + 3, stringFar);
 
             // The Graphics and drawing tools made here are released; the caller owns the image.
-            graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFont.Dispose(); regularFontSmall.Dispose(); stringCenter.Dispose(); stringFar.Dispose(); LightBlue.Dispose(); YellowGreen.Dispose(); PaleGreen.Dispose(); LightGreen.Dispose(); LightTurquoise.Dispose(); PaleTurquoise.Dispose(); LighterTurquoise.Dispose(); almostWhite.Dispose(); White.Dispose(); myPathHS.Dispose(); myPathSD.Dispose();
+            graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFont.Dispose(); regularFontSmall.Dispose(); stringCenter.Dispose(); stringFar.Dispose(); Yellow.Dispose(); Khaki.Dispose(); DarkSpringGreen.Dispose(); SpringGreen.Dispose(); DarkTurquoise.Dispose(); Turquoise.Dispose(); Red.Dispose(); almostWhite.Dispose(); White.Dispose(); myPathHS.Dispose(); myPathSD.Dispose();
             return image;
         }
 
@@ -1156,7 +1156,7 @@ namespace WebOpeningsManager.Services
 
             Pen blackThin = new Pen(Color.Black, 1);
             Pen blackThick = new Pen(Color.Black, 2);
-            Pen redThick = new Pen(Color.Black, 3);
+            Pen blackHeavy = new Pen(Color.Black, 3);
             Pen greenThin = new Pen(Color.Green, 1);
             Pen gray = new Pen(Color.LightGray, 1);
             Pen greenDash = new Pen(Color.Green, 1);
@@ -1166,18 +1166,18 @@ namespace WebOpeningsManager.Services
             // 864 / currentDPI is integer division, done before the cast to float. At 96 DPI it
             // gives 9 and at 120 DPI it gives 7.
             Font boldFont = new Font("Arial", (float)(864 / currentDPI), FontStyle.Bold | FontStyle.Underline);
-            SolidBrush Blue = new SolidBrush(Color.MediumBlue);
+            SolidBrush MediumBlue = new SolidBrush(Color.MediumBlue);
             SolidBrush Green = new SolidBrush(Color.Green);
             SolidBrush Black = new SolidBrush(Color.Black);
             SolidBrush Red = new SolidBrush(Color.Red);
-            SolidBrush LighterRed = new SolidBrush(Color.Coral);
-            SolidBrush Turquoise = new SolidBrush(Color.Cyan);
+            SolidBrush Coral = new SolidBrush(Color.Coral);
+            SolidBrush Cyan = new SolidBrush(Color.Cyan);
             SolidBrush Pink = new SolidBrush(Color.Pink);
-            SolidBrush Peach = new SolidBrush(Color.Salmon);
+            SolidBrush Salmon = new SolidBrush(Color.Salmon);
             SolidBrush Yellow = new SolidBrush(Color.Yellow);
-            SolidBrush Gray = new SolidBrush(Color.LightSlateGray);
-            SolidBrush Purple = new SolidBrush(Color.Magenta);
-            SolidBrush LightTurquoise = new SolidBrush(Color.MediumTurquoise);
+            SolidBrush LightSlateGray = new SolidBrush(Color.LightSlateGray);
+            SolidBrush Magenta = new SolidBrush(Color.Magenta);
+            SolidBrush MediumTurquoise = new SolidBrush(Color.MediumTurquoise);
             SolidBrush Orange = new SolidBrush(Color.Orange);
             StringFormat stringRight = new StringFormat();
             stringRight.Alignment = StringAlignment.Far;
@@ -1185,16 +1185,16 @@ namespace WebOpeningsManager.Services
             stringCenter.Alignment = StringAlignment.Center;
 
             BeamVariables bp = new BeamVariables(_webOpeningsModel);
-            double unitsMultiplier;
+            double inchesPerFt;
             if (_webOpeningsModel.UnitsVariables.Units == "us")
             {
                 // Used to divide Mm, bringing it into the same units as M: 12 for "us" and 100 for
                 // anything else.
-                unitsMultiplier = 12;
+                inchesPerFt = 12;
             }
             else
             {
-                unitsMultiplier = 100;
+                inchesPerFt = 100;
             }
             graphics.DrawLine(blackThin, xLeft, yDown + 5, xLeft, yDown - Convert.ToInt32(114 * magnifier));
             graphics.DrawLine(blackThin, xLeft - 5, yDown, xLeft + Convert.ToInt32(120 * magnifier), yDown);
@@ -1324,13 +1324,13 @@ namespace WebOpeningsManager.Services
                 // shear ratio 0.6 and moment ratio 0.8 give (0.216 + 0.512)^(1/3) ≈ 0.90.
                 _webOpeningsModel.Calculations.R[0, 0] = Math.Pow(
                     Math.Pow(_webOpeningsModel.Calculations.V[0, 0] / (bp.Phi * bp.Vm), 3) +
-                    Math.Pow(_webOpeningsModel.Calculations.M[0, 0] / (bp.Phi * bp.Mm/unitsMultiplier), 3), 1.0 / 3);
+                    Math.Pow(_webOpeningsModel.Calculations.M[0, 0] / (bp.Phi * bp.Mm/inchesPerFt), 3), 1.0 / 3);
             }
             else
             {
                 _webOpeningsModel.Calculations.R[0, 0] = Math.Pow(
                     Math.Pow(_webOpeningsModel.Calculations.V[0, 0] / (bp.Vm / bp.Omega), 3) +
-                    Math.Pow(_webOpeningsModel.Calculations.M[0, 0] / (bp.Mm/unitsMultiplier / bp.Omega), 3), 1.0 / 3);
+                    Math.Pow(_webOpeningsModel.Calculations.M[0, 0] / (bp.Mm/inchesPerFt / bp.Omega), 3), 1.0 / 3);
             }
 
             
@@ -1340,8 +1340,8 @@ namespace WebOpeningsManager.Services
             // 1.0 lands 220 px from the axis.
             // The ratios are those of R: ϕ times the capacity for LRFD, the capacity over Ω otherwise.
             double factor = _webOpeningsModel.Loads.DesignMethod == "LRFD" ? bp.Phi : 1 / bp.Omega;
-            graphics.FillRectangle(Turquoise, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[0, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[0, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
-            graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[0, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[0, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+            graphics.FillRectangle(Cyan, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[0, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[0, 0] / (factor * bp.Mm/inchesPerFt) * 100 * magnifier) - 2, 4, 4);
+            graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[0, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[0, 0] / (factor * bp.Mm/inchesPerFt) * 100 * magnifier) - 2, 4, 4);
             // The extra cases are plotted only when PreCombined is "n". Case i is drawn only when
             // NumberOfCombs > i, each case has its own fill colour, and cases past index 11 are
             // not plotted.
@@ -1349,91 +1349,91 @@ namespace WebOpeningsManager.Services
             {
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 1)
                 {
-                    graphics.FillRectangle(Red, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[1, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[1, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.FillRectangle(Red, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[1, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[1, 0] / (factor * bp.Mm/inchesPerFt) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 1)
                 {
-                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[1, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[1, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[1, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[1, 0] / (factor * bp.Mm/inchesPerFt) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 2)
                 {
-                    graphics.FillRectangle(Blue, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[2, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[2, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.FillRectangle(MediumBlue, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[2, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[2, 0] / (factor * bp.Mm/inchesPerFt) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 2)
                 {
-                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[2, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[2, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[2, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[2, 0] / (factor * bp.Mm/inchesPerFt) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 3)
                 {
-                    graphics.FillRectangle(LighterRed, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[3, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[3, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.FillRectangle(Coral, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[3, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[3, 0] / (factor * bp.Mm/inchesPerFt) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 3)
                 {
-                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[3, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[3, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[3, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[3, 0] / (factor * bp.Mm/inchesPerFt) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 4)
                 {
-                    graphics.FillRectangle(LightTurquoise, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[4, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[4, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.FillRectangle(MediumTurquoise, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[4, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[4, 0] / (factor * bp.Mm/inchesPerFt) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 4)
                 {
-                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[4, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[4, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[4, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[4, 0] / (factor * bp.Mm/inchesPerFt) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 5)
                 {
-                    graphics.FillRectangle(Yellow, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[5, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[5, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.FillRectangle(Yellow, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[5, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[5, 0] / (factor * bp.Mm/inchesPerFt) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 5)
                 {
-                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[5, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[5, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[5, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[5, 0] / (factor * bp.Mm/inchesPerFt) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 6)
                 {
-                    graphics.FillRectangle(Gray, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[6, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[6, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.FillRectangle(LightSlateGray, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[6, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[6, 0] / (factor * bp.Mm/inchesPerFt) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 6)
                 {
-                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[6, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[6, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[6, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[6, 0] / (factor * bp.Mm/inchesPerFt) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 7)
                 {
-                    graphics.FillRectangle(Green, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[7, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[7, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.FillRectangle(Green, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[7, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[7, 0] / (factor * bp.Mm/inchesPerFt) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 7)
                 {
-                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[7, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[7, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[7, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[7, 0] / (factor * bp.Mm/inchesPerFt) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 8)
                 {
-                    graphics.FillRectangle(Purple, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[8, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[8, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.FillRectangle(Magenta, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[8, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[8, 0] / (factor * bp.Mm/inchesPerFt) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 8)
                 {
-                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[8, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[8, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[8, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[8, 0] / (factor * bp.Mm/inchesPerFt) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 9)
                 {
-                    graphics.FillRectangle(Orange, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[9, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[9, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.FillRectangle(Orange, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[9, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[9, 0] / (factor * bp.Mm/inchesPerFt) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 9)
                 {
-                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[9, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[9, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[9, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[9, 0] / (factor * bp.Mm/inchesPerFt) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 10)
                 {
-                    graphics.FillRectangle(Pink, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[10, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[10, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.FillRectangle(Pink, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[10, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[10, 0] / (factor * bp.Mm/inchesPerFt) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 10)
                 {
-                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[10, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[10, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[10, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[10, 0] / (factor * bp.Mm/inchesPerFt) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 11)
                 {
-                    graphics.FillRectangle(Peach, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[11, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[11, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.FillRectangle(Salmon, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[11, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[11, 0] / (factor * bp.Mm/inchesPerFt) * 100 * magnifier) - 2, 4, 4);
                 }
                 if (_webOpeningsModel.CombinationsVariables.NumberOfCombs > 11)
                 {
-                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[11, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[11, 0] / (factor * bp.Mm/unitsMultiplier) * 100 * magnifier) - 2, 4, 4);
+                    graphics.DrawRectangle(blackThin, xLeft + Convert.ToInt32(_webOpeningsModel.Calculations.V[11, 0] / (factor * bp.Vm) * 100 * magnifier) - 2, yDown - Convert.ToInt32(_webOpeningsModel.Calculations.M[11, 0] / (factor * bp.Mm/inchesPerFt) * 100 * magnifier) - 2, 4, 4);
                 }
 
          }
@@ -1442,14 +1442,14 @@ namespace WebOpeningsManager.Services
             graphics.Dispose();
             blackThin.Dispose();
             blackThick.Dispose();
-            redThick.Dispose();
+            blackHeavy.Dispose();
             greenThin.Dispose();
             regularFont.Dispose();
-            Blue.Dispose();
+            MediumBlue.Dispose();
             Green.Dispose();
             Black.Dispose();
             Red.Dispose();
-            gray.Dispose(); greenDash.Dispose(); boldFont.Dispose(); LighterRed.Dispose(); Turquoise.Dispose(); Pink.Dispose(); Peach.Dispose(); Yellow.Dispose(); Gray.Dispose(); Purple.Dispose(); LightTurquoise.Dispose(); Orange.Dispose(); stringRight.Dispose(); stringCenter.Dispose(); arrowPath.Dispose();
+            gray.Dispose(); greenDash.Dispose(); boldFont.Dispose(); Coral.Dispose(); Cyan.Dispose(); Pink.Dispose(); Salmon.Dispose(); Yellow.Dispose(); LightSlateGray.Dispose(); Magenta.Dispose(); MediumTurquoise.Dispose(); Orange.Dispose(); stringRight.Dispose(); stringCenter.Dispose(); arrowPath.Dispose();
 
             return image;
         }
