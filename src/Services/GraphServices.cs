@@ -51,25 +51,25 @@ namespace WebOpeningsManager.Services
             Rectangle rectBeam = new Rectangle(xMiddle-39, yMiddle-27, Convert.ToInt16(78 * magnifier * unitsMultiplier), Convert.ToInt16(50 * magnifier * unitsMultiplier));
             Rectangle rectHole = new Rectangle(xMiddle-19, yMiddle-13, Convert.ToInt16(38 * magnifier * unitsMultiplier), Convert.ToInt16(22 * magnifier * unitsMultiplier));
 
-            // In every method rectPlateLeft sits on the top edge of the hole and rectPlateRight
+            // In every method rectPlateTop sits on the top edge of the hole and rectPlateBottom
             // under its bottom edge. Both run 10 px past each side of the hole (width + 20).
-            Rectangle rectPlateLeft = new Rectangle(rectHole.Left - 10, rectHole.Top - 2, rectHole.Width + 20, 2);
-            Rectangle rectPlateRight = new Rectangle(rectHole.Left - 10, rectHole.Bottom, rectHole.Width + 20, 2);
+            Rectangle rectPlateTop = new Rectangle(rectHole.Left - 10, rectHole.Top - 2, rectHole.Width + 20, 2);
+            Rectangle rectPlateBottom = new Rectangle(rectHole.Left - 10, rectHole.Bottom, rectHole.Width + 20, 2);
 
             // Fills come before outlines so the black edges stay on top. The hole is filled after
             // the beam so the white covers the web.
             graphics.FillRectangle(SpringGreen, rectBeam);
             graphics.FillRectangle(White, rectHole);
-            graphics.FillRectangle(Yellow, rectPlateLeft);
-            graphics.FillRectangle(Yellow, rectPlateRight);
+            graphics.FillRectangle(Yellow, rectPlateTop);
+            graphics.FillRectangle(Yellow, rectPlateBottom);
 
             graphics.DrawRectangle(blackThin, rectBeam);
             graphics.DrawRectangle(blackThin, rectHole);
             // These lines 3 px inside the top and bottom edges mark the flanges.
             graphics.DrawLine(blackThin, rectBeam.Left, rectBeam.Top + 3, rectBeam.Right, rectBeam.Top + 3);
             graphics.DrawLine(blackThin, rectBeam.Left, rectBeam.Bottom - 3, rectBeam.Right, rectBeam.Bottom - 3);
-            graphics.DrawRectangle(blackThin, rectPlateLeft);
-            graphics.DrawRectangle(blackThin, rectPlateRight);          
+            graphics.DrawRectangle(blackThin, rectPlateTop);
+            graphics.DrawRectangle(blackThin, rectPlateBottom);          
 
             // The Graphics and drawing tools made here are released; the caller owns the image.
             graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFont.Dispose(); Yellow.Dispose(); DarkSpringGreen.Dispose(); SpringGreen.Dispose(); DarkTurquoise.Dispose(); Turquoise.Dispose(); Red.Dispose(); almostWhite.Dispose(); White.Dispose();
@@ -107,20 +107,20 @@ namespace WebOpeningsManager.Services
             Rectangle rectBeam = new Rectangle(xMiddle - 51, yMiddle - 30, Convert.ToInt16(102 * magnifier * unitsMultiplier), Convert.ToInt16(60 * magnifier * unitsMultiplier));
             Rectangle rectHole = new Rectangle(xMiddle - 25, yMiddle - 14, Convert.ToInt16(50 * magnifier * unitsMultiplier), Convert.ToInt16(28 * magnifier * unitsMultiplier));
 
-            Rectangle rectPlateLeft = new Rectangle(rectHole.Left - 10, rectHole.Top - 3, rectHole.Width + 20, 3);
-            Rectangle rectPlateRight = new Rectangle(rectHole.Left - 10, rectHole.Bottom, rectHole.Width + 20, 3);
+            Rectangle rectPlateTop = new Rectangle(rectHole.Left - 10, rectHole.Top - 3, rectHole.Width + 20, 3);
+            Rectangle rectPlateBottom = new Rectangle(rectHole.Left - 10, rectHole.Bottom, rectHole.Width + 20, 3);
 
             graphics.FillRectangle(SpringGreen, rectBeam);
             graphics.FillRectangle(White, rectHole);
-            graphics.FillRectangle(Yellow, rectPlateLeft);
-            graphics.FillRectangle(Yellow, rectPlateRight);
+            graphics.FillRectangle(Yellow, rectPlateTop);
+            graphics.FillRectangle(Yellow, rectPlateBottom);
 
             graphics.DrawRectangle(blackThin, rectBeam);
             graphics.DrawRectangle(blackThin, rectHole);
             graphics.DrawLine(blackThin, rectBeam.Left, rectBeam.Top + 3, rectBeam.Right, rectBeam.Top + 3);
             graphics.DrawLine(blackThin, rectBeam.Left, rectBeam.Bottom - 3, rectBeam.Right, rectBeam.Bottom - 3);
-            graphics.DrawRectangle(blackThin, rectPlateLeft);
-            graphics.DrawRectangle(blackThin, rectPlateRight);
+            graphics.DrawRectangle(blackThin, rectPlateTop);
+            graphics.DrawRectangle(blackThin, rectPlateBottom);
 
             // The Graphics and drawing tools made here are released; the caller owns the image.
             graphics.Dispose(); blackThin.Dispose(); blackThick.Dispose(); redThin.Dispose(); blueThick.Dispose(); regularFont.Dispose(); Yellow.Dispose(); DarkSpringGreen.Dispose(); SpringGreen.Dispose(); DarkTurquoise.Dispose(); Turquoise.Dispose(); Red.Dispose(); almostWhite.Dispose(); White.Dispose();
@@ -169,20 +169,20 @@ namespace WebOpeningsManager.Services
             Rectangle rectBeam = new Rectangle(Convert.ToInt16(xMiddle-51), Convert.ToInt16(yMiddle - beamDepth * magnifierSlab / 2), 102, Convert.ToInt16(beamDepth * magnifierSlab));
             Rectangle rectHole = new Rectangle(Convert.ToInt16(xMiddle - holeWidth * magnifierSlab / 2), Convert.ToInt16(yMiddle - holeHeight * magnifierSlab / 2), Convert.ToInt16(holeWidth * magnifierSlab), Convert.ToInt16(holeHeight * magnifierSlab));
 
-            Rectangle rectPlateLeft = new Rectangle(rectHole.Left - 10, rectHole.Top - 3, rectHole.Width + 20, 3);
-            Rectangle rectPlateRight = new Rectangle(rectHole.Left - 10, rectHole.Bottom, rectHole.Width + 20, 3);
+            Rectangle rectPlateTop = new Rectangle(rectHole.Left - 10, rectHole.Top - 3, rectHole.Width + 20, 3);
+            Rectangle rectPlateBottom = new Rectangle(rectHole.Left - 10, rectHole.Bottom, rectHole.Width + 20, 3);
 
             graphics.FillRectangle(SpringGreen, rectBeam);
             graphics.FillRectangle(White, rectHole);
-            graphics.FillRectangle(Yellow, rectPlateLeft);
-            graphics.FillRectangle(Yellow, rectPlateRight);
+            graphics.FillRectangle(Yellow, rectPlateTop);
+            graphics.FillRectangle(Yellow, rectPlateBottom);
 
             graphics.DrawRectangle(blackThin, rectBeam);
             graphics.DrawRectangle(blackThin, rectHole);
             graphics.DrawLine(blackThin, rectBeam.Left, rectBeam.Top + 3, rectBeam.Right, rectBeam.Top + 3);
             graphics.DrawLine(blackThin, rectBeam.Left, rectBeam.Bottom - 3, rectBeam.Right, rectBeam.Bottom - 3);
-            graphics.DrawRectangle(blackThin, rectPlateLeft);
-            graphics.DrawRectangle(blackThin, rectPlateRight);
+            graphics.DrawRectangle(blackThin, rectPlateTop);
+            graphics.DrawRectangle(blackThin, rectPlateBottom);
 
             // Closed outline of the slab and deck, traced from right to left along the beam top,
             // with trapezoidal bumps at 20 * 0.476 / 2 ≈ 5 px. It then runs across the full-width
@@ -270,20 +270,20 @@ namespace WebOpeningsManager.Services
 
             Rectangle rectHole = new Rectangle(xMiddle - 60, yMiddle - 45, Convert.ToInt16(120 * magnifier * unitsMultiplier), Convert.ToInt16(70 * magnifier * unitsMultiplier));
 
-            Rectangle rectPlateLeft = new Rectangle(rectHole.Left - 20, rectHole.Top - 3, rectHole.Width + 40, 3);
-            Rectangle rectPlateRight = new Rectangle(rectHole.Left - 20, rectHole.Bottom, rectHole.Width + 40, 3);
+            Rectangle rectPlateTop = new Rectangle(rectHole.Left - 20, rectHole.Top - 3, rectHole.Width + 40, 3);
+            Rectangle rectPlateBottom = new Rectangle(rectHole.Left - 20, rectHole.Bottom, rectHole.Width + 40, 3);
 
             graphics.FillRectangle(DarkSpringGreen, rectBeam);
             graphics.FillRectangle(SpringGreen, rectWeb);
             graphics.FillRectangle(White, rectHole);
-            graphics.FillRectangle(Yellow, rectPlateLeft);
-            graphics.FillRectangle(Yellow, rectPlateRight);
+            graphics.FillRectangle(Yellow, rectPlateTop);
+            graphics.FillRectangle(Yellow, rectPlateBottom);
 
             graphics.DrawRectangle(blackThin, rectBeam);
             graphics.DrawRectangle(blackThin, rectWeb);
             graphics.DrawRectangle(blackThin, rectHole);
-            graphics.DrawRectangle(blackThin, rectPlateLeft);
-            graphics.DrawRectangle(blackThin, rectPlateRight);
+            graphics.DrawRectangle(blackThin, rectPlateTop);
+            graphics.DrawRectangle(blackThin, rectPlateBottom);
             // The pen's DashStyle is changed on the shared blackThin pen. It must be set back to
             // Solid afterwards, or every later line drawn with this pen would also be
             // dash-dot-dot.
@@ -304,12 +304,12 @@ namespace WebOpeningsManager.Services
             graphics.DrawString("ao", regularFont, Brushes.Black, rectHole.Left + rectHole.Width / 2, rectHole.Bottom + 20, stringCenter);
 
             // Vertical dimension for the hole height, placed 15 px left of the plate's left end.
-            graphics.DrawLine(blackThin, rectPlateRight.Left - 15, rectHole.Bottom + 5, rectPlateRight.Left - 15, rectHole.Top - 5);
-            graphics.DrawLine(blackThin, rectPlateRight.Left - 5, rectHole.Bottom, rectPlateRight.Left - 20, rectHole.Bottom);
-            graphics.DrawLine(blackThin, rectPlateRight.Left - 5, rectHole.Top, rectPlateRight.Left - 20, rectHole.Top);
-            graphics.DrawLine(blackThin, rectPlateRight.Left - 15 - 3, rectHole.Bottom + 3, rectPlateRight.Left - 15 + 3, rectHole.Bottom - 3);
-            graphics.DrawLine(blackThin, rectPlateRight.Left - 15 - 3, rectHole.Top + 3, rectPlateRight.Left - 15 + 3, rectHole.Top - 3);
-            graphics.DrawString("ho", regularFont, Brushes.Black, rectPlateRight.Left - 24, rectHole.Top + rectHole.Height / 2 - 3, stringCenter);
+            graphics.DrawLine(blackThin, rectPlateBottom.Left - 15, rectHole.Bottom + 5, rectPlateBottom.Left - 15, rectHole.Top - 5);
+            graphics.DrawLine(blackThin, rectPlateBottom.Left - 5, rectHole.Bottom, rectPlateBottom.Left - 20, rectHole.Bottom);
+            graphics.DrawLine(blackThin, rectPlateBottom.Left - 5, rectHole.Top, rectPlateBottom.Left - 20, rectHole.Top);
+            graphics.DrawLine(blackThin, rectPlateBottom.Left - 15 - 3, rectHole.Bottom + 3, rectPlateBottom.Left - 15 + 3, rectHole.Bottom - 3);
+            graphics.DrawLine(blackThin, rectPlateBottom.Left - 15 - 3, rectHole.Top + 3, rectPlateBottom.Left - 15 + 3, rectHole.Top - 3);
+            graphics.DrawString("ho", regularFont, Brushes.Black, rectPlateBottom.Left - 24, rectHole.Top + rectHole.Height / 2 - 3, stringCenter);
 
             graphics.DrawLine(blackThin, rectHole.Right + 20, yMiddle + 5, rectHole.Right + 20, yMiddle - 15);
             graphics.DrawLine(blackThin, rectHole.Right + 15, yMiddle - 10, rectHole.Right + 25, yMiddle - 10);
@@ -366,20 +366,20 @@ namespace WebOpeningsManager.Services
 
             Rectangle rectHole = new Rectangle(xMiddle - 60, yMiddle - 45, Convert.ToInt16(120 * magnifier * unitsMultiplier), Convert.ToInt16(70 * magnifier * unitsMultiplier));
 
-            Rectangle rectPlateLeft = new Rectangle(rectHole.Left - 20, rectHole.Top - 3, rectHole.Width + 40, 3);
-            Rectangle rectPlateRight = new Rectangle(rectHole.Left - 20, rectHole.Bottom, rectHole.Width + 40, 3);
+            Rectangle rectPlateTop = new Rectangle(rectHole.Left - 20, rectHole.Top - 3, rectHole.Width + 40, 3);
+            Rectangle rectPlateBottom = new Rectangle(rectHole.Left - 20, rectHole.Bottom, rectHole.Width + 40, 3);
 
             graphics.FillRectangle(DarkSpringGreen, rectBeam);
             graphics.FillRectangle(SpringGreen, rectWeb);
             graphics.FillRectangle(White, rectHole);
-            graphics.FillRectangle(Yellow, rectPlateLeft);
-            graphics.FillRectangle(Yellow, rectPlateRight);
+            graphics.FillRectangle(Yellow, rectPlateTop);
+            graphics.FillRectangle(Yellow, rectPlateBottom);
 
             graphics.DrawRectangle(blackThin, rectBeam);
             graphics.DrawRectangle(blackThin, rectWeb);
             graphics.DrawRectangle(blackThin, rectHole);
-            graphics.DrawRectangle(blackThin, rectPlateLeft);
-            graphics.DrawRectangle(blackThin, rectPlateRight);
+            graphics.DrawRectangle(blackThin, rectPlateTop);
+            graphics.DrawRectangle(blackThin, rectPlateBottom);
             blackThin.DashStyle = System.Drawing.Drawing2D.DashStyle.DashDotDot;
             graphics.DrawLine(blackThin, rectBeam.Left, yMiddle, rectBeam.Right, yMiddle);
             graphics.DrawLine(blackThin, rectHole.Left - 10, yMiddle - 10, rectHole.Right + 10, yMiddle - 10);
@@ -427,12 +427,12 @@ namespace WebOpeningsManager.Services
             graphics.DrawLine(blackThin, rectHole.Right - 3, rectHole.Bottom + 20 + 3, rectHole.Right + 3, rectHole.Bottom + 20 - 3);
             graphics.DrawString("ao", regularFont, Brushes.Black, rectHole.Left + rectHole.Width / 2, rectHole.Bottom + 20, stringCenter);
 
-            graphics.DrawLine(blackThin, rectPlateRight.Left - 15, rectHole.Bottom + 5, rectPlateRight.Left - 15, rectHole.Top - 5);
-            graphics.DrawLine(blackThin, rectPlateRight.Left - 5, rectHole.Bottom, rectPlateRight.Left - 20, rectHole.Bottom);
-            graphics.DrawLine(blackThin, rectPlateRight.Left - 5, rectHole.Top, rectPlateRight.Left - 20, rectHole.Top);
-            graphics.DrawLine(blackThin, rectPlateRight.Left - 15 - 3, rectHole.Bottom + 3, rectPlateRight.Left - 15 + 3, rectHole.Bottom - 3);
-            graphics.DrawLine(blackThin, rectPlateRight.Left - 15 - 3, rectHole.Top + 3, rectPlateRight.Left - 15 + 3, rectHole.Top - 3);
-            graphics.DrawString("ho", regularFont, Brushes.Black, rectPlateRight.Left - 24, rectHole.Top + rectHole.Height / 2 - 3, stringCenter);
+            graphics.DrawLine(blackThin, rectPlateBottom.Left - 15, rectHole.Bottom + 5, rectPlateBottom.Left - 15, rectHole.Top - 5);
+            graphics.DrawLine(blackThin, rectPlateBottom.Left - 5, rectHole.Bottom, rectPlateBottom.Left - 20, rectHole.Bottom);
+            graphics.DrawLine(blackThin, rectPlateBottom.Left - 5, rectHole.Top, rectPlateBottom.Left - 20, rectHole.Top);
+            graphics.DrawLine(blackThin, rectPlateBottom.Left - 15 - 3, rectHole.Bottom + 3, rectPlateBottom.Left - 15 + 3, rectHole.Bottom - 3);
+            graphics.DrawLine(blackThin, rectPlateBottom.Left - 15 - 3, rectHole.Top + 3, rectPlateBottom.Left - 15 + 3, rectHole.Top - 3);
+            graphics.DrawString("ho", regularFont, Brushes.Black, rectPlateBottom.Left - 24, rectHole.Top + rectHole.Height / 2 - 3, stringCenter);
 
             graphics.DrawLine(blackThin, rectHole.Right + 20, yMiddle + 5, rectHole.Right + 20, yMiddle - 15);
             graphics.DrawLine(blackThin, rectHole.Right + 15, yMiddle - 10, rectHole.Right + 25, yMiddle - 10);
@@ -487,28 +487,28 @@ namespace WebOpeningsManager.Services
 
             Rectangle rectHole = new Rectangle(xMiddle - 60, yMiddle - 45, Convert.ToInt16(120 * magnifier * unitsMultiplier), Convert.ToInt16(70 * magnifier * unitsMultiplier));
 
-            Rectangle rectPlateLeft = new Rectangle(rectHole.Left - 20, rectHole.Top - 3, rectHole.Width + 40, 3);
-            Rectangle rectPlateRight = new Rectangle(rectHole.Left - 20, rectHole.Bottom, rectHole.Width + 40, 3);
+            Rectangle rectPlateTop = new Rectangle(rectHole.Left - 20, rectHole.Top - 3, rectHole.Width + 40, 3);
+            Rectangle rectPlateBottom = new Rectangle(rectHole.Left - 20, rectHole.Bottom, rectHole.Width + 40, 3);
 
             graphics.FillRectangle(DarkSpringGreen, rectBeam);
             graphics.FillRectangle(SpringGreen, rectWeb);
             graphics.FillRectangle(White, rectHole);
-            graphics.FillRectangle(Yellow, rectPlateLeft);
-            graphics.FillRectangle(Yellow, rectPlateRight);
+            graphics.FillRectangle(Yellow, rectPlateTop);
+            graphics.FillRectangle(Yellow, rectPlateBottom);
 
             graphics.DrawRectangle(blackThin, rectBeam);
             graphics.DrawRectangle(blackThin, rectWeb);
             graphics.DrawRectangle(blackThin, rectHole);
-            graphics.DrawRectangle(blackThin, rectPlateLeft);
-            graphics.DrawRectangle(blackThin, rectPlateRight);
+            graphics.DrawRectangle(blackThin, rectPlateTop);
+            graphics.DrawRectangle(blackThin, rectPlateBottom);
             blackThin.DashStyle = System.Drawing.Drawing2D.DashStyle.DashDotDot;
             graphics.DrawLine(blackThin, rectBeam.Left, yMiddle, rectBeam.Right, yMiddle);
             graphics.DrawLine(blackThin, rectHole.Left - 10, yMiddle - 10, rectHole.Right + 10, yMiddle - 10);
             blackThin.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
-            graphics.DrawString("Plate", regularFont, Brushes.Black, rectPlateRight.Right - 26, rectPlateRight.Bottom + 10);
+            graphics.DrawString("Plate", regularFont, Brushes.Black, rectPlateBottom.Right - 26, rectPlateBottom.Bottom + 10);
             // Leader from the Plate label to a point 40 px in from the hole's right end, on the
             // lower plate.
-            graphics.DrawLine(blackThin, rectPlateRight.Right - 30, rectPlateRight.Bottom + 15, rectHole.Right - 40, rectPlateRight.Bottom);
+            graphics.DrawLine(blackThin, rectPlateBottom.Right - 30, rectPlateBottom.Bottom + 15, rectHole.Right - 40, rectPlateBottom.Bottom);
 
             graphics.DrawString("Beam", regularFont, Brushes.Black, rectBeam.Left + 20, rectBeam.Bottom - 20);
             // The Graphics and drawing tools made here are released; the caller owns the image.
@@ -553,20 +553,20 @@ namespace WebOpeningsManager.Services
 
             Rectangle rectHole = new Rectangle(xMiddle - 60, yMiddle - 45, Convert.ToInt16(120 * magnifier * unitsMultiplier), Convert.ToInt16(70 * magnifier * unitsMultiplier));
 
-            Rectangle rectPlateLeft = new Rectangle(rectHole.Left - 20, rectHole.Top - 3, rectHole.Width + 40, 3);
-            Rectangle rectPlateRight = new Rectangle(rectHole.Left - 20, rectHole.Bottom, rectHole.Width + 40, 3);
+            Rectangle rectPlateTop = new Rectangle(rectHole.Left - 20, rectHole.Top - 3, rectHole.Width + 40, 3);
+            Rectangle rectPlateBottom = new Rectangle(rectHole.Left - 20, rectHole.Bottom, rectHole.Width + 40, 3);
 
             graphics.FillRectangle(DarkSpringGreen, rectBeam);
             graphics.FillRectangle(SpringGreen, rectWeb);
             graphics.FillRectangle(White, rectHole);
-            graphics.FillRectangle(Yellow, rectPlateLeft);
-            graphics.FillRectangle(Yellow, rectPlateRight);
+            graphics.FillRectangle(Yellow, rectPlateTop);
+            graphics.FillRectangle(Yellow, rectPlateBottom);
 
             graphics.DrawRectangle(blackThin, rectBeam);
             graphics.DrawRectangle(blackThin, rectWeb);
             graphics.DrawRectangle(blackThin, rectHole);
-            graphics.DrawRectangle(blackThin, rectPlateLeft);
-            graphics.DrawRectangle(blackThin, rectPlateRight);
+            graphics.DrawRectangle(blackThin, rectPlateTop);
+            graphics.DrawRectangle(blackThin, rectPlateBottom);
             blackThin.DashStyle = System.Drawing.Drawing2D.DashStyle.DashDotDot;
             graphics.DrawLine(blackThin, rectBeam.Left, yMiddle, rectBeam.Right, yMiddle);
             graphics.DrawLine(blackThin, rectHole.Left - 10, yMiddle - 10, rectHole.Right + 10, yMiddle - 10);
@@ -603,8 +603,8 @@ namespace WebOpeningsManager.Services
             graphics.FillPath(Red, myPath1);
             graphics.DrawPath(blackThin, myPath1);
             graphics.ResetTransform();
-            graphics.DrawString("Plate", regularFont, Brushes.Black, rectPlateRight.Right - 26, rectPlateRight.Bottom + 10);
-            graphics.DrawLine(blackThin, rectPlateRight.Right - 30, rectPlateRight.Bottom + 15, rectHole.Right - 40, rectPlateRight.Bottom);
+            graphics.DrawString("Plate", regularFont, Brushes.Black, rectPlateBottom.Right - 26, rectPlateBottom.Bottom + 10);
+            graphics.DrawLine(blackThin, rectPlateBottom.Right - 30, rectPlateBottom.Bottom + 15, rectHole.Right - 40, rectPlateBottom.Bottom);
 
             graphics.DrawString("Beam", regularFont, Brushes.Black, rectBeam.Left + 20, rectBeam.Bottom - 20);
 
@@ -651,20 +651,20 @@ namespace WebOpeningsManager.Services
 
             Rectangle rectHole = new Rectangle(xMiddle - 60, yMiddle - 45, Convert.ToInt16(120 * magnifier * unitsMultiplier), Convert.ToInt16(70 * magnifier * unitsMultiplier));
 
-            Rectangle rectPlateLeft = new Rectangle(rectHole.Left - 20, rectHole.Top - 3, rectHole.Width + 40, 3);
-            Rectangle rectPlateRight = new Rectangle(rectHole.Left - 20, rectHole.Bottom, rectHole.Width + 40, 3);
+            Rectangle rectPlateTop = new Rectangle(rectHole.Left - 20, rectHole.Top - 3, rectHole.Width + 40, 3);
+            Rectangle rectPlateBottom = new Rectangle(rectHole.Left - 20, rectHole.Bottom, rectHole.Width + 40, 3);
 
             graphics.FillRectangle(DarkSpringGreen, rectBeam);
             graphics.FillRectangle(SpringGreen, rectWeb);
             graphics.FillRectangle(White, rectHole);
-            graphics.FillRectangle(Yellow, rectPlateLeft);
-            graphics.FillRectangle(Yellow, rectPlateRight);
+            graphics.FillRectangle(Yellow, rectPlateTop);
+            graphics.FillRectangle(Yellow, rectPlateBottom);
 
             graphics.DrawRectangle(blackThin, rectBeam);
             graphics.DrawRectangle(blackThin, rectWeb);
             graphics.DrawRectangle(blackThin, rectHole);
-            graphics.DrawRectangle(blackThin, rectPlateLeft);
-            graphics.DrawRectangle(blackThin, rectPlateRight);
+            graphics.DrawRectangle(blackThin, rectPlateTop);
+            graphics.DrawRectangle(blackThin, rectPlateBottom);
             blackThin.DashStyle = System.Drawing.Drawing2D.DashStyle.DashDotDot;
             graphics.DrawLine(blackThin, rectBeam.Left, yMiddle, rectBeam.Right, yMiddle);
             graphics.DrawLine(blackThin, rectHole.Left - 10, yMiddle - 10, rectHole.Right + 10, yMiddle - 10);
@@ -713,20 +713,20 @@ namespace WebOpeningsManager.Services
 
             Rectangle rectHole = new Rectangle(xMiddle - 60, yMiddle - 45, Convert.ToInt16(120 * magnifier * unitsMultiplier), Convert.ToInt16(70 * magnifier * unitsMultiplier));
 
-            Rectangle rectPlateLeft = new Rectangle(rectHole.Left - 20, rectHole.Top - 3, rectHole.Width + 40, 3);
-            Rectangle rectPlateRight = new Rectangle(rectHole.Left - 20, rectHole.Bottom, rectHole.Width + 40, 3);
+            Rectangle rectPlateTop = new Rectangle(rectHole.Left - 20, rectHole.Top - 3, rectHole.Width + 40, 3);
+            Rectangle rectPlateBottom = new Rectangle(rectHole.Left - 20, rectHole.Bottom, rectHole.Width + 40, 3);
 
             graphics.FillRectangle(DarkSpringGreen, rectBeam);
             graphics.FillRectangle(SpringGreen, rectWeb);
             graphics.FillRectangle(White, rectHole);
-            graphics.FillRectangle(Yellow, rectPlateLeft);
-            graphics.FillRectangle(Yellow, rectPlateRight);
+            graphics.FillRectangle(Yellow, rectPlateTop);
+            graphics.FillRectangle(Yellow, rectPlateBottom);
 
             graphics.DrawRectangle(blackThin, rectBeam);
             graphics.DrawRectangle(blackThin, rectWeb);
             graphics.DrawRectangle(blackThin, rectHole);
-            graphics.DrawRectangle(blackThin, rectPlateLeft);
-            graphics.DrawRectangle(blackThin, rectPlateRight);
+            graphics.DrawRectangle(blackThin, rectPlateTop);
+            graphics.DrawRectangle(blackThin, rectPlateBottom);
             blackThin.DashStyle = System.Drawing.Drawing2D.DashStyle.DashDotDot;
             graphics.DrawLine(blackThin, rectBeam.Left, yMiddle, rectBeam.Right, yMiddle);
             graphics.DrawLine(blackThin, rectHole.Left - 10, yMiddle - 10, rectHole.Right + 10, yMiddle - 10);
@@ -812,10 +812,10 @@ namespace WebOpeningsManager.Services
             Rectangle rectWeb = new Rectangle(rectBeam.Left, Convert.ToInt32(rectBeam.Top + _webOpeningsModel.Properties.Tf * magnifier), rectBeam.Width, Convert.ToInt32(rectBeam.Height - 2 * _webOpeningsModel.Properties.Tf * magnifier));           
             // Positive Eccentricity moves the hole up, because screen y grows downward.
             Rectangle rectHole = new Rectangle(Convert.ToInt32(xMid - _webOpeningsModel.Geometry.OpeningWidth / 2 * magnifier), Convert.ToInt32(yMid - _webOpeningsModel.Geometry.OpeningHeight / 2 * magnifier - _webOpeningsModel.Geometry.Eccentricity * magnifier), Convert.ToInt32(_webOpeningsModel.Geometry.OpeningWidth * magnifier), Convert.ToInt32(_webOpeningsModel.Geometry.OpeningHeight * magnifier));
-            Rectangle rectPlateLeft = new Rectangle(Convert.ToInt32(rectHole.Left - beamProperties.L1 * magnifier), Convert.ToInt32(rectHole.Top - _webOpeningsModel.Geometry.PlateThickness * magnifier), Convert.ToInt32(rectHole.Width + 2 * beamProperties.L1 * magnifier), Convert.ToInt32(_webOpeningsModel.Geometry.PlateThickness * magnifier));
+            Rectangle rectPlateTop = new Rectangle(Convert.ToInt32(rectHole.Left - beamProperties.L1 * magnifier), Convert.ToInt32(rectHole.Top - _webOpeningsModel.Geometry.PlateThickness * magnifier), Convert.ToInt32(rectHole.Width + 2 * beamProperties.L1 * magnifier), Convert.ToInt32(_webOpeningsModel.Geometry.PlateThickness * magnifier));
             // The lower plate copies the upper plate's x, width and height, so the two always
             // match. It sits directly under the hole's bottom edge.
-            Rectangle rectPlateRight = new Rectangle(rectPlateLeft.Left, rectHole.Bottom, rectPlateLeft.Width, rectPlateLeft.Height);
+            Rectangle rectPlateBottom = new Rectangle(rectPlateTop.Left, rectHole.Bottom, rectPlateTop.Width, rectPlateTop.Height);
             
             graphics.FillRectangle(DarkSpringGreen, rectBeam);
             graphics.FillRectangle(SpringGreen, rectWeb);
@@ -829,10 +829,10 @@ namespace WebOpeningsManager.Services
             // gives an unreinforced opening.
             if (beamProperties.Ar > 0)
             {
-                graphics.FillRectangle(Yellow, rectPlateLeft);
-                graphics.FillRectangle(Yellow, rectPlateRight);
-                graphics.DrawRectangle(blackThin, rectPlateLeft);
-                graphics.DrawRectangle(blackThin, rectPlateRight);
+                graphics.FillRectangle(Yellow, rectPlateTop);
+                graphics.FillRectangle(Yellow, rectPlateBottom);
+                graphics.DrawRectangle(blackThin, rectPlateTop);
+                graphics.DrawRectangle(blackThin, rectPlateBottom);
             }
 
             blackThin.DashStyle = System.Drawing.Drawing2D.DashStyle.DashDotDot;
@@ -857,39 +857,39 @@ namespace WebOpeningsManager.Services
             {
                 // This extends the dimension line out to the plate ends. The L1 labels are centred
                 // over each extension, half of L1 * magnifier in from the plate end.
-                graphics.DrawLine(blackThin, rectHole.Left - 5, rectBeam.Bottom + 20, rectPlateLeft.Left - 5, rectBeam.Bottom + 20);
-                graphics.DrawLine(blackThin, rectPlateLeft.Left, rectHole.Bottom + 10, rectPlateLeft.Left, rectBeam.Bottom + 25);
-                graphics.DrawLine(blackThin, rectPlateLeft.Left - 3, rectBeam.Bottom + 20 + 3, rectPlateLeft.Left + 3, rectBeam.Bottom + 20 - 3);
-                graphics.DrawString(beamProperties.L1.ToString("F1") + " " + _webOpeningsModel.UnitsVariables.Inches, regularFontMedium, Brushes.Black, Convert.ToInt32(rectPlateLeft.Left + beamProperties.L1 * magnifier / 2), rectBeam.Bottom + 7, stringCenter);
+                graphics.DrawLine(blackThin, rectHole.Left - 5, rectBeam.Bottom + 20, rectPlateTop.Left - 5, rectBeam.Bottom + 20);
+                graphics.DrawLine(blackThin, rectPlateTop.Left, rectHole.Bottom + 10, rectPlateTop.Left, rectBeam.Bottom + 25);
+                graphics.DrawLine(blackThin, rectPlateTop.Left - 3, rectBeam.Bottom + 20 + 3, rectPlateTop.Left + 3, rectBeam.Bottom + 20 - 3);
+                graphics.DrawString(beamProperties.L1.ToString("F1") + " " + _webOpeningsModel.UnitsVariables.Inches, regularFontMedium, Brushes.Black, Convert.ToInt32(rectPlateTop.Left + beamProperties.L1 * magnifier / 2), rectBeam.Bottom + 7, stringCenter);
 
-                graphics.DrawLine(blackThin, rectHole.Right - 5, rectBeam.Bottom + 20, rectPlateRight.Right + 5, rectBeam.Bottom + 20);
-                graphics.DrawLine(blackThin, rectPlateRight.Right, rectHole.Bottom + 10, rectPlateRight.Right, rectBeam.Bottom + 25);
-                graphics.DrawLine(blackThin, rectPlateRight.Right - 3, rectBeam.Bottom + 20 + 3, rectPlateRight.Right + 3, rectBeam.Bottom + 20 - 3);
-                graphics.DrawString(beamProperties.L1.ToString("F1") + " " + _webOpeningsModel.UnitsVariables.Inches, regularFontMedium, Brushes.Black, Convert.ToInt32(rectPlateRight.Right - beamProperties.L1 * magnifier / 2), rectBeam.Bottom + 7, stringCenter);
+                graphics.DrawLine(blackThin, rectHole.Right - 5, rectBeam.Bottom + 20, rectPlateBottom.Right + 5, rectBeam.Bottom + 20);
+                graphics.DrawLine(blackThin, rectPlateBottom.Right, rectHole.Bottom + 10, rectPlateBottom.Right, rectBeam.Bottom + 25);
+                graphics.DrawLine(blackThin, rectPlateBottom.Right - 3, rectBeam.Bottom + 20 + 3, rectPlateBottom.Right + 3, rectBeam.Bottom + 20 - 3);
+                graphics.DrawString(beamProperties.L1.ToString("F1") + " " + _webOpeningsModel.UnitsVariables.Inches, regularFontMedium, Brushes.Black, Convert.ToInt32(rectPlateBottom.Right - beamProperties.L1 * magnifier / 2), rectBeam.Bottom + 7, stringCenter);
                 
                 // Only the exact string "One_Side" gives the one-side note. Any other value,
                 // including null, prints "both sides of web".
                 if (_webOpeningsModel.Geometry.ReinfSides == "One_Side")
                 {
-                    graphics.DrawString("PL " + _webOpeningsModel.Geometry.PlateWidth.ToString("F2") + " x " + _webOpeningsModel.Geometry.PlateThickness.ToString("F3") + " " + _webOpeningsModel.UnitsVariables.Inches + "  one side of web", regularFontMedium, Brushes.Black, rectHole.Left - 20, rectPlateLeft.Top - 12);
+                    graphics.DrawString("PL " + _webOpeningsModel.Geometry.PlateWidth.ToString("F2") + " x " + _webOpeningsModel.Geometry.PlateThickness.ToString("F3") + " " + _webOpeningsModel.UnitsVariables.Inches + "  one side of web", regularFontMedium, Brushes.Black, rectHole.Left - 20, rectPlateTop.Top - 12);
                 }
                 else
                 {
-                    graphics.DrawString("PL " + _webOpeningsModel.Geometry.PlateWidth.ToString("F2") + " x " + _webOpeningsModel.Geometry.PlateThickness.ToString("F3") + " " + _webOpeningsModel.UnitsVariables.Inches + "  both sides of web", regularFontMedium, Brushes.Black, rectHole.Left - 20, rectPlateLeft.Top - 12);
+                    graphics.DrawString("PL " + _webOpeningsModel.Geometry.PlateWidth.ToString("F2") + " x " + _webOpeningsModel.Geometry.PlateThickness.ToString("F3") + " " + _webOpeningsModel.UnitsVariables.Inches + "  both sides of web", regularFontMedium, Brushes.Black, rectHole.Left - 20, rectPlateTop.Top - 12);
                 }
             }
             
             // The height dimension is positioned from the lower plate's left end, which is also
             // the plate-extension end when plates are hidden.
-            graphics.DrawLine(blackThin, rectPlateRight.Left - 15, rectHole.Bottom + 5, rectPlateRight.Left - 15, rectHole.Top - 5);
-            graphics.DrawLine(blackThin, rectPlateRight.Left - 5, rectHole.Bottom, rectPlateRight.Left - 20, rectHole.Bottom);
-            graphics.DrawLine(blackThin, rectPlateRight.Left - 5, rectHole.Top, rectPlateRight.Left - 20, rectHole.Top);
-            graphics.DrawLine(blackThin, rectPlateRight.Left - 15 - 3, rectHole.Bottom + 3, rectPlateRight.Left - 15 + 3, rectHole.Bottom - 3);
-            graphics.DrawLine(blackThin, rectPlateRight.Left - 15 - 3, rectHole.Top + 3, rectPlateRight.Left - 15 + 3, rectHole.Top - 3);
+            graphics.DrawLine(blackThin, rectPlateBottom.Left - 15, rectHole.Bottom + 5, rectPlateBottom.Left - 15, rectHole.Top - 5);
+            graphics.DrawLine(blackThin, rectPlateBottom.Left - 5, rectHole.Bottom, rectPlateBottom.Left - 20, rectHole.Bottom);
+            graphics.DrawLine(blackThin, rectPlateBottom.Left - 5, rectHole.Top, rectPlateBottom.Left - 20, rectHole.Top);
+            graphics.DrawLine(blackThin, rectPlateBottom.Left - 15 - 3, rectHole.Bottom + 3, rectPlateBottom.Left - 15 + 3, rectHole.Bottom - 3);
+            graphics.DrawLine(blackThin, rectPlateBottom.Left - 15 - 3, rectHole.Top + 3, rectPlateBottom.Left - 15 + 3, rectHole.Top - 3);
             // The origin is moved to the label point and the axes are rotated -90° so the height
             // text reads upward. The transform must be reset, or every later draw would be
             // rotated.
-            graphics.TranslateTransform(rectPlateRight.Left - 26, rectHole.Top + rectHole.Height / 2);
+            graphics.TranslateTransform(rectPlateBottom.Left - 26, rectHole.Top + rectHole.Height / 2);
             graphics.RotateTransform(-90);
             graphics.DrawString(_webOpeningsModel.Geometry.OpeningHeight.ToString("F1") + " " + _webOpeningsModel.UnitsVariables.Inches, regularFontMedium, Brushes.Black, 0, 0, stringCenter);
             graphics.ResetTransform();
@@ -965,8 +965,8 @@ namespace WebOpeningsManager.Services
             Rectangle rectBeam = new Rectangle(xMid - 151, Convert.ToInt32(yMid - _webOpeningsModel.Properties.Depth / 2 * magnifier), 302, Convert.ToInt32(_webOpeningsModel.Properties.Depth * magnifier));
             Rectangle rectWeb = new Rectangle(rectBeam.Left, Convert.ToInt32(rectBeam.Top + _webOpeningsModel.Properties.Tf * magnifier), rectBeam.Width, Convert.ToInt32(rectBeam.Height - 2 * _webOpeningsModel.Properties.Tf * magnifier));
             Rectangle rectHole = new Rectangle(Convert.ToInt32(xMid - _webOpeningsModel.Geometry.OpeningWidth / 2 * magnifier), Convert.ToInt32(yMid - _webOpeningsModel.Geometry.OpeningHeight / 2 * magnifier - _webOpeningsModel.Geometry.Eccentricity * magnifier), Convert.ToInt32(_webOpeningsModel.Geometry.OpeningWidth * magnifier), Convert.ToInt32(_webOpeningsModel.Geometry.OpeningHeight * magnifier));
-            Rectangle rectPlateLeft = new Rectangle(Convert.ToInt32(rectHole.Left - beamProperties.L1 * magnifier), Convert.ToInt32(rectHole.Top - _webOpeningsModel.Geometry.PlateThickness * magnifier), Convert.ToInt32(rectHole.Width + 2 * beamProperties.L1 * magnifier), Convert.ToInt32(_webOpeningsModel.Geometry.PlateThickness * magnifier));
-            Rectangle rectPlateRight = new Rectangle(rectPlateLeft.Left, rectHole.Bottom, rectPlateLeft.Width, rectPlateLeft.Height);
+            Rectangle rectPlateTop = new Rectangle(Convert.ToInt32(rectHole.Left - beamProperties.L1 * magnifier), Convert.ToInt32(rectHole.Top - _webOpeningsModel.Geometry.PlateThickness * magnifier), Convert.ToInt32(rectHole.Width + 2 * beamProperties.L1 * magnifier), Convert.ToInt32(_webOpeningsModel.Geometry.PlateThickness * magnifier));
+            Rectangle rectPlateBottom = new Rectangle(rectPlateTop.Left, rectHole.Bottom, rectPlateTop.Width, rectPlateTop.Height);
             // The slab and deck rectangles both rise from the beam top, by SlabThickness and
             // DeckHeight respectively.
             Rectangle rectSlab = new Rectangle(rectBeam.Left, Convert.ToInt32(rectBeam.Top - _webOpeningsModel.Geometry.SlabThickness * magnifier), rectBeam.Width, Convert.ToInt32(_webOpeningsModel.Geometry.SlabThickness * magnifier));
@@ -982,11 +982,11 @@ namespace WebOpeningsManager.Services
 
             if (beamProperties.Ar > 0)
             {
-                graphics.FillRectangle(Yellow, rectPlateLeft);
-                graphics.FillRectangle(Yellow, rectPlateRight);
+                graphics.FillRectangle(Yellow, rectPlateTop);
+                graphics.FillRectangle(Yellow, rectPlateBottom);
 
-                graphics.DrawRectangle(blackThin, rectPlateLeft);
-                graphics.DrawRectangle(blackThin, rectPlateRight);
+                graphics.DrawRectangle(blackThin, rectPlateTop);
+                graphics.DrawRectangle(blackThin, rectPlateBottom);
             }
 
             blackThin.DashStyle = System.Drawing.Drawing2D.DashStyle.DashDotDot;
@@ -1082,32 +1082,32 @@ namespace WebOpeningsManager.Services
 
             if (beamProperties.Ar > 0)
             {
-                graphics.DrawLine(blackThin, rectHole.Left - 5, rectBeam.Bottom + 20, rectPlateLeft.Left - 5, rectBeam.Bottom + 20);
-                graphics.DrawLine(blackThin, rectPlateLeft.Left, rectHole.Bottom + 10, rectPlateLeft.Left, rectBeam.Bottom + 25);
-                graphics.DrawLine(blackThin, rectPlateLeft.Left - 3, rectBeam.Bottom + 20 + 3, rectPlateLeft.Left + 3, rectBeam.Bottom + 20 - 3);
-                graphics.DrawString(beamProperties.L1.ToString("F1") + " " + _webOpeningsModel.UnitsVariables.Inches, regularFontSmall, Brushes.Black, Convert.ToInt32(rectPlateLeft.Left + beamProperties.L1 * magnifier / 2), rectBeam.Bottom + 7, stringCenter);
+                graphics.DrawLine(blackThin, rectHole.Left - 5, rectBeam.Bottom + 20, rectPlateTop.Left - 5, rectBeam.Bottom + 20);
+                graphics.DrawLine(blackThin, rectPlateTop.Left, rectHole.Bottom + 10, rectPlateTop.Left, rectBeam.Bottom + 25);
+                graphics.DrawLine(blackThin, rectPlateTop.Left - 3, rectBeam.Bottom + 20 + 3, rectPlateTop.Left + 3, rectBeam.Bottom + 20 - 3);
+                graphics.DrawString(beamProperties.L1.ToString("F1") + " " + _webOpeningsModel.UnitsVariables.Inches, regularFontSmall, Brushes.Black, Convert.ToInt32(rectPlateTop.Left + beamProperties.L1 * magnifier / 2), rectBeam.Bottom + 7, stringCenter);
 
-                graphics.DrawLine(blackThin, rectHole.Right - 5, rectBeam.Bottom + 20, rectPlateRight.Right + 5, rectBeam.Bottom + 20);
-                graphics.DrawLine(blackThin, rectPlateRight.Right, rectHole.Bottom + 10, rectPlateRight.Right, rectBeam.Bottom + 25);
-                graphics.DrawLine(blackThin, rectPlateRight.Right - 3, rectBeam.Bottom + 20 + 3, rectPlateRight.Right + 3, rectBeam.Bottom + 20 - 3);
-                graphics.DrawString(beamProperties.L1.ToString("F1") + " " + _webOpeningsModel.UnitsVariables.Inches, regularFontSmall, Brushes.Black, Convert.ToInt32(rectPlateRight.Right - beamProperties.L1 * magnifier / 2), rectBeam.Bottom + 7, stringCenter);
+                graphics.DrawLine(blackThin, rectHole.Right - 5, rectBeam.Bottom + 20, rectPlateBottom.Right + 5, rectBeam.Bottom + 20);
+                graphics.DrawLine(blackThin, rectPlateBottom.Right, rectHole.Bottom + 10, rectPlateBottom.Right, rectBeam.Bottom + 25);
+                graphics.DrawLine(blackThin, rectPlateBottom.Right - 3, rectBeam.Bottom + 20 + 3, rectPlateBottom.Right + 3, rectBeam.Bottom + 20 - 3);
+                graphics.DrawString(beamProperties.L1.ToString("F1") + " " + _webOpeningsModel.UnitsVariables.Inches, regularFontSmall, Brushes.Black, Convert.ToInt32(rectPlateBottom.Right - beamProperties.L1 * magnifier / 2), rectBeam.Bottom + 7, stringCenter);
 
                 if (_webOpeningsModel.Geometry.ReinfSides == "One_Side")
                 {
-                    graphics.DrawString("PL " + _webOpeningsModel.Geometry.PlateWidth.ToString("F2") + " x " + _webOpeningsModel.Geometry.PlateThickness.ToString("F3") + " " + _webOpeningsModel.UnitsVariables.Inches + "  one side of web", regularFontSmall, Brushes.Black, xMid, rectPlateLeft.Top - 12, stringCenter);
+                    graphics.DrawString("PL " + _webOpeningsModel.Geometry.PlateWidth.ToString("F2") + " x " + _webOpeningsModel.Geometry.PlateThickness.ToString("F3") + " " + _webOpeningsModel.UnitsVariables.Inches + "  one side of web", regularFontSmall, Brushes.Black, xMid, rectPlateTop.Top - 12, stringCenter);
                 }
                 else
                 {
-                    graphics.DrawString("PL " + _webOpeningsModel.Geometry.PlateWidth.ToString("F2") + " x " + _webOpeningsModel.Geometry.PlateThickness.ToString("F3") + " " + _webOpeningsModel.UnitsVariables.Inches + "  both sides of web", regularFontSmall, Brushes.Black, xMid, rectPlateLeft.Top - 12, stringCenter);
+                    graphics.DrawString("PL " + _webOpeningsModel.Geometry.PlateWidth.ToString("F2") + " x " + _webOpeningsModel.Geometry.PlateThickness.ToString("F3") + " " + _webOpeningsModel.UnitsVariables.Inches + "  both sides of web", regularFontSmall, Brushes.Black, xMid, rectPlateTop.Top - 12, stringCenter);
                 }
             }
 
-            graphics.DrawLine(blackThin, rectPlateRight.Left - 15, rectHole.Bottom + 5, rectPlateRight.Left - 15, rectHole.Top - 5);
-            graphics.DrawLine(blackThin, rectPlateRight.Left - 5, rectHole.Bottom, rectPlateRight.Left - 20, rectHole.Bottom);
-            graphics.DrawLine(blackThin, rectPlateRight.Left - 5, rectHole.Top, rectPlateRight.Left - 20, rectHole.Top);
-            graphics.DrawLine(blackThin, rectPlateRight.Left - 15 - 3, rectHole.Bottom + 3, rectPlateRight.Left - 15 + 3, rectHole.Bottom - 3);
-            graphics.DrawLine(blackThin, rectPlateRight.Left - 15 - 3, rectHole.Top + 3, rectPlateRight.Left - 15 + 3, rectHole.Top - 3);
-            graphics.TranslateTransform(rectPlateRight.Left - 26, rectHole.Top + rectHole.Height / 2);
+            graphics.DrawLine(blackThin, rectPlateBottom.Left - 15, rectHole.Bottom + 5, rectPlateBottom.Left - 15, rectHole.Top - 5);
+            graphics.DrawLine(blackThin, rectPlateBottom.Left - 5, rectHole.Bottom, rectPlateBottom.Left - 20, rectHole.Bottom);
+            graphics.DrawLine(blackThin, rectPlateBottom.Left - 5, rectHole.Top, rectPlateBottom.Left - 20, rectHole.Top);
+            graphics.DrawLine(blackThin, rectPlateBottom.Left - 15 - 3, rectHole.Bottom + 3, rectPlateBottom.Left - 15 + 3, rectHole.Bottom - 3);
+            graphics.DrawLine(blackThin, rectPlateBottom.Left - 15 - 3, rectHole.Top + 3, rectPlateBottom.Left - 15 + 3, rectHole.Top - 3);
+            graphics.TranslateTransform(rectPlateBottom.Left - 26, rectHole.Top + rectHole.Height / 2);
             graphics.RotateTransform(-90);
             graphics.DrawString(_webOpeningsModel.Geometry.OpeningHeight.ToString("F1") + " " + _webOpeningsModel.UnitsVariables.Inches, regularFontSmall, Brushes.Black, 0, 0, stringCenter);
             graphics.ResetTransform();
