@@ -36,7 +36,7 @@ namespace WebOpeningsManager.Services
             Font font10B_U = new Font("Microsoft Sans Serif", 10F, FontStyle.Bold | FontStyle.Underline);
 
 
-            Pen pen1 = new Pen(Color.Black, 1);
+            Pen penBlack = new Pen(Color.Black, 1);
             SolidBrush rectangleBrush = new SolidBrush(Color.White);
             e.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
 
@@ -64,7 +64,7 @@ namespace WebOpeningsManager.Services
 
             Footer(e, _webOpeningsModel, ref page);
             // The fonts, formats, pen and brush made for this page are released with it.
-            centerFormat.Dispose(); rightFormat.Dispose(); font8.Dispose(); boldFont8.Dispose(); italicFont8.Dispose(); wingdings.Dispose(); underlineFont8.Dispose(); fontEmoji.Dispose(); font7.Dispose(); font10B_U.Dispose(); pen1.Dispose(); rectangleBrush.Dispose();
+            centerFormat.Dispose(); rightFormat.Dispose(); font8.Dispose(); boldFont8.Dispose(); italicFont8.Dispose(); wingdings.Dispose(); underlineFont8.Dispose(); fontEmoji.Dispose(); font7.Dispose(); font10B_U.Dispose(); penBlack.Dispose(); rectangleBrush.Dispose();
             // Setting HasMorePages to false stops the print job after this page.
             e.HasMorePages = false;
             e.Graphics.Dispose();

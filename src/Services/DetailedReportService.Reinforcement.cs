@@ -36,7 +36,7 @@ namespace WebOpeningsManager.Services
 
             Font fontHeader = new Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline);
 
-            Pen pen0 = new Pen(Color.Black);
+            Pen penBlack = new Pen(Color.Black);
             SolidBrush whiteBrush = new SolidBrush(Color.White);
 
 
@@ -602,7 +602,7 @@ namespace WebOpeningsManager.Services
             page = 5;
 
             // The fonts, formats, pen and brush made for this page are released with it.
-            FormatStringCenter.Dispose(); FormatStringRight.Dispose(); fontText.Dispose(); fontBold.Dispose(); fontItalic.Dispose(); fontMarker.Dispose(); fontUnderline.Dispose(); fontEmoji.Dispose(); fontFooter.Dispose(); fontHeader.Dispose(); pen0.Dispose(); whiteBrush.Dispose();
+            FormatStringCenter.Dispose(); FormatStringRight.Dispose(); fontText.Dispose(); fontBold.Dispose(); fontItalic.Dispose(); fontMarker.Dispose(); fontUnderline.Dispose(); fontEmoji.Dispose(); fontFooter.Dispose(); fontHeader.Dispose(); penBlack.Dispose(); whiteBrush.Dispose();
             // Nothing may draw on e.Graphics after this in the call, including the footer, which
             // must stay above.
             e.Graphics.Dispose();

@@ -6,8 +6,6 @@ namespace WebOpeningsManager.Services
 {
     public partial class DetailedService
     {
-        private Image image;
-
         /// <summary>
         /// Scale sets the rendered size, and the caller's image is replaced through ref.
         /// </summary>
